@@ -1,0 +1,1173 @@
+using System;
+using System.Data;
+using System.Drawing;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+using System.IO;
+using System.Globalization;
+namespace EvreTor
+{
+    public partial class Form1 : Form
+    {
+        /// <summary>
+        /// Reads a project file strictly in sequence, so every read below must stay in the same
+        /// order and width as the writer. Adding, dropping or reordering one field shifts
+        /// everything after it. Returns the end of the last complete timeline record minus the
+        /// expected end. It is 0 when the file ends exactly on a record boundary.
+        /// </summary>
+        public long Project_Open_N40(string dir, long ErrorOffset)
+        {
+            long ABS = 0;
+            long AAA = 0;
+            long RESULT;
+
+            // This File.Open overload asks for read and write access with no sharing. A read-only
+            // or locked file therefore throws here, before the try, so the error box below is not
+            // shown for that case.
+            FileStream mflie = File.Open((dir), FileMode.Open);
+            BinaryReader mybinaryreader = new BinaryReader(mflie);
+
+
+            try
+            {
+                // Expected end position. Example: a 5000-byte file with ErrorOffset -16 makes the
+                // timeline loop stop when a record ends at byte 4984.
+                AAA = (mybinaryreader.BaseStream.Length + ErrorOffset);
+
+                int Check_Form = mybinaryreader.ReadInt32();
+                Prj.FramMax = mybinaryreader.ReadInt32();
+
+
+                Prj.Width = mybinaryreader.ReadInt32();
+                Prj.Height = mybinaryreader.ReadInt32();
+                Prj.MoveIndex = mybinaryreader.ReadInt32();
+
+                Prj.Speed = mybinaryreader.ReadInt32();
+                Prj.IC = mybinaryreader.ReadInt32();
+                Prj.All_RGB_Arrange = mybinaryreader.ReadInt32();
+                Prj.MainBord = mybinaryreader.ReadInt32();
+                Prj.Protocol = mybinaryreader.ReadInt32();
+                Prj.Zoom = mybinaryreader.ReadInt32();
+                Prj.zreserv = mybinaryreader.ReadInt32();
+                Prj.Zoom_OLGO = mybinaryreader.ReadInt32();
+                Prj.Time = mybinaryreader.ReadInt32();
+                Prj.Screen_Show = mybinaryreader.ReadInt32();
+                Prj.reserv.Y = mybinaryreader.ReadInt32();
+
+                Prj.R_max = mybinaryreader.ReadInt32();
+                Prj.G_max = mybinaryreader.ReadInt32();
+                Prj.B_max = mybinaryreader.ReadInt32();
+                Prj.RG_max = mybinaryreader.ReadInt32();
+                Prj.RB_max = mybinaryreader.ReadInt32();
+                Prj.GB_max = mybinaryreader.ReadInt32();
+                Prj.RGB_max = mybinaryreader.ReadInt32();
+                Prj.RGB2_max = mybinaryreader.ReadInt32();
+                Prj.Block_Select = mybinaryreader.ReadInt32();
+                Prj.Block_Index_Rute = mybinaryreader.ReadInt32();
+                Prj.Block_Color = mybinaryreader.ReadInt32();
+                Prj.Block_HV = mybinaryreader.ReadInt32();
+
+                Prj.Block_Line_NUM = mybinaryreader.ReadInt32();
+                // Reused below as the "record present" flag. Only the value 1 means data follows;
+                // any other value means nothing was written for that entry.
+                int Checkxx = 0;
+
+
+
+
+
+                // C# evaluates arguments left to right, so the file order is X, Y, Width, Height.
+                Prj.Block_Loction_all = new Rectangle(
+                                                mybinaryreader.ReadInt32(),
+                                                mybinaryreader.ReadInt32(),
+                                                mybinaryreader.ReadInt32(),
+                                                mybinaryreader.ReadInt32());
+
+
+                // Always exactly 128 ints (512 bytes), whatever the frame count.
+                for (int I = 0; I < 128; I++)
+                {
+                    Prj.Frame_Select[I] = mybinaryreader.ReadInt32();
+                }
+
+
+
+
+                Checkxx = mybinaryreader.ReadInt32();
+                //--------------------------------------start loading
+                if (Checkxx == 1)
+                {
+                    // Width is read before height. A zero or negative size makes the Bitmap
+                    // constructor throw, which ends the load in the catch.
+                    Prj.Block_bm_all = new Bitmap(mybinaryreader.ReadInt32(), mybinaryreader.ReadInt32());
+                    // Pixels are stored column by column: every Y for X = 0, then for X = 1. Each
+                    // pixel is three ints in R, G, B order. Example: a 4 × 3 bitmap takes 8 size
+                    // bytes plus 4 × 3 × 3 × 4 = 144 bytes.
+                    for (int I = 0; I < Prj.Block_bm_all.Width; I++)
+                    {
+                        for (int J = 0; J < Prj.Block_bm_all.Height; J++)
+                        {
+                            // Alpha is always forced to 220. Any component outside 0 to 255 makes
+                            // Color.FromArgb throw.
+                            Prj.Block_bm_all.SetPixel(I, J, Color.FromArgb(220, mybinaryreader.ReadInt32(), mybinaryreader.ReadInt32(), mybinaryreader.ReadInt32()));
+                        }
+                    }
+
+                }
+                //--------------------------------------end loading
+                Prj.Read_Color_MAX = mybinaryreader.ReadInt32();
+                Prj.Green_Color_MAX = mybinaryreader.ReadInt32();
+                Prj.Blue_Color_MAX = mybinaryreader.ReadInt32();
+
+                // Only all three zero counts as "not set" and becomes full range. A single zero
+                // channel is kept as stored.
+                if (Prj.Read_Color_MAX == 0 && Prj.Green_Color_MAX == 0 && Prj.Blue_Color_MAX == 0)
+                {
+                    Prj.Read_Color_MAX = 255;
+                    Prj.Green_Color_MAX = 255;
+                    Prj.Blue_Color_MAX = 255;
+                }
+
+                // Ten ints, one character code each, matching the ASCII defaults filled in after
+                // the load.
+                for (int I = 0; I < 10; I++)
+                {
+                    Prj.WIFI_Name[I] = mybinaryreader.ReadInt32();
+                }
+
+
+
+                for (int I = 0; I < 10; I++)
+                {
+                    Prj.WIFI_Password[I] = mybinaryreader.ReadInt32();
+                }
+
+
+                Prj.Wireless = mybinaryreader.ReadInt32();
+                Prj.Noise = mybinaryreader.ReadInt32();
+                Prj.QPro_Master_Slave = mybinaryreader.ReadInt32();
+                Prj.Calendar = mybinaryreader.ReadInt32();
+
+                Prj.res29 = mybinaryreader.ReadInt32();
+                Prj.Language = mybinaryreader.ReadInt32();
+                Prj.res31 = mybinaryreader.ReadInt32();
+                //---------------------------------------------------------olgo_device0
+                for (int I = 0; I < 1056; I++)
+                {
+                    for (int J = 0; J < 8; J++)
+                    {
+                        Checkxx = mybinaryreader.ReadInt32();
+                        if (Checkxx == 1)
+                        {
+                            // A count of zero or less reads no pairs and leaves DAT as it was.
+                            // Array.Resize also creates the array when DAT is null.
+                            int LenthOLGO0 = mybinaryreader.ReadInt32();
+                            if (LenthOLGO0 > 0)
+                            {
+                                Array.Resize(ref OLGO_device0[J, I].DAT, LenthOLGO0);
+                                for (int K = 0; K < LenthOLGO0; K++)
+                                {
+
+                                    OLGO_device0[J, I].DAT[K].X = mybinaryreader.ReadInt32();
+                                    OLGO_device0[J, I].DAT[K].Y = mybinaryreader.ReadInt32();
+
+                                }
+                            }
+
+
+
+                            OLGO_device0[J, I].Loction = new Point
+                            (
+                            mybinaryreader.ReadInt32(),
+                            mybinaryreader.ReadInt32()
+                            );
+
+
+                            char[] charr1 = new char[100];
+                            // The length is in characters, not bytes, because ReadChars decodes
+                            // with the reader's encoding. A zero length leaves the previous Name
+                            // in place.
+                            int kff = mybinaryreader.ReadInt32();
+                            if (kff != 0)
+                            {
+
+                                // ReadChars returns fewer characters at the end of the stream. The
+                                // string constructor below then throws because kff exceeds the
+                                // array length.
+                                charr1 = mybinaryreader.ReadChars(kff);
+
+                                OLGO_device0[J, I].Name = new string(charr1, 0, kff);
+                            }
+
+                            OLGO_device0[J, I].Wiring = mybinaryreader.ReadInt32();
+
+                            LenthOLGO0 = mybinaryreader.ReadInt32();
+                            // Unlike DAT, the sequence is replaced by a fresh array, and a count
+                            // of zero or less keeps the old one.
+                            if (LenthOLGO0 > 0)
+                            {
+                                OLGO_device0[J, I].RGB_Sequence = new int[LenthOLGO0];
+                                for (int K = 0; K < LenthOLGO0; K++)
+                                {
+
+                                    OLGO_device0[J, I].RGB_Sequence[K] = mybinaryreader.ReadInt32();
+
+                                }
+                            }
+
+
+
+                            OLGO_device0[J, I].Lock = mybinaryreader.ReadInt32();
+
+                        }
+                    }
+
+                }
+                //---------------------------------------------------------olgo_device0
+
+                //---------------------------------------------------------olgo_device1
+                for (int I = 0; I < 1056; I++)
+                {
+                    // Same record layout as device 0. Even an empty table costs 1056 × 8 flags × 4
+                    // bytes = 33792 bytes, so all ten cost 337920 bytes.
+                    for (int J = 0; J < 8; J++)
+                    {
+                        Checkxx = mybinaryreader.ReadInt32();
+                        if (Checkxx == 1)
+                        {
+                            int LenthOLGO0 = mybinaryreader.ReadInt32();
+                            if (LenthOLGO0 > 0)
+                            {
+                                Array.Resize(ref OLGO_device1[J, I].DAT, LenthOLGO0);
+                                for (int K = 0; K < LenthOLGO0; K++)
+                                {
+
+                                    OLGO_device1[J, I].DAT[K].X = mybinaryreader.ReadInt32();
+                                    OLGO_device1[J, I].DAT[K].Y = mybinaryreader.ReadInt32();
+
+                                }
+                            }
+
+
+
+                            OLGO_device1[J, I].Loction = new Point
+                            (
+                            mybinaryreader.ReadInt32(),
+                            mybinaryreader.ReadInt32()
+                            );
+
+
+                            char[] charr1 = new char[100];
+                            int kff = mybinaryreader.ReadInt32();
+                            if (kff != 0)
+                            {
+
+                                charr1 = mybinaryreader.ReadChars(kff);
+
+                                OLGO_device1[J, I].Name = new string(charr1, 0, kff);
+                            }
+
+                            OLGO_device1[J, I].Wiring = mybinaryreader.ReadInt32();
+
+                            LenthOLGO0 = mybinaryreader.ReadInt32();
+                            if (LenthOLGO0 > 0)
+                            {
+                                OLGO_device1[J, I].RGB_Sequence = new int[LenthOLGO0];
+                                for (int K = 0; K < LenthOLGO0; K++)
+                                {
+
+                                    OLGO_device1[J, I].RGB_Sequence[K] = mybinaryreader.ReadInt32();
+
+                                }
+                            }
+
+
+
+                            OLGO_device1[J, I].Lock = mybinaryreader.ReadInt32();
+
+                        }
+                    }
+
+                }
+                //---------------------------------------------------------olgo_device1
+
+                //---------------------------------------------------------olgo_device2
+                for (int I = 0; I < 1056; I++)
+                {
+                    for (int J = 0; J < 8; J++)
+                    {
+                        Checkxx = mybinaryreader.ReadInt32();
+                        if (Checkxx == 1)
+                        {
+                            int LenthOLGO0 = mybinaryreader.ReadInt32();
+                            if (LenthOLGO0 > 0)
+                            {
+                                Array.Resize(ref OLGO_device2[J, I].DAT, LenthOLGO0);
+                                for (int K = 0; K < LenthOLGO0; K++)
+                                {
+
+                                    OLGO_device2[J, I].DAT[K].X = mybinaryreader.ReadInt32();
+                                    OLGO_device2[J, I].DAT[K].Y = mybinaryreader.ReadInt32();
+
+                                }
+                            }
+
+
+
+                            OLGO_device2[J, I].Loction = new Point
+                            (
+                            mybinaryreader.ReadInt32(),
+                            mybinaryreader.ReadInt32()
+                            );
+
+
+                            char[] charr1 = new char[100];
+                            int kff = mybinaryreader.ReadInt32();
+                            if (kff != 0)
+                            {
+
+                                charr1 = mybinaryreader.ReadChars(kff);
+
+                                OLGO_device2[J, I].Name = new string(charr1, 0, kff);
+                            }
+
+                            OLGO_device2[J, I].Wiring = mybinaryreader.ReadInt32();
+
+                            LenthOLGO0 = mybinaryreader.ReadInt32();
+                            if (LenthOLGO0 > 0)
+                            {
+                                OLGO_device2[J, I].RGB_Sequence = new int[LenthOLGO0];
+                                for (int K = 0; K < LenthOLGO0; K++)
+                                {
+
+                                    OLGO_device2[J, I].RGB_Sequence[K] = mybinaryreader.ReadInt32();
+
+                                }
+                            }
+
+
+
+                            OLGO_device2[J, I].Lock = mybinaryreader.ReadInt32();
+
+                        }
+                    }
+
+                }
+                //---------------------------------------------------------olgo_device2
+
+                //---------------------------------------------------------olgo_device3
+                for (int I = 0; I < 1056; I++)
+                {
+                    for (int J = 0; J < 8; J++)
+                    {
+                        Checkxx = mybinaryreader.ReadInt32();
+                        if (Checkxx == 1)
+                        {
+                            int LenthOLGO0 = mybinaryreader.ReadInt32();
+                            if (LenthOLGO0 > 0)
+                            {
+                                Array.Resize(ref OLGO_device3[J, I].DAT, LenthOLGO0);
+                                for (int K = 0; K < LenthOLGO0; K++)
+                                {
+
+                                    OLGO_device3[J, I].DAT[K].X = mybinaryreader.ReadInt32();
+                                    OLGO_device3[J, I].DAT[K].Y = mybinaryreader.ReadInt32();
+
+                                }
+                            }
+
+
+
+                            OLGO_device3[J, I].Loction = new Point
+                            (
+                            mybinaryreader.ReadInt32(),
+                            mybinaryreader.ReadInt32()
+                            );
+
+
+                            char[] charr1 = new char[100];
+                            int kff = mybinaryreader.ReadInt32();
+                            if (kff != 0)
+                            {
+
+                                charr1 = mybinaryreader.ReadChars(kff);
+
+                                OLGO_device3[J, I].Name = new string(charr1, 0, kff);
+                            }
+
+                            OLGO_device3[J, I].Wiring = mybinaryreader.ReadInt32();
+
+                            LenthOLGO0 = mybinaryreader.ReadInt32();
+                            if (LenthOLGO0 > 0)
+                            {
+                                OLGO_device3[J, I].RGB_Sequence = new int[LenthOLGO0];
+                                for (int K = 0; K < LenthOLGO0; K++)
+                                {
+
+                                    OLGO_device3[J, I].RGB_Sequence[K] = mybinaryreader.ReadInt32();
+
+                                }
+                            }
+
+
+
+                            OLGO_device3[J, I].Lock = mybinaryreader.ReadInt32();
+
+                        }
+                    }
+
+                }
+                //---------------------------------------------------------olgo_device3
+
+                //---------------------------------------------------------olgo_device4
+                for (int I = 0; I < 1056; I++)
+                {
+                    for (int J = 0; J < 8; J++)
+                    {
+                        Checkxx = mybinaryreader.ReadInt32();
+                        if (Checkxx == 1)
+                        {
+                            int LenthOLGO0 = mybinaryreader.ReadInt32();
+                            if (LenthOLGO0 > 0)
+                            {
+                                Array.Resize(ref OLGO_device4[J, I].DAT, LenthOLGO0);
+                                for (int K = 0; K < LenthOLGO0; K++)
+                                {
+
+                                    OLGO_device4[J, I].DAT[K].X = mybinaryreader.ReadInt32();
+                                    OLGO_device4[J, I].DAT[K].Y = mybinaryreader.ReadInt32();
+
+                                }
+                            }
+
+
+
+                            OLGO_device4[J, I].Loction = new Point
+                            (
+                            mybinaryreader.ReadInt32(),
+                            mybinaryreader.ReadInt32()
+                            );
+
+
+                            char[] charr1 = new char[100];
+                            int kff = mybinaryreader.ReadInt32();
+                            if (kff != 0)
+                            {
+
+                                charr1 = mybinaryreader.ReadChars(kff);
+
+                                OLGO_device4[J, I].Name = new string(charr1, 0, kff);
+                            }
+
+                            OLGO_device4[J, I].Wiring = mybinaryreader.ReadInt32();
+
+                            LenthOLGO0 = mybinaryreader.ReadInt32();
+                            if (LenthOLGO0 > 0)
+                            {
+                                OLGO_device4[J, I].RGB_Sequence = new int[LenthOLGO0];
+                                for (int K = 0; K < LenthOLGO0; K++)
+                                {
+
+                                    OLGO_device4[J, I].RGB_Sequence[K] = mybinaryreader.ReadInt32();
+
+                                }
+                            }
+
+
+
+                            OLGO_device4[J, I].Lock = mybinaryreader.ReadInt32();
+
+                        }
+                    }
+
+                }
+                //---------------------------------------------------------olgo_device4
+
+                //---------------------------------------------------------olgo_device5
+                for (int I = 0; I < 1056; I++)
+                {
+                    for (int J = 0; J < 8; J++)
+                    {
+                        Checkxx = mybinaryreader.ReadInt32();
+                        if (Checkxx == 1)
+                        {
+                            int LenthOLGO0 = mybinaryreader.ReadInt32();
+                            if (LenthOLGO0 > 0)
+                            {
+                                Array.Resize(ref OLGO_device5[J, I].DAT, LenthOLGO0);
+                                for (int K = 0; K < LenthOLGO0; K++)
+                                {
+
+                                    OLGO_device5[J, I].DAT[K].X = mybinaryreader.ReadInt32();
+                                    OLGO_device5[J, I].DAT[K].Y = mybinaryreader.ReadInt32();
+
+                                }
+                            }
+
+
+
+                            OLGO_device5[J, I].Loction = new Point
+                            (
+                            mybinaryreader.ReadInt32(),
+                            mybinaryreader.ReadInt32()
+                            );
+
+
+                            char[] charr1 = new char[100];
+                            int kff = mybinaryreader.ReadInt32();
+                            if (kff != 0)
+                            {
+
+                                charr1 = mybinaryreader.ReadChars(kff);
+
+                                OLGO_device5[J, I].Name = new string(charr1, 0, kff);
+                            }
+
+                            OLGO_device5[J, I].Wiring = mybinaryreader.ReadInt32();
+
+                            LenthOLGO0 = mybinaryreader.ReadInt32();
+                            if (LenthOLGO0 > 0)
+                            {
+                                OLGO_device5[J, I].RGB_Sequence = new int[LenthOLGO0];
+                                for (int K = 0; K < LenthOLGO0; K++)
+                                {
+
+                                    OLGO_device5[J, I].RGB_Sequence[K] = mybinaryreader.ReadInt32();
+
+                                }
+                            }
+
+
+
+                            OLGO_device5[J, I].Lock = mybinaryreader.ReadInt32();
+
+                        }
+                    }
+
+                }
+                //---------------------------------------------------------olgo_device5
+
+                //---------------------------------------------------------olgo_device6
+                for (int I = 0; I < 1056; I++)
+                {
+                    for (int J = 0; J < 8; J++)
+                    {
+                        Checkxx = mybinaryreader.ReadInt32();
+                        if (Checkxx == 1)
+                        {
+                            int LenthOLGO0 = mybinaryreader.ReadInt32();
+                            if (LenthOLGO0 > 0)
+                            {
+                                Array.Resize(ref OLGO_device6[J, I].DAT, LenthOLGO0);
+                                for (int K = 0; K < LenthOLGO0; K++)
+                                {
+
+                                    OLGO_device6[J, I].DAT[K].X = mybinaryreader.ReadInt32();
+                                    OLGO_device6[J, I].DAT[K].Y = mybinaryreader.ReadInt32();
+
+                                }
+                            }
+
+
+
+                            OLGO_device6[J, I].Loction = new Point
+                            (
+                            mybinaryreader.ReadInt32(),
+                            mybinaryreader.ReadInt32()
+                            );
+
+
+                            char[] charr1 = new char[100];
+                            int kff = mybinaryreader.ReadInt32();
+                            if (kff != 0)
+                            {
+
+                                charr1 = mybinaryreader.ReadChars(kff);
+
+                                OLGO_device6[J, I].Name = new string(charr1, 0, kff);
+                            }
+
+                            OLGO_device6[J, I].Wiring = mybinaryreader.ReadInt32();
+
+                            LenthOLGO0 = mybinaryreader.ReadInt32();
+                            if (LenthOLGO0 > 0)
+                            {
+                                OLGO_device6[J, I].RGB_Sequence = new int[LenthOLGO0];
+                                for (int K = 0; K < LenthOLGO0; K++)
+                                {
+
+                                    OLGO_device6[J, I].RGB_Sequence[K] = mybinaryreader.ReadInt32();
+
+                                }
+                            }
+
+
+
+                            OLGO_device6[J, I].Lock = mybinaryreader.ReadInt32();
+
+                        }
+                    }
+
+                }
+                //---------------------------------------------------------olgo_device6
+
+                //---------------------------------------------------------olgo_device7
+                for (int I = 0; I < 1056; I++)
+                {
+                    for (int J = 0; J < 8; J++)
+                    {
+                        Checkxx = mybinaryreader.ReadInt32();
+                        if (Checkxx == 1)
+                        {
+                            int LenthOLGO0 = mybinaryreader.ReadInt32();
+                            if (LenthOLGO0 > 0)
+                            {
+                                Array.Resize(ref OLGO_device7[J, I].DAT, LenthOLGO0);
+                                for (int K = 0; K < LenthOLGO0; K++)
+                                {
+
+                                    OLGO_device7[J, I].DAT[K].X = mybinaryreader.ReadInt32();
+                                    OLGO_device7[J, I].DAT[K].Y = mybinaryreader.ReadInt32();
+
+                                }
+                            }
+
+
+
+                            OLGO_device7[J, I].Loction = new Point
+                            (
+                            mybinaryreader.ReadInt32(),
+                            mybinaryreader.ReadInt32()
+                            );
+
+
+                            char[] charr1 = new char[100];
+                            int kff = mybinaryreader.ReadInt32();
+                            if (kff != 0)
+                            {
+
+                                charr1 = mybinaryreader.ReadChars(kff);
+
+                                OLGO_device7[J, I].Name = new string(charr1, 0, kff);
+                            }
+
+                            OLGO_device7[J, I].Wiring = mybinaryreader.ReadInt32();
+
+                            LenthOLGO0 = mybinaryreader.ReadInt32();
+                            if (LenthOLGO0 > 0)
+                            {
+                                OLGO_device7[J, I].RGB_Sequence = new int[LenthOLGO0];
+                                for (int K = 0; K < LenthOLGO0; K++)
+                                {
+
+                                    OLGO_device7[J, I].RGB_Sequence[K] = mybinaryreader.ReadInt32();
+
+                                }
+                            }
+
+
+
+                            OLGO_device7[J, I].Lock = mybinaryreader.ReadInt32();
+
+                        }
+                    }
+
+                }
+                //---------------------------------------------------------olgo_device7
+
+                //---------------------------------------------------------olgo_device8
+                for (int I = 0; I < 1056; I++)
+                {
+                    for (int J = 0; J < 8; J++)
+                    {
+                        Checkxx = mybinaryreader.ReadInt32();
+                        if (Checkxx == 1)
+                        {
+                            int LenthOLGO0 = mybinaryreader.ReadInt32();
+                            if (LenthOLGO0 > 0)
+                            {
+                                Array.Resize(ref OLGO_device8[J, I].DAT, LenthOLGO0);
+                                for (int K = 0; K < LenthOLGO0; K++)
+                                {
+
+                                    OLGO_device8[J, I].DAT[K].X = mybinaryreader.ReadInt32();
+                                    OLGO_device8[J, I].DAT[K].Y = mybinaryreader.ReadInt32();
+
+                                }
+                            }
+
+
+
+                            OLGO_device8[J, I].Loction = new Point
+                            (
+                            mybinaryreader.ReadInt32(),
+                            mybinaryreader.ReadInt32()
+                            );
+
+
+                            char[] charr1 = new char[100];
+                            int kff = mybinaryreader.ReadInt32();
+                            if (kff != 0)
+                            {
+
+                                charr1 = mybinaryreader.ReadChars(kff);
+
+                                OLGO_device8[J, I].Name = new string(charr1, 0, kff);
+                            }
+
+                            OLGO_device8[J, I].Wiring = mybinaryreader.ReadInt32();
+
+                            LenthOLGO0 = mybinaryreader.ReadInt32();
+                            if (LenthOLGO0 > 0)
+                            {
+                                OLGO_device8[J, I].RGB_Sequence = new int[LenthOLGO0];
+                                for (int K = 0; K < LenthOLGO0; K++)
+                                {
+
+                                    OLGO_device8[J, I].RGB_Sequence[K] = mybinaryreader.ReadInt32();
+
+                                }
+                            }
+
+
+
+                            OLGO_device8[J, I].Lock = mybinaryreader.ReadInt32();
+
+                        }
+                    }
+
+                }
+                //---------------------------------------------------------olgo_device8
+
+                //---------------------------------------------------------olgo_device9
+                for (int I = 0; I < 1056; I++)
+                {
+                    for (int J = 0; J < 8; J++)
+                    {
+                        Checkxx = mybinaryreader.ReadInt32();
+                        if (Checkxx == 1)
+                        {
+                            int LenthOLGO0 = mybinaryreader.ReadInt32();
+                            if (LenthOLGO0 > 0)
+                            {
+                                Array.Resize(ref OLGO_device9[J, I].DAT, LenthOLGO0);
+                                for (int K = 0; K < LenthOLGO0; K++)
+                                {
+
+                                    OLGO_device9[J, I].DAT[K].X = mybinaryreader.ReadInt32();
+                                    OLGO_device9[J, I].DAT[K].Y = mybinaryreader.ReadInt32();
+
+                                }
+                            }
+
+
+
+                            OLGO_device9[J, I].Loction = new Point
+                            (
+                            mybinaryreader.ReadInt32(),
+                            mybinaryreader.ReadInt32()
+                            );
+
+
+                            char[] charr1 = new char[100];
+                            int kff = mybinaryreader.ReadInt32();
+                            if (kff != 0)
+                            {
+
+                                charr1 = mybinaryreader.ReadChars(kff);
+
+                                OLGO_device9[J, I].Name = new string(charr1, 0, kff);
+                            }
+
+                            OLGO_device9[J, I].Wiring = mybinaryreader.ReadInt32();
+
+                            LenthOLGO0 = mybinaryreader.ReadInt32();
+                            if (LenthOLGO0 > 0)
+                            {
+                                OLGO_device9[J, I].RGB_Sequence = new int[LenthOLGO0];
+                                for (int K = 0; K < LenthOLGO0; K++)
+                                {
+
+                                    OLGO_device9[J, I].RGB_Sequence[K] = mybinaryreader.ReadInt32();
+
+                                }
+                            }
+
+
+
+                            OLGO_device9[J, I].Lock = mybinaryreader.ReadInt32();
+
+                        }
+                    }
+
+                }
+                //---------------------------------------------------------olgo_device9
+
+
+
+
+
+
+                for (int i = 0; i < 10; i++)
+                {
+
+
+                    // Ten blocks of six ints (a rectangle then an offset), 24 bytes each, 240
+                    // bytes in all.
+                    Block_Loction_all[i].X = mybinaryreader.ReadInt32();
+                    Block_Loction_all[i].Y = mybinaryreader.ReadInt32();
+                    Block_Loction_all[i].Width = mybinaryreader.ReadInt32();
+                    Block_Loction_all[i].Height = mybinaryreader.ReadInt32();
+
+                    Offset_OLGO_device[i].X = mybinaryreader.ReadInt32();
+                    Offset_OLGO_device[i].Y = mybinaryreader.ReadInt32();
+                }
+
+
+                for (int i = 0; i < 10; i++)
+                {
+                    for (int j = 0; j < 8; j++)
+                    {
+                        // Fixed 10 × 8 ints, stored row by row.
+                        max_device[i, j] = mybinaryreader.ReadInt32();
+                    }
+                }
+
+
+
+
+                for (int i = 0; i < Fixa; i++)
+                {
+
+                    // Two ints per programme for all Fixa programmes, whether active or not.
+                    Prj.Prog_Active[i] = mybinaryreader.ReadInt32();
+
+
+
+                    Prj.Prog_FramMax[i] = mybinaryreader.ReadInt32();
+
+
+
+
+                    // The working folder sits under the application folder, not beside the project
+                    // file.
+                    Prj.Dir_Work = Application.StartupPath + "\\Work";
+                    if (Prj.Prog_Active[i] == 1)
+                    {
+
+                        // Only active programmes get a folder. Media for a programme is written
+                        // into this folder below, and File.WriteAllBytes throws if it does not
+                        // exist.
+                        string ssdir = Prj.Dir_Work + "\\Prog" + i;
+                        System.IO.Directory.CreateDirectory(ssdir);
+
+                    }
+
+                }
+
+                char[] charr = new char[100];
+                int dddd = 0;
+                byte[] yarey1 = new byte[100];
+                // Up to Fixa × Fixa timeline records. Each one carries its own row and column, so
+                // file order need not follow i and j. The loop also stops as soon as a record ends
+                // exactly at the expected end.
+                for (int i = 0; i < Fixa; i++)
+                {
+                    for (int j = 0; j < Fixa; j++)
+                    {
+
+                        // Row is stored before column.
+                        int yy1 = mybinaryreader.ReadInt32();
+                        int xx1 = mybinaryreader.ReadInt32();
+
+                        if (yy1 > -1)
+                        {
+                            // Every record with a row of zero or more overwrites the maximum, so
+                            // the last such record decides it, not the largest row.
+                            vScrollBar3.Maximum = yy1 + 9;
+
+                        }
+
+
+
+                        MOV[yy1, xx1].CadrDisp.X = mybinaryreader.ReadInt32();
+                        MOV[yy1, xx1].CadrDisp.Y = mybinaryreader.ReadInt32();
+                        MOV[yy1, xx1].CadrDisp.Width = mybinaryreader.ReadInt32();
+                        MOV[yy1, xx1].CadrDisp.Height = mybinaryreader.ReadInt32();
+
+
+                        MOV[yy1, xx1].CadrSource.X = mybinaryreader.ReadInt32();
+                        MOV[yy1, xx1].CadrSource.Y = mybinaryreader.ReadInt32();
+                        MOV[yy1, xx1].CadrSource.Width = mybinaryreader.ReadInt32();
+                        MOV[yy1, xx1].CadrSource.Height = mybinaryreader.ReadInt32();
+
+
+                        MOV[yy1, xx1].lenth = mybinaryreader.ReadInt32();
+                        MOV[yy1, xx1].lenth_real = mybinaryreader.ReadInt32();
+
+
+                        MOV[yy1, xx1].Offset_text.X = mybinaryreader.ReadInt32();
+                        MOV[yy1, xx1].Offset_text.Y = mybinaryreader.ReadInt32();
+
+
+                        MOV[yy1, xx1].stop = mybinaryreader.ReadInt32();
+                        MOV[yy1, xx1].strat = mybinaryreader.ReadInt32();
+
+
+
+                        MOV[yy1, xx1].B_Gam_A = mybinaryreader.ReadInt32();
+
+                        MOV[yy1, xx1].B_Gam_B = mybinaryreader.ReadInt32();
+
+                        MOV[yy1, xx1].B_Gam_C = mybinaryreader.ReadInt32();
+
+                        MOV[yy1, xx1].B_Gam_D = mybinaryreader.ReadInt32();
+
+
+                        MOV[yy1, xx1].B_Repeat_B = mybinaryreader.ReadInt32();
+                        MOV[yy1, xx1].B_CadrSelect = mybinaryreader.ReadInt32();
+                        MOV[yy1, xx1].B_SelectedIndex = mybinaryreader.ReadInt32();
+                        MOV[yy1, xx1].SlowSpeed = mybinaryreader.ReadInt32();
+
+
+
+                        // Text is read only when its length is non-zero. Otherwise the previous
+                        // T_Text stays.
+                        dddd = mybinaryreader.ReadInt32();
+
+                        if (dddd != 0)
+                        {
+
+                            charr = mybinaryreader.ReadChars(dddd);
+
+                            MOV[yy1, xx1].T_Text = new string(charr, 0, dddd);
+                        }
+
+
+                        // Mode and Name are always read. ReadChars(0) gives an empty array, so a
+                        // zero length yields an empty string.
+                        dddd = mybinaryreader.ReadInt32();
+                        charr = mybinaryreader.ReadChars(dddd);
+                        MOV[yy1, xx1].Mode = new string(charr, 0, dddd);
+
+
+
+                        dddd = mybinaryreader.ReadInt32();
+                        charr = mybinaryreader.ReadChars(dddd);
+                        MOV[yy1, xx1].Name = new string(charr, 0, dddd);
+
+
+
+                        MOV[i, j].Remoot = mybinaryreader.ReadInt32();
+
+
+                        // 127 reserved ints (508 bytes) are consumed, and each overwrites the
+                        // previous one in the same field.
+                        for (int u = 0; u < 127; u++)
+                        {
+                            MOV[i, j].Res2 = mybinaryreader.ReadInt32();
+                        }
+
+
+                        Prj.Dir_Work = Application.StartupPath + "\\Work";
+                        string ss = Prj.Dir_Work + "\\Prog" + yy1;
+                        MOV[yy1, xx1].BaseDir = ss;
+
+
+
+
+                        // Only the file-name part of Name is used, plus ".qpf", so a stored full
+                        // path still lands in the programme folder. An empty Name gives a file
+                        // called ".qpf".
+                        MOV[yy1, xx1].dir = ss + "\\" + Path.GetFileName(MOV[yy1, xx1].Name) + ".qpf";
+
+                        //----------طول فایل----------------------
+                        dddd = mybinaryreader.ReadInt32();
+                        // The programme data length is always present, and a zero length writes an
+                        // empty file. ReadBytes returns fewer bytes at the end of the stream
+                        // without throwing, so a cut-off file writes a shortened copy. A negative
+                        // length throws.
+                        yarey1 = mybinaryreader.ReadBytes(dddd);
+                        // WriteAllBytes replaces any existing file of the same name.
+                        File.WriteAllBytes(MOV[yy1, xx1].dir, yarey1);
+                        //---------------------------------------
+                        //--عنوان متن صوت
+                        dddd = mybinaryreader.ReadInt32();
+                        // Six optional media entries follow in fixed order: audio, text, mixed
+                        // image, then three reserved. Each is a name length and, only when that is
+                        // above zero, the name, a data length and the data.
+                        if (dddd > 0)
+                        {
+                            charr = mybinaryreader.ReadChars(dddd);
+                            // Only the file name is kept, so the media is always unpacked into
+                            // this programme's folder.
+                            string qqqff = Path.GetFileName(new string(charr, 0, dddd)); //استخراج اسم فایل در صورت فل بودن مسیر فایل صدا
+                            MOV[yy1, xx1].DIR_Mix = ss + "\\" + qqqff;
+                            //---------طول فایل----------------------
+                            dddd = mybinaryreader.ReadInt32();
+                            yarey1 = mybinaryreader.ReadBytes(dddd);
+                            File.WriteAllBytes(MOV[yy1, xx1].DIR_Mix, yarey1);
+                            //---------------------------------------
+                        }
+
+
+
+                        //--عنوان صفحه متن
+                        dddd = mybinaryreader.ReadInt32();
+                        if (dddd > 0)
+                        {
+                            charr = mybinaryreader.ReadChars(dddd);
+                            string qqqff = Path.GetFileName(new string(charr, 0, dddd)); //استخراج اسم فایل در صورت فل بودن مسیر فایل
+                            MOV[yy1, xx1].DIR_text = ss + "\\" + qqqff;
+                            //---------طول فایل----------------------
+                            dddd = mybinaryreader.ReadInt32();
+                            yarey1 = mybinaryreader.ReadBytes(dddd);
+                            File.WriteAllBytes(MOV[yy1, xx1].DIR_text, yarey1);
+                            //---------------------------------------
+                        }
+
+                        //--عنوان تصویر ترکیبی
+                        dddd = mybinaryreader.ReadInt32();
+                        if (dddd > 0)
+                        {
+                            charr = mybinaryreader.ReadChars(dddd);
+                            string qqqff = Path.GetFileName(new string(charr, 0, dddd)); //استخراج اسم فایل در صورت فل بودن مسیر فایل
+                            MOV[yy1, xx1].DIR_MakeFilm = ss + "\\" + qqqff;
+                            //---------طول فایل----------------------
+                            dddd = mybinaryreader.ReadInt32();
+                            yarey1 = mybinaryreader.ReadBytes(dddd);
+                            File.WriteAllBytes(MOV[yy1, xx1].DIR_MakeFilm, yarey1);
+                            //---------------------------------------
+                        }
+
+
+                        //--عنوان رزرو1
+                        dddd = mybinaryreader.ReadInt32();
+                        if (dddd > 0)
+                        {
+                            charr = mybinaryreader.ReadChars(dddd);
+                            string qqqff = Path.GetFileName(new string(charr, 0, dddd)); //استخراج اسم فایل در صورت فل بودن مسیر فایل
+                            MOV[yy1, xx1].DIR_reserv1 = ss + "\\" + qqqff;
+                            //---------طول فایل----------------------
+                            dddd = mybinaryreader.ReadInt32();
+                            yarey1 = mybinaryreader.ReadBytes(dddd);
+                            File.WriteAllBytes(MOV[yy1, xx1].DIR_reserv1, yarey1);
+                            //---------------------------------------
+                        }
+
+                        //--عنوان رزرو2
+                        dddd = mybinaryreader.ReadInt32();
+                        if (dddd > 0)
+                        {
+                            charr = mybinaryreader.ReadChars(dddd);
+                            string qqqff = Path.GetFileName(new string(charr, 0, dddd)); //استخراج اسم فایل در صورت فل بودن مسیر فایل
+                            MOV[yy1, xx1].DIR_reserv2 = ss + "\\" + qqqff;
+                            //---------طول فایل----------------------
+                            dddd = mybinaryreader.ReadInt32();
+                            yarey1 = mybinaryreader.ReadBytes(dddd);
+                            File.WriteAllBytes(MOV[yy1, xx1].DIR_reserv2, yarey1);
+                            //---------------------------------------
+                        }
+                        //--عنوان رزرو3
+                        dddd = mybinaryreader.ReadInt32();
+                        if (dddd > 0)
+                        {
+                            charr = mybinaryreader.ReadChars(dddd);
+                            string qqqff = Path.GetFileName(new string(charr, 0, dddd)); //استخراج اسم فایل در صورت فل بودن مسیر فایل
+                            MOV[yy1, xx1].DIR_reserv3 = ss + "\\" + qqqff;
+                            //---------طول فایل----------------------
+                            dddd = mybinaryreader.ReadInt32();
+                            yarey1 = mybinaryreader.ReadBytes(dddd);
+                            File.WriteAllBytes(MOV[yy1, xx1].DIR_reserv3, yarey1);
+                            //---------------------------------------
+                        }
+
+
+                        long JJJ = mybinaryreader.BaseStream.Position;
+                        // Marks the end of the last fully read record. The error message and the
+                        // return value both measure from here.
+                        ABS = mybinaryreader.BaseStream.Position;
+                        // Only an exact match stops early. Bytes beyond the expected end are read
+                        // as another record, until Fixa × Fixa records or an exception.
+                        if (mybinaryreader.BaseStream.Position == AAA)
+                        {
+                            // Setting i to Fixa together with break ends both loops.
+                            i = Fixa; break;
+                        }
+
+
+
+                    }
+
+
+                }
+                // Closing the reader also closes the file stream.
+                mybinaryreader.Close();
+
+                Update_Film_Sort();
+                Update_Film_Remoot();
+
+
+                UP_ListBox2_device();
+                // This throws if the list is empty. Being inside the try, that failure shows the
+                // load error box even though all reads finished.
+                listBox2.SelectedIndex = 0;
+                Update_Block_bm_Mode1("drow_ok");
+                Update_Block_bm_Mode1("");
+
+
+                Update_Screen();
+
+
+                Update_Rect(0, 0);
+
+                P_Indx = 0;
+                M_Indx = 0;
+
+                Config_SET();
+                Update_Prog_FramMax();
+                Update_PictureBox2("BackImage");
+
+                UP_dateScreen_Show(listBox2.SelectedIndex);
+                Play(0);
+            }
+            catch (Exception ex)
+            {
+                // The file is released on failure too. Whatever was read before the failure stays
+                // in memory.
+                mybinaryreader.Close();
+                // An empty working folder marks the load as failed for later code.
+                Prj.Dir_Work = "";
+                // Example: expected end 5000 and last complete record ending at 4800 gives "-200".
+                // A failure before the first timeline record gives "-5000", because ABS is still
+                // 0.
+                string Eroffset = (ABS - AAA).ToString();
+
+                string r44 = "خطا 1 = پروژه را از روی دی وی دی باز نکنید ";
+                string r55 = "خطا 2 = ممکن است فایل ورژن قدیم باشد ";
+
+                MessageBox.Show("خطا" + Environment.NewLine + ex.Message + Environment.NewLine + r44 + Environment.NewLine + r55 + Environment.NewLine + Eroffset);
+
+            }
+
+
+            // This runs after success and failure alike. If either first character is 0, both
+            // arrays are replaced.
+            if (Prj.WIFI_Name[0] == 0 || Prj.WIFI_Password[0] == 0)
+            {
+                // Both defaults are exactly ten ASCII characters, so the arrays keep the ten-entry
+                // length that is read and written elsewhere.
+                Prj.WIFI_Name = Encoding.ASCII.GetBytes("Electronic").Select(x => (int)x).ToArray(); ;
+
+                Prj.WIFI_Password = Encoding.ASCII.GetBytes("0123456789").Select(x => (int)x).ToArray(); ;
+            }
+
+
+            // This is the same value shown in the error box. On failure it is negative or 0,
+            // depending on where reading stopped.
+            RESULT = ABS - AAA;
+            return RESULT;
+        }
+    }
+}
