@@ -620,17 +620,24 @@ namespace EvreTor
             int hs = -hScrollBar1.Value;
             int vs= -vScrollBar1.Value;
 
-            g_back.FillRectangle(new System.Drawing.SolidBrush(Color.FromArgb(100,100,100)), 0,0,Prj.Width*Zoom, Prj.Height*Zoom);
+            g_back.FillRectangle(new System.Drawing.SolidBrush(Color.FromArgb(100,100,100)), hs * Zoom + Zoom / 2, vs * Zoom + Zoom / 2, Prj.Width*Zoom, Prj.Height*Zoom);
 
+            // Cells are drawn where Play draws them: grouped cells white (the current group
+            // yellow), the working selection green.
             for (int R = 0; R < 1000; R++)
             {
                 if (PS[R].rect != null)
                 {
                     for (int I = 0; I < PS[R].rect.Length; I++)
                     {
-                        g_back.FillRectangle(new System.Drawing.SolidBrush(Color.FromArgb(255, 255, 255)), PS[R].rect[I].X, PS[R].rect[I].Y, PS[R].rect[I].Width, PS[R].rect[I].Height);
+                        if (PS[R].rect[I].Width == 1)
+                            g_back.FillEllipse(new System.Drawing.SolidBrush(R == PS_index ? Color.FromArgb(255, 255, 100) : Color.FromArgb(255, 255, 255)), (PS[R].rect[I].X + hs) * Zoom + Zoom / 2, (PS[R].rect[I].Y + vs) * Zoom + Zoom / 2, Zoom - 2, Zoom - 2);
                     }
                 }
+            }
+            for (int I = 0; I < DAT.Length; I++)
+            {
+                g_back.FillEllipse(new System.Drawing.SolidBrush(Color.FromArgb(100, 255, 100)), (DAT[I].X + hs) * Zoom + Zoom / 2, (DAT[I].Y + vs) * Zoom + Zoom / 2, Zoom - 2, Zoom - 2);
             }
             //************************Mouse.Start Mouse.Stop select rectangle
             if (Mouse.Avtive)
@@ -910,6 +917,11 @@ namespace EvreTor
             int Y = (rec.Y - Zoom / 2) / Zoom + vScrollBar1.Value;
             int X1 = (rec.X + rec.Width - Zoom / 2) / Zoom + hScrollBar1.Value;
             int Y1 = (rec.Y + rec.Height - Zoom / 2) / Zoom + vScrollBar1.Value;
+            // Every grid cell of the plan is a pixel, so a cell of the range inside the plan is a find.
+            if (X < X1 && Y < Y1 && X1 > 0 && Y1 > 0 && X < Prj.Width && Y < Prj.Height)
+            {
+                BF = true;
+            }
             return BF;
         }
         private void Points_Select(System.Drawing.Rectangle rec)
@@ -922,11 +934,29 @@ namespace EvreTor
             int X1 = (rec.X + rec.Width - Zoom / 2) / Zoom + hScrollBar1.Value;
             int Y1 = (rec.Y + rec.Height - Zoom / 2) / Zoom + vScrollBar1.Value;
 
-            PS[0].rect = new Rectangle[100];
-                      PS[0].rect[0].X = rec.X;
-                      PS[0].rect[0].Y = rec.Y;
-                      PS[0].rect[0].Width = rec.Width;
-                      PS[0].rect[0].Height = rec.Height;
+            // Each cell of the range inside the plan joins the working selection DAT once, as
+            // Rectangle(x, y, 1, 1): Width 1 marks a selected cell, as Play reads it.
+            bool[,] map = new bool[Math.Max(Prj.Width, 1), Math.Max(Prj.Height, 1)];
+            for (int f = 0; f < DAT.Length; f++)
+            {
+                if (DAT[f].X >= 0 && DAT[f].X < Prj.Width && DAT[f].Y >= 0 && DAT[f].Y < Prj.Height)
+                {
+                    map[DAT[f].X, DAT[f].Y] = true;
+                }
+            }
+            System.Collections.Generic.List<Rectangle> list = new System.Collections.Generic.List<Rectangle>(DAT);
+            for (int x = Math.Max(X, 0); x < Math.Min(X1, Prj.Width); x++)
+            {
+                for (int y = Math.Max(Y, 0); y < Math.Min(Y1, Prj.Height); y++)
+                {
+                    if (!map[x, y])
+                    {
+                        map[x, y] = true;
+                        list.Add(new Rectangle(x, y, 1, 1));
+                    }
+                }
+            }
+            DAT = list.ToArray();
         }
         private void Points_DeSelect(System.Drawing.Rectangle rec)
         {
@@ -937,9 +967,23 @@ namespace EvreTor
             int Y = (rec.Y - Zoom / 2) / Zoom + vScrollBar1.Value;
             int X1 = (rec.X + rec.Width - Zoom / 2) / Zoom + hScrollBar1.Value;
             int Y1 = (rec.Y + rec.Height - Zoom / 2) / Zoom + vScrollBar1.Value;
+            // The cells of the range leave the working selection.
+            for (int f = 0; f < DAT.Length; f++)
+            {
+                if (DAT[f].X < X || DAT[f].X >= X1 || DAT[f].Y < Y || DAT[f].Y >= Y1)
+                {
+                    DAT[temp] = DAT[f];
+                    temp++;
+                }
+            }
+            Array.Resize(ref DAT, temp);
         }
+        /// <summary>
+        /// Empties the working selection. The groups in PS and PS_index stay as they are.
+        /// </summary>
         private void Point_DeSelectALL()
         {
+            DAT = new Rectangle[0];
         }
         private void toolStripButton5_Click(object sender, EventArgs e)
         {
@@ -1083,9 +1127,29 @@ namespace EvreTor
             pictureBox1.Focus();
         }
 
+        /// <summary>
+        /// Loads the selected cells of group PS[index] into the working selection DAT.
+        /// </summary>
         private void UpDate_Listbox1(int index)
         {
+            if (index > -1)
+            {
+                DAT = new Rectangle[0];
+                int H1 = 0;
+                for (int d = 0; d < PS[index].rect.Length; d++)
+                {
+                    if (PS[index].rect[d].Width == 1)
+                    {
+                        Array.Resize(ref DAT, H1 + 1);
+                        DAT[H1] = PS[index].rect[d];
+                        H1++;
+                    }
+                }
+                Update_BackgroundImage();
+            }
         }
+        // The working selection: cells of the plan in grid coordinates, Width 1 = selected.
+        private Rectangle[] DAT = new Rectangle[0];
         //***************************************        Update_pictureBox2
         private void Update_pictureBox2()
         {
@@ -1176,8 +1240,29 @@ namespace EvreTor
             timer1.Stop();
         }
         //************************************** Save_Select
+        /// <summary>
+        /// Stores the working selection as a new group in the first PS slot (of the 1000 the mix
+        /// file keeps) whose rect is null and makes it the current group.
+        /// </summary>
         private void Save_Select()
         {
+            if (DAT.Length > 0)
+            {
+                int A = 0;
+                for (A = 0; A < 1000; A++)
+                {
+                    if (PS[A].rect == null)
+                    {
+                        break;
+                    }
+                }
+                if (A < 1000)
+                {
+                    PS[A].rect = new Rectangle[DAT.Length];
+                    Array.Copy(DAT, PS[A].rect, DAT.Length);
+                    PS_index = A;
+                }
+            }
         }
         
         //*************************** convert pictuere_Film to QPF_Film ***************************
