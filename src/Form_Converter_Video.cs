@@ -1,0 +1,21 @@
+using System;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.Windows.Forms;
+
+namespace EvreTor
+{
+    // Member-only skeleton: its own issue gives it its dialog.
+    public partial class Form_Converter_Video : Form
+    {
+        public Rectangle CadrDisp;
+        public ImageFormat FormatSave;
+        public bool Grayscale;
+        public bool SizeChanged_Enable;
+        public int MaxFrame;
+        public int P_Height;
+        public int P_Width;
+        public string dir_Base;
+        public string dir_Out;
+    }
+}
