@@ -1,0 +1,38 @@
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace EvreTor.Tests
+{
+    public class StartTests
+    {
+        [Fact]
+        public void MainWindowOpensWithItsMenusAndToolStripsAndCloses()
+        {
+            TestSupport.Run(() =>
+            {
+                Form1 f = TestSupport.Start();
+                Assert.True(f.Visible);
+                var strips = f.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(c.Controls.Cast<Control>())).OfType<ToolStrip>().ToList();
+                Assert.Contains(strips, s => s is MenuStrip && s.Items.Count > 0);
+                Assert.True(strips.Count(s => !(s is MenuStrip) && !(s is StatusStrip)) >= 1);
+                f.Close();
+                f.Dispose();
+            });
+        }
+
+        [Fact]
+        public void NewOnAnEmptyProjectSaysItIsEmpty()
+        {
+            TestSupport.Run(() =>
+            {
+                Form1 f = TestSupport.Start();
+                TestSupport.Call(f, "newToolStripMenuItem_Click");
+                Application.DoEvents();
+                Assert.Single(TestSupport.Messages);
+                f.Close();
+                f.Dispose();
+            });
+        }
+    }
+}
