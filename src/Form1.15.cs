@@ -342,7 +342,7 @@ namespace EvreTor
                         // names the new film file and the segment.
                         Prj.MoveIndex = DateTime.Now.Day * 1000000 + DateTime.Now.Hour * 10000 + (DateTime.Now.Minute) * 100 + DateTime.Now.Second;
                         string dirr = Prj.Dir_Work + "\\Prog" + P_Indx.ToString();
-                        MOV[P_Indx, M_Indx].dir = dirr + "\\" + Prj.MoveIndex.ToString() + "_film.qpf";
+                        MOV[P_Indx, M_Indx].dir = dirr + "\\" + Prj.MoveIndex.ToString() + "_Film.qpf";
                         Exit.MAX_Frame = Info[2];
                         // Here Width and Height of Block_Loction_all act as far edges. For
                         // example, X 10 and Width 138 give a width of 128.
@@ -457,9 +457,7 @@ namespace EvreTor
                             MOV[P_Indx, M_Indx].BaseDir = dirr;
                             // CreateDirectory does nothing when the folder already exists.
                             Directory.CreateDirectory(dirr);
-                            // Rebuilt from Name. It differs from the path set before the dialog
-                            // only in the letter case of "film", which Windows file names ignore
-                            // by default.
+                            // Rebuilt from Name; it is the path set before the dialog.
                             MOV[P_Indx, M_Indx].dir = dirr + "\\" + MOV[P_Indx, M_Indx].Name + ".qpf";                            
                             Update_Start_Stop(P_Indx);
                             Prj.FramMax = MOV[P_Indx, M_Indx].stop;

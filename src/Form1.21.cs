@@ -332,7 +332,7 @@ namespace EvreTor
                         string New_Dir = Prj.Dir_Work + "\\Prog" + P_Indx;
                         // The path is set before the dialog opens so the form has a file to write
                         // to. It is replaced again after OK.
-                        MOV[P_Indx, M_Indx].dir = New_Dir + "\\" + Prj.MoveIndex + "_film.qpf";
+                        MOV[P_Indx, M_Indx].dir = New_Dir + "\\" + Prj.MoveIndex + "_Film.qpf";
                         MKF_Hand.Prj.Width = Prj.Block_Loction_all.Width - Prj.Block_Loction_all.X;
                         MKF_Hand.Prj.Height = Prj.Block_Loction_all.Height - Prj.Block_Loction_all.Y;
                         MKF_Hand.MAX_Frame = 0;
@@ -512,9 +512,8 @@ namespace EvreTor
                             MOV[P_Indx, M_Indx].Name = Prj.MoveIndex + "_Film";
                             MOV[P_Indx, M_Indx].BaseDir = New_Dir;
                             System.IO.Directory.CreateDirectory(New_Dir);
-                            // The final path differs from the one handed to the form only in the
-                            // letter case of "film". Windows paths ignore case by default, so it
-                            // names the file the form wrote.
+                            // The final path is the one handed to the form, so it names the file
+                            // the form wrote.
                             MOV[P_Indx, M_Indx].dir = New_Dir + "\\" + MOV[P_Indx, M_Indx].Name + ".qpf";
                             Update_Start_Stop(P_Indx);
                             Prj.FramMax = MOV[P_Indx, M_Indx].stop;

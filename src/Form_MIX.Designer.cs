@@ -1017,7 +1017,8 @@ namespace EvreTor
                     //*****************************************************************QPF/*********************
                     if (PS[El].FilmDIR != null)
                     {
-                        bm_Move = new System.Drawing.Bitmap(PS[El].CadrDisp.Width, PS[El].CadrDisp.Height);
+                        // The film is drawn at CadrDisp's place on the whole screen, where the cells sample it.
+                        bm_Move = new System.Drawing.Bitmap(bm_screen.Width, bm_screen.Height);
                         g_bm_Move = System.Drawing.Graphics.FromImage(bm_Move);
                         g_bm_Move.Clear(System.Drawing.Color.Black);
                         g_bm_Move.DrawImage(QPFilm_Read(PS[El].FilmDIR, F % PS[El].Lenth), PS[El].CadrDisp, PS[El].CadrSource, System.Drawing.GraphicsUnit.Pixel);
