@@ -1319,9 +1319,10 @@ namespace EvreTor
 
         private void pictureBox2_MouseDown(object sender, MouseEventArgs e)
         {
-            PS_index = (e.Y / 32);
-            if (PS[PS_index].rect != null)
+            // Only a row that holds a group is taken; a click on an empty row changes nothing.
+            if (PS[e.Y / 32].rect != null)
             {
+                PS_index = (e.Y / 32);
                 if (PS_index > -1)
                 {
                     int Find_index = 0;

@@ -119,6 +119,9 @@ namespace EvreTor.Tests
                 Assert.Equal(new[] { 1, 2, 3 }, cells.Select(c => c.Y).Distinct().OrderBy(y => y));
                 Assert.Null(m.PS[1].rect);
                 Assert.Equal(0, m.PS_index);
+                // A click on an empty row of the group list keeps the group.
+                TestSupport.Call(m, "pictureBox2_MouseDown", null, new MouseEventArgs(MouseButtons.Left, 1, 5, 3 * 32 + 3, 0));
+                Assert.Equal(0, m.PS_index);
                 m.Close();
                 m.Dispose();
             });
