@@ -277,38 +277,40 @@ namespace EvreTor
             toolStripButton17.Image = EvreTor.Properties.Resources.Play_icon;
             int A = 0;
 
-            // This looks for the first free film slot in program 0, and a copy is refused only
-            // when that slot is 100 or higher.
-            for (A = 1; A < Fixa; A++)
+            Form_Copy FC = new Form_Copy();
+            P_Indx_C = P_Indx;
+            M_Indx_C = M_Indx;
+            if (P_Indx_C > -1 && M_Indx_C > -1)
             {
-                if (MOV[0, A].Mode == null)
+                int I = 0;
+                int J = 0;
+                // The source program is not offered, so with one program there is nothing to
+                // copy to.
+                for (J = 0; J < Fixa; J++)
                 {
-                    break;
-                }
-            }
-            if (A < 100)
-            {
-                Form_Copy FC = new Form_Copy();
-                P_Indx_C = P_Indx;
-                M_Indx_C = M_Indx;
-                if (P_Indx_C > -1 && M_Indx_C > -1)
-                {
-                    int I = 0;
-                    int J = 0;
-                    for (J = 0; J < Fixa; J++)
+                    FC.Prog[J] = -1;
+                    if (Prj.Prog_Active[J] == 1 && J != P_Indx_C)
                     {
-                        FC.Prog[J] = -1;
-                        if (Prj.Prog_Active[J] == 1)
-                        {
-                            FC.Prog[I] = J;
-                            I++;
-                        }
+                        FC.Prog[I] = J;
+                        I++;
                     }
-                    if (I > 0)
+                }
+                if (I > 0)
+                {
+                    if (FC.ShowDialog() == DialogResult.OK)
                     {
-                        if (FC.ShowDialog() == DialogResult.OK)
+                        int K = FC.prog_Select;
+                        // This looks for the first free film slot in the target program, and a
+                        // copy is refused only when that slot is 100 or higher.
+                        for (A = 0; A < Fixa; A++)
                         {
-                            int K = FC.prog_Select;
+                            if (MOV[K, A].Mode == null)
+                            {
+                                break;
+                            }
+                        }
+                        if (A < 100)
+                        {
                             // P_Indx switches to the target program before MOV_PASTE. The source
                             // stays in P_Indx_C and M_Indx_C.
                             P_Indx = FC.prog_Select;
@@ -321,22 +323,22 @@ namespace EvreTor
                             Update_WifiFilm();
                             Play(0);
                         }
-                    }
-                    else
-                    {
-                        MessageBox.Show("هیچ برنامه ایی برای کپی کردن وجود ندارد");
+                        else
+                        {
+                            MessageBox.Show("فیلمها بیش ازحد مجاز میباشد");
+                        }
                     }
                 }
                 else
                 {
-                    MessageBox.Show("لطفا یک فیلم انتخاب کنید");
+                    MessageBox.Show("هیچ برنامه ایی برای کپی کردن وجود ندارد");
                 }
-                FC.Dispose();
             }
             else
             {
-                MessageBox.Show("فیلمها بیش ازحد مجاز میباشد");
+                MessageBox.Show("لطفا یک فیلم انتخاب کنید");
             }
+            FC.Dispose();
         }
 
         private void pictureBox4_MouseEnter(object sender, EventArgs e)

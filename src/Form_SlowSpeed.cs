@@ -43,7 +43,7 @@ namespace EvreTor
             // handler.
             this.timer1.Stop();
             // Entries 0–3 (2 to 5) are used to drop frames and entries 5–14 (2 to 11) to repeat
-            // them. Entry 4 matches neither branch below, so nothing is written for it.
+            // them. Entry 4 (1) writes each frame once.
             int[] numArray = new int[] { 2, 3, 4, 5, 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11 };
             int num2 = numArray[this.SlowSpeed_New];
             if (this.SlowSpeed_New < 4)
@@ -92,7 +92,7 @@ namespace EvreTor
                 this.FileSave.Write(buffer);
                 this.FileSave.Close();
             }
-            if (this.SlowSpeed_New > 4)
+            if (this.SlowSpeed_New >= 4)
             {
                 int num5 = this.MaxFrame * num2;
                 this.hed = new long[num5];

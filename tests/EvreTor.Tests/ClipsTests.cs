@@ -1,0 +1,304 @@
+using System;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Windows.Forms;
+using Xunit;
+using T = EvreTor.Tests.Dbg;
+
+namespace EvreTor.Tests
+{
+    public class ClipsTests
+    {
+        /// <summary>
+        /// A .qpf of n frames, w x h: left half (red, 10 * frame, 0), right half (0, 10 * frame, 255).
+        /// </summary>
+        internal static string MakeFilm(string name, int w, int h, int n, int red)
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "clips_" + name + ".qpf");
+            var ms = new MemoryStream();
+            var ends = new long[n];
+            for (int f = 0; f < n; f++)
+            {
+                using (var bm = new Bitmap(w, h))
+                using (var g = Graphics.FromImage(bm))
+                {
+                    g.Clear(Color.FromArgb(0, 10 * f, 255));
+                    g.FillRectangle(new SolidBrush(Color.FromArgb(red, 10 * f, 0)), 0, 0, w / 2, h);
+                    bm.Save(ms, ImageFormat.Png);
+                }
+                ends[f] = ms.Length;
+            }
+            using (var b = new BinaryWriter(File.Create(dir)))
+            {
+                for (int i = 0; i < 5; i++) b.Write(0);
+                b.Write(w); b.Write(h); b.Write(n);
+                foreach (long e in ends) b.Write(e);
+                b.Write(ms.ToArray());
+            }
+            return dir;
+        }
+
+        /// <summary>
+        /// Starts the program with a 32 x 16 plan (points on even columns, so odd columns of
+        /// the preview show the films as they are) and three clips imported as
+        /// toolStripButton24 does: a (10 frames) and b (6) in program 0, c (8) in program 1.
+        /// </summary>
+        internal static Form1 StartWithClips(bool second = true)
+        {
+            Form1 f = T.Start();
+            foreach (string d in Directory.GetDirectories(Application.StartupPath + "\\Work", "Prog*"))
+            {
+                foreach (string q in Directory.GetFiles(d)) File.Delete(q);
+            }
+            T.Get<Panel>(f, "panel9").Visible = false;
+            if (T.Get(f, "pg.film") == null) T.Set(f, "pg.film", new int[100]); // TEMP until the base allocates pg
+            Array cells = (Array)T.Get(f, "OLGO_device0");
+            for (int i = 0; i < 256; i++)
+            {
+                object c = cells.GetValue(0, i);
+                c.GetType().GetField("DAT").SetValue(c, new[] { new Point(i % 16 * 2, i / 16), new Point(31, 15) });
+                cells.SetValue(c, 0, i);
+            }
+            ((Rectangle[])T.Get(f, "Block_Loction_all"))[0] = new Rectangle(0, 0, 32, 16);
+            T.Set(f, "Prj.Block_Loction_all", new Rectangle(0, 0, 32, 16));
+            T.Call(f, "UP_ListBox2_device");
+            T.Get<ListBox>(f, "listBox2").SelectedIndex = 0;
+            T.Call(f, "Update_Block_bm_Mode1", "drow_ok");
+            T.Call(f, "Update_Block_bm_Mode1", "");
+            T.Call(f, "UP_dateScreen_Show", 0);
+            Import(f, MakeFilm("a", 32, 16, 10, 255));
+            Import(f, MakeFilm("b", 32, 16, 6, 128));
+            if (second)
+            {
+                T.Call(f, "toolStripButton2_Click");
+                Import(f, MakeFilm("c", 32, 16, 8, 64));
+            }
+            return f;
+        }
+
+        static void Import(Form1 f, string film)
+        {
+            T.Call(f, "Insert_QP_Film", film);
+            T.Call(f, "UPdate_FitMove_OLGHO");
+        }
+
+        static object Mov(Form1 f, int p, int m)
+        {
+            return ((Array)T.Get(f, "MOV")).GetValue(p, m);
+        }
+
+        static X M<X>(Form1 f, int p, int m, string field)
+        {
+            return (X)T.Get(Mov(f, p, m), field);
+        }
+
+        static void Select(Form1 f, int p, int m)
+        {
+            T.Set(f, "P_Indx", p);
+            T.Set(f, "M_Indx", m);
+        }
+
+        /// <summary>The preview as Play draws it at frame: a pixel of an odd column.</summary>
+        static Color Shown(Form1 f, int frame, int x, int y)
+        {
+            T.Set(f, "Prj.Frame", frame);
+            T.Call(f, "Play", frame);
+            return T.Get<Bitmap>(f, "bmScreen").GetPixel(x, y);
+        }
+
+        /// <summary>Width, height, frame count of a .qpf.</summary>
+        static int[] Info(string dir)
+        {
+            using (var b = new BinaryReader(File.OpenRead(dir)))
+            {
+                b.BaseStream.Seek(20, SeekOrigin.Begin);
+                return new[] { b.ReadInt32(), b.ReadInt32(), b.ReadInt32() };
+            }
+        }
+
+        /// <summary>Saves the project (N70, as Save does) and opens it in a new window.</summary>
+        static Form1 SaveAndOpen(Form1 f)
+        {
+            string pix = Path.Combine(Path.GetTempPath(), "clips.pix");
+            T.Call(f, "Project_Save_N70", pix);
+            f.Close();
+            f.Dispose();
+            Form1 g = T.Start();
+            T.Get<Panel>(g, "panel9").Visible = false;
+            T.Call(g, "Project_Open_N70", pix, 0L);
+            return g;
+        }
+
+        [Fact]
+        public void EditCropsAndSlowsAClipThatPlaysAtItsNewLength()
+        {
+            T.Run(() =>
+            {
+                Form1 f = StartWithClips();
+                Select(f, 0, 0);
+                string dir = M<string>(f, 0, 0, "dir");
+                T.Answer<Form_EditFilm>(d =>
+                {
+                    T.Get<NumericUpDown>(d, "numericX").Value = 16;
+                    T.Get<NumericUpDown>(d, "numericWidth").Value = 16;
+                    T.Get<ComboBox>(d, "comboBox1").SelectedIndex = 5;
+                    T.Call(d, "button1_Click");
+                    return DialogResult.OK;
+                });
+                T.Call(f, "toolStripButton18_Click");
+                Assert.Equal(new[] { 16, 16, 20 }, Info(dir));
+                Assert.Equal(20, M<int>(f, 0, 0, "lenth"));
+                Assert.Equal(new Rectangle(0, 0, 16, 16), M<Rectangle>(f, 0, 0, "CadrSource"));
+                Assert.Equal(20, M<int>(f, 0, 1, "strat"));
+                Assert.Equal(26, T.Get<int[]>(f, "Prj.Prog_FramMax")[0]);
+                // Frame 9 of the slowed film is source frame 4, right (blue) half only.
+                Assert.Equal(Color.FromArgb(0, 40, 255).ToArgb(), Shown(f, 9, 1, 5).ToArgb());
+                Form1 g = SaveAndOpen(f);
+                Assert.Equal(20, M<int>(g, 0, 0, "lenth"));
+                Assert.Equal(5, M<int>(g, 0, 0, "SlowSpeed"));
+                g.Close();
+                g.Dispose();
+            });
+        }
+
+        [Fact]
+        public void EditAtNormalSpeedWritesTheCroppedFilm()
+        {
+            T.Run(() =>
+            {
+                Form1 f = StartWithClips(false);
+                Select(f, 0, 1);
+                T.Answer<Form_EditFilm>(d =>
+                {
+                    T.Get<NumericUpDown>(d, "numericWidth").Value = 16;
+                    T.Call(d, "button1_Click");
+                    return DialogResult.OK;
+                });
+                T.Call(f, "toolStripButton18_Click");
+                Assert.Equal(new[] { 16, 16, 6 }, Info(M<string>(f, 0, 1, "dir")));
+                Assert.Equal(6, M<int>(f, 0, 1, "lenth"));
+                f.Close();
+                f.Dispose();
+            });
+        }
+
+        [Fact]
+        public void TrimKeepsOnlyTheChosenFrames()
+        {
+            T.Run(() =>
+            {
+                Form1 f = StartWithClips();
+                Select(f, 0, 1);
+                T.Answer<Form_Cut_Fram>(d =>
+                {
+                    d.numericFilm_Start_offset.Value = 2;
+                    d.numericFilm_Stop_offset.Value = 4;
+                    T.Call(d, "button1_Click");
+                    return DialogResult.OK;
+                });
+                T.Call(f, "toolStripButton20_Click");
+                Assert.Equal(13, M<int>(f, 0, 1, "stop"));
+                Assert.Equal(13, T.Get<int[]>(f, "Prj.Prog_FramMax")[0]);
+                Assert.Equal(Color.FromArgb(128, 20, 0).ToArgb(), Shown(f, 10, 1, 5).ToArgb());
+                Assert.Equal(Color.FromArgb(128, 40, 0).ToArgb(), Shown(f, 12, 1, 5).ToArgb());
+                Form1 g = SaveAndOpen(f);
+                Assert.Equal(2, M<int>(g, 0, 1, "strat_offset"));
+                Assert.Equal(5, M<int>(g, 0, 1, "lenth"));
+                g.Close();
+                g.Dispose();
+            });
+        }
+
+        [Fact]
+        public void CopyPutsTheClipWithItsOwnFileInTheOtherProgram()
+        {
+            T.Run(() =>
+            {
+                Form1 f = StartWithClips();
+                Select(f, 0, 1);
+                T.Answer<Form_Copy>(d =>
+                {
+                    Assert.Equal(1, T.Get<ListBox>(d, "listBox1").Items.Count);
+                    T.Call(d, "button1_Click");
+                    return DialogResult.OK;
+                });
+                T.Call(f, "toolStripButton21_Click");
+                Assert.Equal("Q", M<string>(f, 1, 1, "Mode"));
+                Assert.Equal(8, M<int>(f, 1, 1, "strat"));
+                Assert.Equal(14, T.Get<int[]>(f, "Prj.Prog_FramMax")[1]);
+                string dir = M<string>(f, 1, 1, "dir");
+                Assert.NotEqual(M<string>(f, 0, 1, "dir"), dir);
+                Assert.True(File.Exists(dir));
+                Assert.Equal(128, Shown(f, 9, 1, 5).R);
+                f.Close();
+                f.Dispose();
+            });
+        }
+
+        [Fact]
+        public void CopyWithNoSecondProgramSaysSo()
+        {
+            T.Run(() =>
+            {
+                Form1 f = StartWithClips(false);
+                Select(f, 0, 0);
+                T.Call(f, "toolStripButton21_Click");
+                Application.DoEvents();
+                Assert.Equal(new[] { "هیچ برنامه ایی برای کپی کردن وجود ندارد" }, T.Messages);
+                Assert.Null(M<string>(f, 0, 2, "Mode"));
+                f.Close();
+                f.Dispose();
+            });
+        }
+
+        [Fact]
+        public void CopyIntoAFullProgramIsRefused()
+        {
+            T.Run(() =>
+            {
+                Form1 f = StartWithClips();
+                Array mov = (Array)T.Get(f, "MOV");
+                for (int m = 1; m < 100; m++)
+                {
+                    object o = mov.GetValue(1, m);
+                    o.GetType().GetField("Mode").SetValue(o, "Q");
+                    mov.SetValue(o, 1, m);
+                }
+                Select(f, 0, 0);
+                T.Answer<Form_Copy>(d =>
+                {
+                    T.Call(d, "button1_Click");
+                    return DialogResult.OK;
+                });
+                T.Call(f, "toolStripButton21_Click");
+                Application.DoEvents();
+                Assert.Equal(new[] { "فیلمها بیش ازحد مجاز میباشد" }, T.Messages);
+                f.Close();
+                f.Dispose();
+            });
+        }
+
+    }
+}
+
+namespace EvreTor.Tests
+{
+    static class Dbg
+    {
+        public static Form1 Start() { return TestSupport.Start(); }
+        public static void Run(Action a) { TestSupport.Run(a); }
+        public static System.Collections.Generic.List<string> Messages { get { return TestSupport.Messages; } }
+        public static object Get(object t, string p) { return TestSupport.Get(t, p); }
+        public static X Get<X>(object t, string p) { return TestSupport.Get<X>(t, p); }
+        public static void Set(object t, string p, object v) { TestSupport.Set(t, p, v); }
+        public static void Answer<X>(Func<X, DialogResult> a) where X : Form { TestSupport.Answer<X>(a); }
+        public static void AnswerMessage(DialogResult r) { TestSupport.AnswerMessage(r); }
+        public static object Call(object t, string n, params object[] a)
+        {
+            var m = t.GetType().GetMethod(n, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic);
+            if (a.Length == 0 && m.GetParameters().Length == 2) a = new object[] { null, EventArgs.Empty };
+            try { return m.Invoke(t, a); } catch (System.Reflection.TargetInvocationException e) { Console.WriteLine(n + ": " + e.InnerException); throw; }
+        }
+    }
+}
