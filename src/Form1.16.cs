@@ -395,12 +395,12 @@ namespace EvreTor
 		private void hScrollBar1_Scroll(object sender, System.Windows.Forms.ScrollEventArgs e)
 		{
 			timer1.Stop();
-			Play(M_Indx);
+			Play(Prj.Frame);
 		}
 		private void vScrollBar2_Scroll(object sender, System.Windows.Forms.ScrollEventArgs e)
 		{
 			timer1.Stop();
-			Play(M_Indx);
+			Play(Prj.Frame);
 		}
 		/// <summary>
 		/// Builds one overview image of all twelve devices. Each device's cells are drawn at its

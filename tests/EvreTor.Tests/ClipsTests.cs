@@ -11,7 +11,7 @@ namespace EvreTor.Tests
     public class ClipsTests
     {
         /// <summary>
-        /// A .qpf of n frames, w x h: left half (red, 10 * frame, 0), right half (0, 10 * frame, 255).
+        /// A .qpf of n frames, w x h: left half (red, 10 * frame, 0), right half (0, 10 * frame, red).
         /// </summary>
         internal static string MakeFilm(string name, int w, int h, int n, int red)
         {
@@ -23,7 +23,7 @@ namespace EvreTor.Tests
                 using (var bm = new Bitmap(w, h))
                 using (var g = Graphics.FromImage(bm))
                 {
-                    g.Clear(Color.FromArgb(0, 10 * f, 255));
+                    g.Clear(Color.FromArgb(0, 10 * f, red));
                     g.FillRectangle(new SolidBrush(Color.FromArgb(red, 10 * f, 0)), 0, 0, w / 2, h);
                     bm.Save(ms, ImageFormat.Png);
                 }
@@ -42,7 +42,8 @@ namespace EvreTor.Tests
         /// <summary>
         /// Starts the program with a 32 x 16 plan (points on even columns, so odd columns of
         /// the preview show the films as they are) and three clips imported as
-        /// toolStripButton24 does: a (10 frames) and b (6) in program 0, c (8) in program 1.
+        /// toolStripButton24 does: a (10 frames) and b (6) in program 0, c (8) in program 1,
+        /// placed on the left half of the plan.
         /// </summary>
         internal static Form1 StartWithClips(bool second = true)
         {
@@ -73,6 +74,8 @@ namespace EvreTor.Tests
             {
                 T.Call(f, "toolStripButton2_Click");
                 Import(f, MakeFilm("c", 32, 16, 8, 64));
+                T.Get<NumericUpDown>(f, "numericWidth").Value = 16;
+                T.Call(f, "numericWidth_KeyPress", null, new KeyPressEventArgs('\r'));
             }
             return f;
         }
@@ -93,10 +96,12 @@ namespace EvreTor.Tests
             return (X)T.Get(Mov(f, p, m), field);
         }
 
+        /// <summary>Selects a clip as a click on the timeline does.</summary>
         static void Select(Form1 f, int p, int m)
         {
             T.Set(f, "P_Indx", p);
             T.Set(f, "M_Indx", m);
+            T.Call(f, "Update_Rect", p, m);
         }
 
         /// <summary>The preview as Play draws it at frame: a pixel of an odd column.</summary>
@@ -274,6 +279,164 @@ namespace EvreTor.Tests
                 T.Call(f, "toolStripButton21_Click");
                 Application.DoEvents();
                 Assert.Equal(new[] { "فیلمها بیش ازحد مجاز میباشد" }, T.Messages);
+                f.Close();
+                f.Dispose();
+            });
+        }
+
+        [Fact]
+        public void ProgramsAreAddedSelectedAndDeleted()
+        {
+            T.Run(() =>
+            {
+                Form1 f = StartWithClips(false);
+                T.Call(f, "toolStripButton2_Click");
+                T.Call(f, "toolStripButton2_Click");
+                Application.DoEvents();
+                Assert.Equal(new[] { "لطفا در برنامه خالی فیلم قرار دهید" }, T.Messages);
+                Assert.Equal(new[] { 1, 1, 0 }, new ArraySegment<int>(T.Get<int[]>(f, "Prj.Prog_Active"), 0, 3));
+                T.Call(f, "pictureBox4_MouseClick", null, new MouseEventArgs(MouseButtons.Left, 1, 5, 25, 0));
+                Assert.Equal(1, T.Get<int>(f, "P_Indx"));
+                Assert.Equal(-1, T.Get<int>(f, "M_Indx"));
+                T.AnswerMessage(DialogResult.Yes);
+                T.Call(f, "toolStripButton3_Click_1");
+                Assert.Equal(0, T.Get<int[]>(f, "Prj.Prog_Active")[1]);
+                Assert.False(Directory.Exists(Application.StartupPath + "\\Work\\Prog1"));
+                T.Set(f, "P_Indx", 0);
+                T.Call(f, "toolStripButton3_Click_1");
+                Application.DoEvents();
+                Assert.Equal("برنامه 0 را نمی توانید حذف کنید", T.Messages[T.Messages.Count - 1]);
+                f.Close();
+                f.Dispose();
+            });
+        }
+
+        [Fact]
+        public void ClipsMoveEarlierAndAreDeleted()
+        {
+            T.Run(() =>
+            {
+                Form1 f = StartWithClips();
+                string a = M<string>(f, 0, 0, "dir");
+                string b = M<string>(f, 0, 1, "dir");
+                Select(f, 0, 1);
+                T.Call(f, "toolStripButton11_Click");
+                Assert.Equal(b, M<string>(f, 0, 0, "dir"));
+                Assert.Equal(0, T.Get<int>(f, "M_Indx"));
+                Assert.Equal(6, M<int>(f, 0, 1, "strat"));
+                Assert.Equal(128, Shown(f, 5, 21, 5).B);
+                T.Call(f, "toolStripButton12_Click");
+                Assert.Equal(a, M<string>(f, 0, 0, "dir"));
+                Select(f, 0, 0);
+                T.AnswerMessage(DialogResult.Yes);
+                T.Call(f, "toolStripButton3_Click_1");
+                Assert.False(File.Exists(a));
+                Assert.Equal(b, M<string>(f, 0, 0, "dir"));
+                Assert.Equal(6, T.Get<int[]>(f, "Prj.Prog_FramMax")[0]);
+                f.Close();
+                f.Dispose();
+            });
+        }
+
+        [Fact]
+        public void ClipsArePlacedByTypingDraggingNudgingAndFitting()
+        {
+            T.Run(() =>
+            {
+                Form1 f = StartWithClips();
+                Select(f, 0, 0);
+                T.Get<NumericUpDown>(f, "numericWidth").Value = 16;
+                T.Call(f, "numericWidth_KeyPress", null, new KeyPressEventArgs('\r'));
+                Assert.Equal(new Rectangle(0, 0, 16, 16), M<Rectangle>(f, 0, 0, "CadrDisp"));
+                Assert.Equal(Color.Black.ToArgb(), Shown(f, 9, 17, 5).ToArgb());
+                T.Call(f, "pictureBox1_MouseDown", null, new MouseEventArgs(MouseButtons.Left, 1, 8, 8, 0));
+                T.Call(f, "pictureBox1_MouseMove", null, new MouseEventArgs(MouseButtons.Left, 0, 12, 8, 0));
+                T.Call(f, "pictureBox1_MouseUp", null, new MouseEventArgs(MouseButtons.Left, 0, 12, 8, 0));
+                Assert.Equal(new Rectangle(4, 0, 16, 16), M<Rectangle>(f, 0, 0, "CadrDisp"));
+                T.Get<NumericUpDown>(f, "numericUpDown3").Value = 1;
+                T.Call(f, "button9_Click");
+                Assert.Equal(3, M<Rectangle>(f, 0, 0, "CadrDisp").X);
+                T.AnswerMessage(DialogResult.Yes);
+                T.Call(f, "button10_Click");
+                Assert.Equal(new Rectangle(0, 0, 32, 16), M<Rectangle>(f, 0, 0, "CadrDisp"));
+                // A film larger than the plan is fitted to it on import; fit one toggles.
+                T.Set(f, "P_Indx", 0);
+                Import(f, MakeFilm("d", 64, 32, 4, 200));
+                Assert.Equal(new Rectangle(0, 0, 32, 16), M<Rectangle>(f, 0, 2, "CadrDisp"));
+                T.Call(f, "button5_Click");
+                Assert.Equal(new Rectangle(0, 0, 64, 32), M<Rectangle>(f, 0, 2, "CadrDisp"));
+                T.Call(f, "button5_Click");
+                Assert.Equal(new Rectangle(0, 0, 32, 16), M<Rectangle>(f, 0, 2, "CadrDisp"));
+                f.Close();
+                f.Dispose();
+            });
+        }
+
+        [Fact]
+        public void PlaybackPlaysPausesStopsAndFollowsTheFrameBarAndZoom()
+        {
+            T.Run(() =>
+            {
+                Form1 f = StartWithClips();
+                var timer = T.Get<Timer>(f, "timer1");
+                T.Get<ToolStripComboBox>(f, "toolStripComboBox1").SelectedIndex = 4;
+                T.Call(f, "toolStripComboBox1_DropDownClosed");
+                Assert.Equal(4, T.Get<int>(f, "Prj.Speed"));
+                T.Call(f, "toolStripButton17_Click");
+                Assert.True(timer.Enabled);
+                for (int i = 0; i < 11; i++) T.Call(f, "timer1_Tick");
+                Assert.Equal(11, T.Get<int>(f, "Prj.Frame"));
+                T.Call(f, "toolStripButton17_Click");
+                Assert.False(timer.Enabled);
+                T.Get<TrackBar>(f, "trackBar1").Value = 12;
+                T.Call(f, "trackBar1_Scroll");
+                Assert.Equal(12, T.Get<int>(f, "Prj.Frame"));
+                T.Call(f, "toolStripButton34_Click");
+                Assert.Equal(1, T.Get<int>(f, "Prj.Zoom"));
+                // Panning the zoomed preview keeps the frame shown (film b at frame 12).
+                T.Set(f, "M_Indx", 0);
+                T.Call(f, "hScrollBar1_Scroll", null, new ScrollEventArgs(ScrollEventType.EndScroll, 0));
+                Assert.Equal(128, T.Get<Bitmap>(f, "bmScreen").GetPixel(1, 5).R);
+                T.Call(f, "toolStripButton35_Click");
+                Assert.Equal(0, T.Get<int>(f, "Prj.Zoom"));
+                T.Call(f, "button4_Click");
+                Assert.Equal(1, T.Get<int>(f, "Prj.Zoom_TimeLine"));
+                T.Call(f, "toolStripButton19_Click");
+                Assert.Equal(0, T.Get<int>(f, "Prj.Frame"));
+                f.Close();
+                f.Dispose();
+            });
+        }
+
+        [Fact]
+        public void RemoteNumberIsSetOnAProgramZeroClip()
+        {
+            T.Run(() =>
+            {
+                Form1 f = StartWithClips();
+                Select(f, 0, 0);
+                T.Get<NumericUpDown>(f, "numericUpDown4").Value = 1;
+                T.Call(f, "button11_Click");
+                Select(f, 0, 1);
+                T.Get<NumericUpDown>(f, "numericUpDown4").Value = 7;
+                T.Call(f, "button11_Click");
+                Assert.Equal(7, M<int>(f, 0, 1, "Remoot"));
+                Form1 g = SaveAndOpen(f);
+                Assert.Equal(7, M<int>(g, 0, 1, "Remoot"));
+                g.Close();
+                g.Dispose();
+            });
+        }
+
+        [Fact]
+        public void AboutShowsTheVersion()
+        {
+            T.Run(() =>
+            {
+                Form1 f = T.Start();
+                T.Call(f, "toolStripButton9_Click");
+                Application.DoEvents();
+                Assert.Contains("EvreTor_N8.80", T.Messages[0]);
                 f.Close();
                 f.Dispose();
             });
