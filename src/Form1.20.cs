@@ -337,14 +337,14 @@ namespace EvreTor
 		{
 			try
 			{
-				if (this.NetworkGateway("192.168.4.1"))
+				if (this.NetworkGateway(this.Controller_IP))
 				{
 					this.pg_SET();
 					TcpClient tcpClient = new TcpClient();
 					// Each message opens its own TCP connection to port 8888 and closes it after
 					// flushing. Only IO and socket errors are caught, and just their Source is
 					// shown.
-					tcpClient.Connect("192.168.4.1", 8888);
+					tcpClient.Connect(this.Controller_IP, 8888);
 					NetworkStream stream = tcpClient.GetStream();
 					StreamWriter streamWriter = new StreamWriter(stream);
 					streamWriter.Write(Message);
