@@ -578,14 +578,12 @@ namespace EvreTor
             int Text_Length2 = file.ReadInt32();
             chars3 = file.ReadChars(Text_Length2);
             this.MOV[num45, Prog_Frame].Name = new string(chars3, 0, Text_Length2);
-            // These three fields go to the slot named by the loop counters. The fields above go to
-            // the slot named by num45 and Prog_Frame.
-            this.MOV[index7, index8].Remoot = file.ReadInt32();
-            this.MOV[index7, index8].strat_offset = file.ReadInt32();
+            this.MOV[num45, Prog_Frame].Remoot = file.ReadInt32();
+            this.MOV[num45, Prog_Frame].strat_offset = file.ReadInt32();
             // 126 ints (504 bytes) must be consumed to stay aligned. Res2 keeps only the last of
             // them.
             for (int index9 = 0; index9 < 126; ++index9)
-              this.MOV[index7, index8].Res2 = file.ReadInt32();
+              this.MOV[num45, Prog_Frame].Res2 = file.ReadInt32();
             this.Prj.Dir_Work = Application.StartupPath + "\\Work";
             // The folder comes from the record's own program index, num45, not from the loop
             // counters. It matches the folders created above only when the program is marked

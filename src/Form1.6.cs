@@ -212,7 +212,7 @@ namespace EvreTor
                     this.MOV[progIndex, movIndex].Name = new string(chars, 0, length);
                     this.MOV[progIndex, movIndex].strat_offset = binaryReader.ReadInt32();
                     this.MOV[progIndex, movIndex].Device_Code = binaryReader.ReadInt32();
-                    for (int m = 0; m < 124; m++)
+                    for (int m = 0; m < 125; m++)
                     {
                         this.MOV[i, k].Res2 = binaryReader.ReadInt32();
                     }

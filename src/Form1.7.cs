@@ -959,14 +959,14 @@ namespace EvreTor
 
 
 
-                        MOV[i, j].Remoot = mybinaryreader.ReadInt32();
+                        MOV[yy1, xx1].Remoot = mybinaryreader.ReadInt32();
 
 
                         // 127 reserved ints (508 bytes) are consumed, and each overwrites the
                         // previous one in the same field.
                         for (int u = 0; u < 127; u++)
                         {
-                            MOV[i, j].Res2 = mybinaryreader.ReadInt32();
+                            MOV[yy1, xx1].Res2 = mybinaryreader.ReadInt32();
                         }
 
 
