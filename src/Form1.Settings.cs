@@ -25,7 +25,7 @@ namespace EvreTor
 
         /// <summary>
         /// Reads Config.txt back at start and sets the grid view check box from Theme bit 0. A
-        /// missing file or line keeps the start value.
+        /// missing file or line keeps the start value. The calendar controls follow Prj.Calendar.
         /// </summary>
         private void Config_GET()
         {
@@ -56,6 +56,8 @@ namespace EvreTor
             checkBox1.Checked = (Theme & 1) == 1;
             button2.Visible = !checkBox1.Checked;
             button4.Visible = !checkBox1.Checked;
+            // The project the program starts with has its calendar off.
+            update_botom_calendar();
         }
 
         /// <summary>

@@ -144,6 +144,7 @@ namespace EvreTor.Tests
                 ProjectSetup.Map(f);
                 ProjectSetup.Clip(f, 0, 0, "first", 5, 0, 1);
                 ProjectSetup.Clip(f, 1, 0, "other", 7, 3, 5);
+                TestSupport.Set(f, "Prj.Calendar", 1);
                 // The calendar menu of an unsaved project asks for a file and writes it (N50).
                 TestSupport.AnswerMessage(DialogResult.OK);
                 ProjectSetup.AnswerFile(file);
@@ -158,6 +159,7 @@ namespace EvreTor.Tests
                 Assert.Equal(3, ProjectSetup.Mov(g, 1, 0, "strat_offset"));
                 Assert.Equal(5, ProjectSetup.Mov(g, 1, 0, "Remoot"));
                 Assert.Equal(0, ProjectSetup.Mov(g, 0, 1, "Remoot"));
+                Assert.Equal(1, TestSupport.Get(g, "Prj.Calendar"));
                 g.Close();
             });
             File.Delete(file);
