@@ -46,7 +46,7 @@ namespace EvreTor.Tests
         public void EachCommandReachesTheControllerAndChangesItsState()
         {
             string exe = StandIn();
-            Sh("ip netns del evretor-ctl 2>/dev/null; ip netns add evretor-ctl && ip link add evretor0 type veth peer name evretor1"
+            Sh("ip netns del evretor-ctl 2>/dev/null; ip link del evretor0 2>/dev/null; ip netns add evretor-ctl && ip link add evretor0 type veth peer name evretor1"
                 + " && ip link set evretor1 netns evretor-ctl && ip -n evretor-ctl addr add 10.200.0.1/24 dev evretor1"
                 + " && ip -n evretor-ctl link set evretor1 up && ip addr add 10.200.0.2/24 dev evretor0 && ip link set evretor0 up"
                 + " && ip route add 10.200.1.0/24 via 10.200.0.1");
@@ -126,6 +126,7 @@ namespace EvreTor.Tests
             finally
             {
                 controller.Kill();
+                controller.WaitForExit();
                 Sh("ip netns del evretor-ctl");
                 File.Delete(Config);
             }
