@@ -77,6 +77,10 @@ namespace EvreTor
             Prj.WIFI_Name = new int[10];
             Prj.WIFI_Password = new int[10];
             Prj.Pass_QPro = new uint[54];
+            pg.film = new int[100];
+            pg.swich = new int[100];
+            pg.swich_name = new string[100];
+            pg.switch_push = new int[100];
             for (int i = 0; i < 12; i++)
             {
                 Block_Loction_all[i] = new Rectangle(10000, 10000, 1, 1);
