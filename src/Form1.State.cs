@@ -94,6 +94,7 @@ namespace EvreTor
             Config_GET();
             UPDate_Language();
             Update_Speed();
+            Play(0);
         }
     }
 }
