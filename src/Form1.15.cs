@@ -533,7 +533,7 @@ namespace EvreTor
                         Exit.Prj.Width = (x2 - x1);
                         Exit.Prj.Height = (y2 - y1);
                         Exit.Zoom = Prj.Zoom + 10;
-                        Exit.CadrDisp = new Rectangle(0, 0, Exit.Prj.Height, Exit.Prj.Height);
+                        Exit.CadrDisp = new Rectangle(0, 0, Exit.Prj.Width, Exit.Prj.Height);
                         string dir = Prj.Dir_Work + "\\Prog" + P_Indx.ToString();
                         Exit.dir_ = MOV[P_Indx, M_Indx].dir;
                         Exit.DIR_MakeFilm = MOV[P_Indx, M_Indx].DIR_MakeFilm;
