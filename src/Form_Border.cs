@@ -100,7 +100,7 @@ namespace EvreTor
             {
                 return;
             }
-            Bitmap bm = new Bitmap(Pattern_files[i]);
+            Bitmap bm = new Bitmap(new MemoryStream(File.ReadAllBytes(Pattern_files[i])));
             Pattern = new Color[bm.Width];
             for (int x = 0; x < bm.Width; x++)
             {
