@@ -10,7 +10,7 @@ namespace EvreTor
 {
     /// <summary>
     /// Generated effect film of Prj.Width x Prj.Height. The effect (comboBox1: rainbow, wipe,
-    /// fade, stripes) runs across CadrDisp, horizontally or, with checkBox1, vertically, in the
+    /// fade, stripes) runs across the film, horizontally or, with checkBox1, vertically, in the
     /// colours of button3 and button4, numericUpDown2 times over numericUpDown1 frames. The
     /// preview shows it on the plan's pixels (the main window's ScreenSampel). The settings are
     /// kept in DIR_MakeFilm and read back when it exists.
@@ -43,8 +43,6 @@ namespace EvreTor
         {
             if (Prj.Width < 1) { Prj.Width = 1; }
             if (Prj.Height < 1) { Prj.Height = 1; }
-            if (CadrDisp.Width < 1) { CadrDisp.Width = Prj.Width; }
-            if (CadrDisp.Height < 1) { CadrDisp.Height = Prj.Height; }
             comboBox1.SelectedIndex = 0;
             if (File.Exists(DIR_MakeFilm))
             {
@@ -105,7 +103,7 @@ namespace EvreTor
         }
 
         /// <summary>
-        /// u is the place across CadrDisp (0 at its start, 1 at its end), t the time in cycles.
+        /// u is the place across the film (0 at its start, 1 at its end), t the time in cycles.
         /// </summary>
         private Color Effect_Color(double u, double t)
         {
@@ -128,7 +126,7 @@ namespace EvreTor
             {
                 for (int x = 0; x < W; x++)
                 {
-                    double u = checkBox1.Checked ? (double)(y - CadrDisp.Y) / CadrDisp.Height : (double)(x - CadrDisp.X) / CadrDisp.Width;
+                    double u = checkBox1.Checked ? (double)y / H : (double)x / W;
                     px[y * W + x] = Effect_Color(u, t).ToArgb();
                 }
             }

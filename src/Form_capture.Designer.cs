@@ -41,7 +41,7 @@ namespace EvreTor
             this.label1.ForeColor = System.Drawing.Color.Red;
             this.label1.Location = new System.Drawing.Point(0, 0);
             this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(330, 22);
+            this.label1.Size = new System.Drawing.Size(440, 22);
             this.label1.Text = "F3";
             this.label1.MouseDown += new System.Windows.Forms.MouseEventHandler(this.label1_MouseDown);
             this.label1.MouseMove += new System.Windows.Forms.MouseEventHandler(this.label1_MouseMove);
@@ -51,7 +51,7 @@ namespace EvreTor
             this.label2.Dock = System.Windows.Forms.DockStyle.Fill;
             this.label2.Location = new System.Drawing.Point(0, 22);
             this.label2.Name = "label2";
-            this.label2.Size = new System.Drawing.Size(330, 22);
+            this.label2.Size = new System.Drawing.Size(440, 22);
             this.label2.Text = "F3 = Rec / Save   F4 = End   F5/F6 = Length + -   F7/F8 = Width + -";
             this.label2.MouseDown += new System.Windows.Forms.MouseEventHandler(this.label1_MouseDown);
             this.label2.MouseMove += new System.Windows.Forms.MouseEventHandler(this.label1_MouseMove);
@@ -64,7 +64,7 @@ namespace EvreTor
             // Form_capture
             // 
             this.BackColor = System.Drawing.Color.White;
-            this.ClientSize = new System.Drawing.Size(330, 44);
+            this.ClientSize = new System.Drawing.Size(440, 44);
             this.Controls.Add(this.label2);
             this.Controls.Add(this.label1);
             this.Cursor = System.Windows.Forms.Cursors.SizeAll;

@@ -225,19 +225,15 @@ namespace EvreTor.Tests
                 Assert.True(Lit(Shown(f, 3, 20, 5)));
 
                 decimal length = 0;
-                Rectangle across = Rectangle.Empty;
                 TestSupport.Answer<Form_MakeFilm>(d =>
                 {
                     NumericUpDown n = TestSupport.Get<NumericUpDown>(d, "numericUpDown1");
                     length = n.Value;
-                    across = d.CadrDisp;
                     n.Value = 12;
                     return Ok(d);
                 });
                 Edit(f, 0);
                 Assert.Equal(10m, length);
-                // The effect runs across the whole 32 x 8 box on edit as on creation.
-                Assert.Equal(new Rectangle(0, 0, 32, 8), across);
                 Assert.Equal(12, Clip(f, 0).lenth_real);
 
                 TestSupport.Answer<Form_MakeFilm>(d => DialogResult.Cancel);
