@@ -29,7 +29,6 @@ namespace EvreTor.Tests
             TestSupport.Set(f, "Prj.Block_Loction_all", new Rectangle(0, 0, 32, 8));
             TestSupport.Set(f, "Prj.Block_bm_all", new Bitmap(32, 8));
             TestSupport.Call(f, "UP_dateScreen_Show", 0);
-            TestSupport.Get<Panel>(f, "panel9").Visible = false; // TMPDBG
             return f;
         }
 
