@@ -1,14 +1,16 @@
-using System;
-using System.Drawing;
-using System.Drawing.Imaging;
 using System.Windows.Forms;
 
 namespace EvreTor
 {
-    // Member-only skeleton: its own issue gives it its dialog.
+    /// <summary>
+    /// Edits one switch of the Wi-Fi panel: textBox1 is its name and checkBox1 marks it as a push
+    /// (momentary) switch. The caller stores both after OK.
+    /// </summary>
     public partial class Form_pg_switch : Form
     {
-        public CheckBox checkBox1 = new CheckBox();
-        public TextBox textBox1 = new TextBox();
+        public Form_pg_switch()
+        {
+            InitializeComponent();
+        }
     }
 }
