@@ -36,7 +36,7 @@ namespace EvreTor
         private int[] device_OK = new int[12];
         private string[] Str_disp = new string[12];
         private int[,] max_device = new int[12, 8];
-        private Point[] ScreenSampel = new Point[0];
+        internal Point[] ScreenSampel = new Point[0];
 
         private byte[] Sound_Effect_Dat = new byte[13 * 2112];
         private int[] S_D = new int[8448];

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
-using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
@@ -52,12 +51,11 @@ namespace EvreTor
             button4.BackColor = Col_2;
             // The plan's pixels are the main window's ScreenSampel, filled by the caller just
             // before ShowDialog; they are moved so the top-left one is at 0,0 like the film's.
-            FieldInfo sampel = typeof(Form1).GetField("ScreenSampel", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
             foreach (Form form in Application.OpenForms)
             {
                 if (form is Form1)
                 {
-                    DAT = (Point[])((Point[])sampel.GetValue(form)).Clone();
+                    DAT = (Point[])((Form1)form).ScreenSampel.Clone();
                 }
             }
             int minX = 100000;
