@@ -229,7 +229,7 @@ namespace EvreTor
                 // inner, so ScreenSampel keeps that order.
                 for (int iy = 0; iy < 1056; iy++)
                 {
-                    // Only indices 0 to 9 copy anything. Any other index, including -1 for no
+                    // Only indices 0 to 11 copy anything. Any other index, including -1 for no
                     // selection, leaves ScreenSampel empty.
                     if (index == 0)
                     {
@@ -312,6 +312,22 @@ namespace EvreTor
                         {
                             Array.Copy(OLGO_device9[ix, iy].DAT, 0, ScreenSampel, count, OLGO_device9[ix, iy].DAT.Length);
                             count += OLGO_device9[ix, iy].DAT.Length;
+                        }
+                    }
+                    if (index == 10)
+                    {
+                        if (OLGO_device10[ix, iy].DAT != null)
+                        {
+                            Array.Copy(OLGO_device10[ix, iy].DAT, 0, ScreenSampel, count, OLGO_device10[ix, iy].DAT.Length);
+                            count += OLGO_device10[ix, iy].DAT.Length;
+                        }
+                    }
+                    if (index == 11)
+                    {
+                        if (OLGO_device11[ix, iy].DAT != null)
+                        {
+                            Array.Copy(OLGO_device11[ix, iy].DAT, 0, ScreenSampel, count, OLGO_device11[ix, iy].DAT.Length);
+                            count += OLGO_device11[ix, iy].DAT.Length;
                         }
                     }
                 }
