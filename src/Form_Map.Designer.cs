@@ -355,6 +355,7 @@ namespace EvreTor
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Pixel map";
             this.Load += new System.EventHandler(this.Form_Map_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Form_Map_FormClosing);
             this.panel2.ResumeLayout(false);
             this.panel2.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDown1)).EndInit();

@@ -397,8 +397,20 @@ namespace EvreTor
 
         private void button1_Click(object sender, EventArgs e)
         {
-            // Every pixel leaves with a colour order per point (the caller reads one per point),
-            // and the line lengths become the plan's limits.
+            DialogResult = DialogResult.OK;
+            Close();
+        }
+
+        /// <summary>
+        /// On OK every pixel leaves with a colour order per point (the caller reads one per
+        /// point), and the line lengths become the plan's limits.
+        /// </summary>
+        private void Form_Map_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            if (DialogResult != DialogResult.OK)
+            {
+                return;
+            }
             for (int k = 0; k < 12; k++)
             {
                 olgo_device[,] dev = Device(k);
@@ -421,8 +433,6 @@ namespace EvreTor
             Prj.All_RGB_Arreng = comboBox4.SelectedIndex;
             QPro_Mater_Slave = comboBox5.SelectedIndex;
             Zoom = (int)numericUpDown1.Value;
-            DialogResult = DialogResult.OK;
-            Close();
         }
 
         private void button2_Click(object sender, EventArgs e)
