@@ -90,7 +90,19 @@ namespace EvreTor.Tests
                 Assert.Equal(5, TestSupport.Get<Point[]>(f, "ScreenSampel").Length);
                 Assert.NotNull(TestSupport.Get(f, "Prj.Block_bm_all"));
 
-                TestSupport.Get<Panel>(f, "panel9").Visible = false; // TEMP
+                // Plan 1 moves 4 right and 1 down on the Plan tab; the preview follows.
+                TestSupport.Get<TabControl>(f, "tabControl1").SelectedIndex = 1;
+                TestSupport.Get<NumericUpDown>(f, "numericUpDown3").Value = 4;
+                TestSupport.Call(f, "button8_Click");
+                TestSupport.Get<NumericUpDown>(f, "numericUpDown3").Value = 1;
+                TestSupport.Call(f, "button7_Click");
+                Assert.Equal(new Point(4, 1), TestSupport.Get<Point[]>(f, "Offset_OLGO_device")[0]);
+                Bitmap preview = TestSupport.Get<Bitmap>(f, "Prj.Block_bm_all");
+                Assert.NotEqual(0, preview.GetPixel(2 + 4, 3 + 1).A);
+                Assert.Equal(0, preview.GetPixel(2, 3).A);
+
+                // The Wi-Fi panel's film list is another job's; the import refreshes it only when shown.
+                TestSupport.Get<Panel>(f, "panel9").Visible = false;
                 TestSupport.Call(f, "Insert_QP_Film", Film());
                 string pix = Path.Combine(Path.GetTempPath(), "map_test.pix");
                 f.Project_Save_N70(pix);
@@ -104,6 +116,7 @@ namespace EvreTor.Tests
                 }
                 Assert.Equal(new[] { new Point(3, 5) }, DAT(g, "OLGO_device0", 1, 1));
                 Assert.Equal(new Rectangle(2, 3, 5, 6), TestSupport.Get<Rectangle[]>(g, "Block_Loction_all")[0]);
+                Assert.Equal(new Point(4, 1), TestSupport.Get<Point[]>(g, "Offset_OLGO_device")[0]);
                 Assert.Equal("plan 2", TestSupport.Get<ListBox>(g, "listBox2").Items[1]);
                 g.Close();
                 g.Dispose();
