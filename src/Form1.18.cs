@@ -1137,9 +1137,7 @@ namespace EvreTor
                     }
                     // The overall canvas starts at the bmScreen size with its origin fixed at 0,
                     // 0. The loop below can only enlarge it, never shrink it below the screen
-                    // bitmap. Before the first Play there is no screen bitmap yet; it gets the
-                    // preview's size, as Play would give it.
-                    if (this.bmScreen == null) { this.bmScreen = new Bitmap(this.pictureBox1.Width, this.pictureBox1.Height); }
+                    // bitmap.
                     Prj.Block_Loction_all = new Rectangle(0, 0, this.bmScreen.Width, this.bmScreen.Height);
                     int num53 = 0;
                     while (num53 < 12)
