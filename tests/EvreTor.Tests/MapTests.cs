@@ -101,8 +101,6 @@ namespace EvreTor.Tests
                 Assert.NotEqual(0, preview.GetPixel(2 + 4, 3 + 1).A);
                 Assert.Equal(0, preview.GetPixel(2, 3).A);
 
-                // The Wi-Fi panel's film list is another job's; the import refreshes it only when shown.
-                TestSupport.Get<Panel>(f, "panel9").Visible = false;
                 TestSupport.Call(f, "Insert_QP_Film", Film());
                 string pix = Path.Combine(Path.GetTempPath(), "map_test.pix");
                 f.Project_Save_N70(pix);
