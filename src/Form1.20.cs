@@ -743,16 +743,17 @@ namespace EvreTor
 			this.toolStripButton17.Image = EvreTor.Properties.Resources.Play_icon;
 			int num = 0;
 			int num2 = 0;
-			// Acts as a toggle. If the clip sits at the block origin, it takes its source size and
+			// Acts as a toggle. If the clip already fills the block, it takes its source size and
 			// moves to 0,0. Otherwise it takes the block extent and moves to the block origin.
-			// Both tests read the position before either branch changes it.
+			// Both tests read the rectangle before either branch changes it.
 			if (this.P_Indx >= 0 && this.M_Indx >= 0 && this.P_Indx < 100 && this.M_Indx < 100)
 			{
 				// Width and Height of Block_Loction_all are used as right and bottom edges.
 				// Example: X = 10 and Width = 110 give a width of 100.
 				num = this.Prj.Block_Loction_all.Width - this.Prj.Block_Loction_all.X;
 				num2 = this.Prj.Block_Loction_all.Height - this.Prj.Block_Loction_all.Y;
-				if (this.MOV[this.P_Indx, this.M_Indx].CadrDisp.X == this.Prj.Block_Loction_all.X && this.MOV[this.P_Indx, this.M_Indx].CadrDisp.Y == this.Prj.Block_Loction_all.Y)
+				bool fitted = this.MOV[this.P_Indx, this.M_Indx].CadrDisp == new Rectangle(this.Prj.Block_Loction_all.X, this.Prj.Block_Loction_all.Y, num, num2);
+				if (fitted)
 				{
 					this.MOV[this.P_Indx, this.M_Indx].CadrDisp.Width = this.MOV[this.P_Indx, this.M_Indx].CadrSource.Width;
 					this.MOV[this.P_Indx, this.M_Indx].CadrDisp.Height = this.MOV[this.P_Indx, this.M_Indx].CadrSource.Height;
@@ -762,7 +763,7 @@ namespace EvreTor
 					this.MOV[this.P_Indx, this.M_Indx].CadrDisp.Width = num;
 					this.MOV[this.P_Indx, this.M_Indx].CadrDisp.Height = num2;
 				}
-				if (this.MOV[this.P_Indx, this.M_Indx].CadrDisp.X == this.Prj.Block_Loction_all.X && this.MOV[this.P_Indx, this.M_Indx].CadrDisp.Y == this.Prj.Block_Loction_all.Y)
+				if (fitted)
 				{
 					this.MOV[this.P_Indx, this.M_Indx].CadrDisp.X = 0;
 					this.MOV[this.P_Indx, this.M_Indx].CadrDisp.Y = 0;

@@ -52,8 +52,6 @@ namespace EvreTor.Tests
             {
                 foreach (string q in Directory.GetFiles(d)) File.Delete(q);
             }
-            T.Get<Panel>(f, "panel9").Visible = false;
-            if (T.Get(f, "pg.film") == null) T.Set(f, "pg.film", new int[100]); // TEMP until the base allocates pg
             Array cells = (Array)T.Get(f, "OLGO_device0");
             for (int i = 0; i < 256; i++)
             {
@@ -130,7 +128,6 @@ namespace EvreTor.Tests
             f.Close();
             f.Dispose();
             Form1 g = T.Start();
-            T.Get<Panel>(g, "panel9").Visible = false;
             T.Call(g, "Project_Open_N70", pix, 0L);
             return g;
         }
