@@ -101,7 +101,7 @@ namespace EvreTor
                     if (SF.ShowDialog() == DialogResult.OK)
                     {
                         Prj.Dir_Save = SF.FileName;
-                        Project_Save_N50(Prj.Dir_Save);
+                        Project_Save_N70(Prj.Dir_Save);
                         MessageBox.Show("پروژه ذخیره شد" + Environment.NewLine + Environment.NewLine + Prj.Dir_Save);
                         toolStripStatusLabel1.Text = Prj.Dir_Save;
                     }
@@ -127,7 +127,7 @@ namespace EvreTor
                     {
                         Calendar_text_[i] = Frm.Calendar_text[i];
                     }
-                    Project_Save_N50(Prj.Dir_Save);
+                    Project_Save_N70(Prj.Dir_Save);
                 }
                 Frm.Dispose();
             }

@@ -4,7 +4,7 @@ using System.Drawing.Imaging;
 using System.IO;
 using System.Windows.Forms;
 using Xunit;
-using T = EvreTor.Tests.Dbg;
+using T = EvreTor.Tests.TestSupport;
 
 namespace EvreTor.Tests
 {
@@ -120,15 +120,18 @@ namespace EvreTor.Tests
             }
         }
 
-        /// <summary>Saves the project (N70, as Save does) and opens it in a new window.</summary>
+        /// <summary>Saves the project with Save As and opens it after a restart.</summary>
         static Form1 SaveAndOpen(Form1 f)
         {
-            string pix = Path.Combine(Path.GetTempPath(), "clips.pix");
-            T.Call(f, "Project_Save_N70", pix);
+            string pix = ProjectSetup.NewPath("clips.pix");
+            ProjectSetup.AnswerFile(pix);
+            T.Call(f, "saveAsToolStripMenuItem_Click");
             f.Close();
             f.Dispose();
             Form1 g = T.Start();
-            T.Call(g, "Project_Open_N70", pix, 0L);
+            ProjectSetup.AnswerFile(pix);
+            T.Call(g, "openToolStripMenuItem_Click");
+            File.Delete(pix);
             return g;
         }
 
@@ -442,23 +445,3 @@ namespace EvreTor.Tests
     }
 }
 
-namespace EvreTor.Tests
-{
-    static class Dbg
-    {
-        public static Form1 Start() { return TestSupport.Start(); }
-        public static void Run(Action a) { TestSupport.Run(a); }
-        public static System.Collections.Generic.List<string> Messages { get { return TestSupport.Messages; } }
-        public static object Get(object t, string p) { return TestSupport.Get(t, p); }
-        public static X Get<X>(object t, string p) { return TestSupport.Get<X>(t, p); }
-        public static void Set(object t, string p, object v) { TestSupport.Set(t, p, v); }
-        public static void Answer<X>(Func<X, DialogResult> a) where X : Form { TestSupport.Answer<X>(a); }
-        public static void AnswerMessage(DialogResult r) { TestSupport.AnswerMessage(r); }
-        public static object Call(object t, string n, params object[] a)
-        {
-            var m = t.GetType().GetMethod(n, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic);
-            if (a.Length == 0 && m.GetParameters().Length == 2) a = new object[] { null, EventArgs.Empty };
-            try { return m.Invoke(t, a); } catch (System.Reflection.TargetInvocationException e) { Console.WriteLine(n + ": " + e.InnerException); throw; }
-        }
-    }
-}
