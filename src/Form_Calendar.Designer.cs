@@ -251,8 +251,7 @@ namespace EvreTor
             // 
             // Form_Calendar
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 16F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.ClientSize = new System.Drawing.Size(1022, 480);
             this.Controls.Add(this.button4);
             this.Controls.Add(this.button3);

@@ -297,8 +297,7 @@ namespace EvreTor
             // 
             // Form_EditFilm
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 16F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.ClientSize = new System.Drawing.Size(872, 510);
             this.Controls.Add(this.button2);
             this.Controls.Add(this.button1);
