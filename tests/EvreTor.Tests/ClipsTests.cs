@@ -382,6 +382,7 @@ namespace EvreTor.Tests
                 T.Get<ToolStripComboBox>(f, "toolStripComboBox1").SelectedIndex = 4;
                 T.Call(f, "toolStripComboBox1_DropDownClosed");
                 Assert.Equal(4, T.Get<int>(f, "Prj.Speed"));
+                Assert.Equal(45, timer.Interval);
                 T.Call(f, "toolStripButton17_Click");
                 Assert.True(timer.Enabled);
                 for (int i = 0; i < 11; i++) T.Call(f, "timer1_Tick");
@@ -397,8 +398,12 @@ namespace EvreTor.Tests
                 T.Set(f, "M_Indx", 0);
                 T.Call(f, "hScrollBar1_Scroll", null, new ScrollEventArgs(ScrollEventType.EndScroll, 0));
                 Assert.Equal(128, T.Get<Bitmap>(f, "bmScreen").GetPixel(1, 5).R);
-                T.Call(f, "toolStripButton35_Click");
+                T.Set(f, "MouseOverControl", "pictureBox1");
+                T.Call(f, "OnMouseWheel", new MouseEventArgs(MouseButtons.None, 0, 0, 0, -120));
                 Assert.Equal(0, T.Get<int>(f, "Prj.Zoom"));
+                bool shown = T.Get<Panel>(f, "panel6").Visible;
+                T.Call(f, "toolStripButton33_Click");
+                Assert.NotEqual(shown, T.Get<Panel>(f, "panel6").Visible);
                 T.Call(f, "button4_Click");
                 Assert.Equal(1, T.Get<int>(f, "Prj.Zoom_TimeLine"));
                 T.Call(f, "toolStripButton19_Click");
