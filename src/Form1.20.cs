@@ -145,7 +145,11 @@ namespace EvreTor
 					{
 						Directory.CreateDirectory(fileName);
 					}
-					bitmap.Save(filename);
+					// Saved through a file stream, so that the backslash path also works under Mono.
+					using (FileStream fileStream = File.Create(filename))
+					{
+						bitmap.Save(fileStream, System.Drawing.Imaging.ImageFormat.Png);
+					}
 					string filename2 = saveFileDialog.FileName + "\\Calendar.qpc";
 					BinaryWriter binaryWriter = new BinaryWriter(File.Open(filename2, FileMode.Create));
 					binaryWriter.Write(this.Calendar_data);

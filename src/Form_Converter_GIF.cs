@@ -90,6 +90,8 @@ namespace EvreTor
                 Graphics g = Graphics.FromImage(bm);
                 // Transparent GIF pixels become black, the LEDs' off colour.
                 g.Clear(Color.Black);
+                g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
+                g.PixelOffsetMode = System.Drawing.Drawing2D.PixelOffsetMode.Half;
                 g.DrawImage(Gif, MOV.CadrDisp);
                 g.Dispose();
                 bm.Save(ms, FormatSave);

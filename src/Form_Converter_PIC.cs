@@ -58,6 +58,8 @@ namespace EvreTor
             CadrSource = new Rectangle(0, 0, W, H);
             Bitmap bm = new Bitmap(W, H);
             Graphics g = Graphics.FromImage(bm);
+            g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
+            g.PixelOffsetMode = System.Drawing.Drawing2D.PixelOffsetMode.Half;
             g.DrawImage(Pic, new Rectangle(0, 0, W, H));
             g.Dispose();
             MemoryStream one = new MemoryStream();

@@ -72,9 +72,33 @@ namespace EvreTor.Tests
                 TestSupport.Call(f, "toolStripButton5_Click");
                 Assert.Equal("A", Clip<string>(f, "Mode"));
                 Assert.Equal(4, Clip<int>(f, "lenth"));
-                Assert.Equal(new Rectangle(0, 0, 48, 2), Clip<Rectangle>(f, "CadrSource"));
-                Near(Color.Red, Preview(f, 0).GetPixel(1, 1));
-                Assert.True(Preview(f, 3).GetPixel(1, 1).G > 100);
+                Assert.Equal(new Rectangle(0, 0, 64, 32), Clip<Rectangle>(f, "CadrSource"));
+                Near(Color.Red, Preview(f, 0).GetPixel(11, 11));
+                Assert.True(Preview(f, 3).GetPixel(11, 11).G > 100);
+                Assert.Empty(TestSupport.Messages);
+            });
+        }
+
+        [Fact]
+        public void VideoCancelledWhileDecodingLeavesNothing()
+        {
+            string video = Path.Combine(Tmp, "long.avi");
+            Process.Start(new ProcessStartInfo("ffmpeg", "-v error -f lavfi -i testsrc=duration=5:size=160x120:rate=25 -c:v mpeg4 \"" + video + "\"") { UseShellExecute = false }).WaitForExit();
+            Films(f =>
+            {
+                string prog = TestSupport.Get<string>(f, "Prj.Dir_Work") + "\\Prog0";
+                int files = Directory.GetFiles(prog).Length;
+                AnswerFile(video);
+                TestSupport.Answer<Form_Converter_Video>(d =>
+                {
+                    TestSupport.Call(d, "button1_Click");
+                    TestSupport.Call(d, "timer1_Tick");
+                    return DialogResult.Cancel;
+                });
+                TestSupport.Call(f, "toolStripButton5_Click");
+                Assert.Null(Clip<string>(f, "Mode"));
+                Assert.Equal(files, Directory.GetFiles(prog).Length);
+                Assert.Empty(Directory.GetDirectories(Path.GetTempPath(), "EvreTor_video_*"));
             });
         }
 
@@ -217,7 +241,6 @@ namespace EvreTor.Tests
                 AnswerFile(folder);
                 TestSupport.Call(f, "toolStripButton25_Click");
             });
-            Console.WriteLine(string.Join("|", TestSupport.Messages) + " :: " + string.Join(",", Directory.GetFileSystemEntries(Tmp)));
             using (Bitmap s = new Bitmap(sheet))
             {
                 Assert.Equal(new Size(256, 32), s.Size);
@@ -228,8 +251,8 @@ namespace EvreTor.Tests
         }
 
         /// <summary>
-        /// Starts the main window with a 64x32 plan in the map (LEDs on every other pixel, as the
-        /// map's OK leaves it), runs body, then closes it and removes the clip films it made.
+        /// Starts the main window with a 64x32 screen and its plan in the map (LEDs on every other
+        /// pixel, as the map's OK leaves it), runs body, then closes it and removes the clip films it made.
         /// </summary>
         static void Films(Action<Form1> body)
         {
@@ -248,6 +271,8 @@ namespace EvreTor.Tests
                 grid.SetValue(cell, 0, 0);
                 TestSupport.Get<Rectangle[]>(f, "Block_Loction_all")[0] = new Rectangle(0, 0, 64, 32);
                 TestSupport.Set(f, "Prj.Block_Loction_all", new Rectangle(0, 0, 64, 32));
+                TestSupport.Set(f, "Prj.Width", 64);
+                TestSupport.Set(f, "Prj.Height", 32);
                 TestSupport.Call(f, "UP_ListBox2_device");
                 TestSupport.Get<ListBox>(f, "listBox2").SelectedIndex = 0;
                 TestSupport.Call(f, "Update_Block_bm_Mode1", "drow_ok");
@@ -273,19 +298,19 @@ namespace EvreTor.Tests
             return TestSupport.Get<T>(TestSupport.Get<Array>(f, "MOV").GetValue(0, m), field);
         }
 
-        /// <summary>The preview of the timeline frame, as Play draws it into pictureBox1.</summary>
+        /// <summary>The preview of the timeline frame in the normal view, as Play draws it into pictureBox1.</summary>
         static Bitmap Preview(Form1 f, int frame)
         {
+            TestSupport.Call(f, "toolStripButton16_Click");
             TestSupport.Call(f, "Play", frame);
             return new Bitmap(TestSupport.Get<PictureBox>(f, "pictureBox1").Image);
         }
 
-        /// <summary>Frames 0 and 1 of the clip show in the preview, at a pixel the plan leaves dark.</summary>
+        /// <summary>Frames 0 and 1 of the clip show in the preview, at a pixel the plan's LEDs and label leave free.</summary>
         static void Plays(Form1 f, Color first, Color second)
         {
-            TestSupport.Call(f, "toolStripButton16_Click");
-            Near(first, Preview(f, 0).GetPixel(1, 1));
-            Near(second, Preview(f, 1).GetPixel(1, 1));
+            Near(first, Preview(f, 0).GetPixel(11, 11));
+            Near(second, Preview(f, 1).GetPixel(11, 11));
         }
 
         static void Near(Color want, Color got)
@@ -323,18 +348,18 @@ namespace EvreTor.Tests
             return d.DialogResult;
         }
 
-        /// <summary>A 4x2 .qpf film of one colour per frame, in the program's layout.</summary>
+        /// <summary>A 16x16 .qpf film of one colour per frame, in the program's layout.</summary>
         static void WriteFilm(string path, params Color[] frames)
         {
             MemoryStream data = new MemoryStream();
             BinaryWriter w = new BinaryWriter(File.Create(path));
             w.Write(new byte[20]);
-            w.Write(4);
-            w.Write(2);
+            w.Write(16);
+            w.Write(16);
             w.Write(frames.Length);
             foreach (Color c in frames)
             {
-                Bitmap b = new Bitmap(4, 2);
+                Bitmap b = new Bitmap(16, 16);
                 Graphics.FromImage(b).Clear(c);
                 b.Save(data, ImageFormat.Png);
                 w.Write(data.Length);
