@@ -83,6 +83,16 @@ namespace EvreTor
                 fps = double.Parse(rate.Groups[1].Value, CultureInfo.InvariantCulture);
             }
             FrameEstimate = Math.Max(1, (int)Math.Round(seconds * fps));
+            // The first frame, as a PNG on ffmpeg's output, is the preview.
+            Process first = Start_ffmpeg("-hide_banner -nostdin -v error -i \"" + dir_Base + "\" -frames:v 1 -f image2pipe -c:v png -");
+            MemoryStream png = new MemoryStream();
+            first.StandardOutput.BaseStream.CopyTo(png);
+            first.WaitForExit();
+            first.Dispose();
+            if (png.Length > 0)
+            {
+                pictureBox1.Image = new Bitmap(png);
+            }
             label4.Text = video.Groups[1].Value + " x " + video.Groups[2].Value + ",  " +
                 seconds.ToString("0.0", CultureInfo.InvariantCulture) + " s,  " + fps.ToString(CultureInfo.InvariantCulture) + " fps";
         }
@@ -93,6 +103,7 @@ namespace EvreTor
             psi.UseShellExecute = false;
             psi.CreateNoWindow = true;
             psi.RedirectStandardError = true;
+            psi.RedirectStandardOutput = true;
             return Process.Start(psi);
         }
 
