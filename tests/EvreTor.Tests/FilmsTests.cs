@@ -88,6 +88,7 @@ namespace EvreTor.Tests
             {
                 string prog = TestSupport.Get<string>(f, "Prj.Dir_Work") + "\\Prog0";
                 int files = Directory.GetFiles(prog).Length;
+                int temps = Directory.GetDirectories(Path.GetTempPath(), "EvreTor_video_*").Length;
                 AnswerFile(video);
                 TestSupport.Answer<Form_Converter_Video>(d =>
                 {
@@ -98,7 +99,7 @@ namespace EvreTor.Tests
                 TestSupport.Call(f, "toolStripButton5_Click");
                 Assert.Null(Clip<string>(f, "Mode"));
                 Assert.Equal(files, Directory.GetFiles(prog).Length);
-                Assert.Empty(Directory.GetDirectories(Path.GetTempPath(), "EvreTor_video_*"));
+                Assert.Equal(temps, Directory.GetDirectories(Path.GetTempPath(), "EvreTor_video_*").Length);
             });
         }
 
