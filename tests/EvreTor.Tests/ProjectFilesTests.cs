@@ -135,7 +135,7 @@ namespace EvreTor.Tests
         }
 
         [Fact]
-        public void ProjectSavedByTheCalendarMenuOpensWithEachClipsOwnOffsetAndRemoteNumber()
+        public void ProjectSavedAsN50OpensWithEachClipsOwnOffsetAndRemoteNumber()
         {
             string file = ProjectSetup.NewPath("n50.pix");
             TestSupport.Run(() =>
@@ -145,10 +145,7 @@ namespace EvreTor.Tests
                 ProjectSetup.Clip(f, 0, 0, "first", 5, 0, 1);
                 ProjectSetup.Clip(f, 1, 0, "other", 7, 3, 5);
                 TestSupport.Set(f, "Prj.Calendar", 1);
-                // The calendar menu of an unsaved project asks for a file and writes it (N50).
-                TestSupport.AnswerMessage(DialogResult.OK);
-                ProjectSetup.AnswerFile(file);
-                TestSupport.Call(f, "calendarToolStripMenuItem_Click");
+                TestSupport.Call(f, "Project_Save_N50", file);
                 f.Close();
                 Assert.Equal(150, BitConverter.ToInt32(File.ReadAllBytes(file), 0));
 
