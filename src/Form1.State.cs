@@ -36,7 +36,7 @@ namespace EvreTor
         private int[] device_OK = new int[12];
         private string[] Str_disp = new string[12];
         private int[,] max_device = new int[12, 8];
-        private Point[] ScreenSampel = new Point[0];
+        internal Point[] ScreenSampel = new Point[0];
 
         private byte[] Sound_Effect_Dat = new byte[13 * 2112];
         private int[] S_D = new int[8448];
@@ -77,6 +77,10 @@ namespace EvreTor
             Prj.WIFI_Name = new int[10];
             Prj.WIFI_Password = new int[10];
             Prj.Pass_QPro = new uint[54];
+            pg.film = new int[100];
+            pg.swich = new int[100];
+            pg.swich_name = new string[100];
+            pg.switch_push = new int[100];
             for (int i = 0; i < 12; i++)
             {
                 Block_Loction_all[i] = new Rectangle(10000, 10000, 1, 1);
@@ -90,6 +94,7 @@ namespace EvreTor
             Config_GET();
             UPDate_Language();
             Update_Speed();
+            Play(0);
         }
     }
 }
