@@ -340,8 +340,7 @@ namespace EvreTor
             // Form_Effect_MaxFrame
             // 
             this.AcceptButton = this.button1;
-            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 16F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.CancelButton = this.button2;
             this.ClientSize = new System.Drawing.Size(320, 200);
             this.Controls.Add(this.label1);
