@@ -27,9 +27,8 @@ namespace EvreTor.Tests
             TestSupport.Set(f, "Prj.Block_Loction_all", new Rectangle(0, 0, W, H));
             TestSupport.Set(f, "Prj.Width", W);
             TestSupport.Set(f, "Prj.Height", H);
+            TestSupport.Set(f, "Prj.Block_bm_all", new Bitmap(W, H));
             TestSupport.Call(f, "UP_dateScreen_Show", 0);
-            // The Wi-Fi panel is closed.
-            TestSupport.Get<Panel>(f, "panel9").Visible = false;
         }
 
         // A .qpf film of n frames of one colour.
@@ -91,6 +90,13 @@ namespace EvreTor.Tests
             if (failure != null) throw new Exception(failure.Message, failure);
         }
 
+        // The show's screen at frame n, as the program plays it.
+        static Bitmap Shown(Form1 f, int n)
+        {
+            TestSupport.Call(f, "Play", n);
+            return TestSupport.Get<Bitmap>(f, "bmScreen");
+        }
+
         static int Clips(Form1 f)
         {
             var mov = TestSupport.Get<Form1.Mo[,]>(f, "MOV");
@@ -134,8 +140,6 @@ namespace EvreTor.Tests
             {
                 Form1 f = TestSupport.Start();
                 MakePlan(f, 16, 8);
-                string lib = Application.StartupPath + "\\DAT_A\\FILM\\0.qpf";
-                if (!File.Exists(lib)) WriteFilm(lib, 16, 8, 4, Color.White);
                 string red = WriteFilm(Application.StartupPath + "\\WorkEffect\\test_red.qpf", 8, 8, 6, Color.Red);
                 string blue = WriteFilm(Application.StartupPath + "\\WorkEffect\\test_blue.qpf", 8, 8, 9, Color.Blue);
                 int before = Clips(f);
@@ -179,6 +183,8 @@ namespace EvreTor.Tests
                         Assert.True(x < 8 ? c.R > 200 && c.B < 50 : c.B > 200 && c.R < 50, x + "," + y + " " + c);
                     }
                 }
+                Bitmap shown = Shown(f, 5);
+                Assert.True(shown.GetPixel(3, 3).R > 200 && shown.GetPixel(12, 3).B > 200);
 
                 int[] groups = null;
                 int placed = -1;
@@ -237,6 +243,8 @@ namespace EvreTor.Tests
                 var last = new Bitmap(f.QPFilm_Read(mov[0, before].dir, mov[0, before].lenth - 1));
                 Assert.Equal(new Size(16, 8), last.Size);
                 Assert.Contains(Enumerable.Range(0, 128).Select(i => last.GetPixel(i % 16, i / 16)), c => c.R + c.G + c.B > 0);
+                Bitmap shown = Shown(f, mov[0, before].lenth - 1);
+                Assert.Contains(Enumerable.Range(0, 128).Select(i => shown.GetPixel(i % 16, i / 16)), c => c.R + c.G + c.B > 0);
 
                 // Edit "H" opens the film's frames and adds the result as a new clip.
                 int n = mov[0, before].lenth, reopened = -1;
