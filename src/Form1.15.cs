@@ -613,8 +613,9 @@ namespace EvreTor
                     prev_dimg = P_Indx;
                     Form_MIX Exit = new Form_MIX();
                     Exit.dir_Work = Application.StartupPath + "\\WorkEffect\\";
-                    Exit.Prj.Width = Prj.Width;
-                    Exit.Prj.Height = Prj.Height;
+                    // The mix opens on the size it was made with, the size of its film.
+                    Exit.Prj.Width = MOV[P_Indx, M_Indx].CadrSource.Width;
+                    Exit.Prj.Height = MOV[P_Indx, M_Indx].CadrSource.Height;
                     Exit.Zoom = Prj.Zoom + 10;
                     // The mix preview timer ticks every 5 ms, independent of the project speed.
                     Exit.timer1.Interval = 5;

@@ -120,8 +120,12 @@ namespace EvreTor
                     }
                 }
             }
-            W = Math.Max(W, CadrDisp.Right);
-            H = Math.Max(H, CadrDisp.Bottom);
+            // Without cells the film's own place is shown.
+            if (W == 1 && H == 1)
+            {
+                W = Math.Max(W, CadrDisp.Right);
+                H = Math.Max(H, CadrDisp.Bottom);
+            }
 
             // The film is drawn where Form_MIX.Play puts it, then each cell of the group takes its
             // colour from there.

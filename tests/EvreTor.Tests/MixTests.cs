@@ -25,8 +25,6 @@ namespace EvreTor.Tests
             }
             TestSupport.Get<Rectangle[]>(f, "Block_Loction_all")[0] = new Rectangle(0, 0, W, H);
             TestSupport.Set(f, "Prj.Block_Loction_all", new Rectangle(0, 0, W, H));
-            TestSupport.Set(f, "Prj.Width", W);
-            TestSupport.Set(f, "Prj.Height", H);
             TestSupport.Set(f, "Prj.Block_bm_all", new Bitmap(W, H));
             TestSupport.Call(f, "UP_dateScreen_Show", 0);
         }
