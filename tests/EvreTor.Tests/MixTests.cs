@@ -67,7 +67,7 @@ namespace EvreTor.Tests
         static Exception failure;
 
         // Drives dialog T from its own message loop once it opens, so that the dialogs it opens in
-        // turn are answered too. A dialog body leaves open is cancelled.
+        // turn are answered too. A dialog the body leaves open is cancelled.
         static void Drive<T>(Action<T> body) where T : Form
         {
             failure = null;
