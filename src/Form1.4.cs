@@ -238,9 +238,10 @@ namespace EvreTor
             Image tmp = new Bitmap(10, 10);
             if (File.Exists(dir))
             {
+                BinaryReader bin = null;
                 try
                 {
-                    BinaryReader bin = new BinaryReader(File.Open(dir, FileMode.Open));
+                    bin = new BinaryReader(File.Open(dir, FileMode.Open));
 
                     int Mode, Width, Height, S_Width, S_Height, lenth, start, stop;
                     long offset, poo_F;
@@ -275,6 +276,11 @@ namespace EvreTor
                 catch (Exception ex9)
                 {
                     toolStripStatusLabel1.Text = ex9.Message + "Code1:" ;
+                }
+                finally
+                {
+                    // A failed read must not keep the film locked for the reads after it.
+                    if (bin != null) bin.Close();
                 }
             }
             return tmp;
