@@ -98,34 +98,10 @@ namespace EvreTor
             else
             {
                 timer1.Stop();
-                QPFilm_Write(dir_Out, P_width, P_height, hed, ms);
+                Form_Converter_Video.QPFilm_Write(dir_Out, P_width, P_height, hed, ms);
                 DialogResult = DialogResult.OK;
                 Close();
             }
-        }
-
-        /// <summary>
-        /// Writes the film in the layout QPFilm_Read expects: five zero ints, width, height,
-        /// frame count, one cumulative end offset per frame, then the images.
-        /// </summary>
-        private void QPFilm_Write(string dir_save, int Width, int Height, long[] DIR, MemoryStream DAT)
-        {
-            BinaryWriter BW = new BinaryWriter(File.Open(dir_save, FileMode.Create));
-            int iZero = 0;
-            BW.Write(iZero);
-            BW.Write(iZero);
-            BW.Write(iZero);
-            BW.Write(iZero);
-            BW.Write(iZero);
-            BW.Write(Width);
-            BW.Write(Height);
-            BW.Write(DIR.Length);
-            for (int f = 0; f < DIR.Length; f++)
-            {
-                BW.Write(DIR[f]);
-            }
-            BW.Write(DAT.ToArray());
-            BW.Close();
         }
 
         private void button2_Click(object sender, EventArgs e)

@@ -201,9 +201,10 @@ namespace EvreTor
 
         /// <summary>
         /// Writes the film in the layout QPFilm_Read expects: five zero ints, width, height,
-        /// frame count, one cumulative end offset per frame, then the images.
+        /// frame count, one cumulative end offset per frame, then the images. The GIF, picture and
+        /// Flash converters write through it too.
         /// </summary>
-        private void QPFilm_Write(string dir_save, int Width, int Height, long[] DIR, MemoryStream DAT)
+        internal static void QPFilm_Write(string dir_save, int Width, int Height, long[] DIR, MemoryStream DAT)
         {
             BinaryWriter BW = new BinaryWriter(File.Open(dir_save, FileMode.Create));
             int iZero = 0;

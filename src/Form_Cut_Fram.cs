@@ -31,7 +31,7 @@ namespace EvreTor
 
         private void Form_Cut_Fram_Load(object sender, EventArgs e)
         {
-            int[] Info = QPFilm_Info(MOV.dir);
+            int[] Info = Form_QPFilm.QPFilm_Info(MOV.dir);
             if (Info[2] > 0)
             {
                 MOV.lenth_real = Info[2];
@@ -52,7 +52,7 @@ namespace EvreTor
         {
             Frame = f;
             Image old = pictureBox1.Image;
-            pictureBox1.Image = QPFilm_Read(MOV.dir, f);
+            pictureBox1.Image = Form_QPFilm.QPFilm_Read(MOV.dir, f);
             if (old != null)
             {
                 old.Dispose();
@@ -135,61 +135,6 @@ namespace EvreTor
             timer1.Stop();
             DialogResult = DialogResult.Cancel;
             Close();
-        }
-
-        /// <summary>
-        /// Width, height and frame count from the .qpf header, or zeros.
-        /// </summary>
-        private int[] QPFilm_Info(string dir)
-        {
-            int[] info = new int[3];
-            try
-            {
-                using (BinaryReader bin = new BinaryReader(File.Open(dir, FileMode.Open, FileAccess.Read)))
-                {
-                    bin.BaseStream.Seek(20, SeekOrigin.Begin);
-                    info[0] = bin.ReadInt32();
-                    info[1] = bin.ReadInt32();
-                    info[2] = bin.ReadInt32();
-                }
-            }
-            catch
-            {
-            }
-            return info;
-        }
-
-        /// <summary>
-        /// Frame f of a .qpf file (see Form1.QPFilm_Read), or a blank 10x10 image.
-        /// </summary>
-        private Image QPFilm_Read(string dir, int f)
-        {
-            try
-            {
-                using (BinaryReader bin = new BinaryReader(File.Open(dir, FileMode.Open, FileAccess.Read)))
-                {
-                    bin.BaseStream.Seek(28, SeekOrigin.Begin);
-                    int Count = bin.ReadInt32();
-                    long Begin = 0;
-                    if (f > 0)
-                    {
-                        bin.BaseStream.Seek(32 + (f - 1) * 8, SeekOrigin.Begin);
-                        Begin = bin.ReadInt64();
-                    }
-                    bin.BaseStream.Seek(32 + f * 8, SeekOrigin.Begin);
-                    long End = bin.ReadInt64();
-                    bin.BaseStream.Seek(32 + Count * 8 + Begin, SeekOrigin.Begin);
-                    using (MemoryStream ms = new MemoryStream(bin.ReadBytes((int)(End - Begin))))
-                    using (Image img = Image.FromStream(ms))
-                    {
-                        return new Bitmap(img);
-                    }
-                }
-            }
-            catch
-            {
-                return new Bitmap(10, 10);
-            }
         }
     }
 }

@@ -54,7 +54,7 @@ namespace EvreTor
 
         private void Form_EditFilm_Load(object sender, EventArgs e)
         {
-            int[] Info = QPFilm_Info(MOV.dir);
+            int[] Info = Form_QPFilm.QPFilm_Info(MOV.dir);
             Film_W = Math.Max(Info[0], 1);
             Film_H = Math.Max(Info[1], 1);
             if (MOV.lenth_real < 1)
@@ -354,28 +354,6 @@ namespace EvreTor
                 BW.Write(ms.ToArray());
             }
             ms.Close();
-        }
-
-        /// <summary>
-        /// Width, height and frame count from the .qpf header, or zeros.
-        /// </summary>
-        private int[] QPFilm_Info(string dir)
-        {
-            int[] info = new int[3];
-            try
-            {
-                using (BinaryReader bin = new BinaryReader(File.Open(dir, FileMode.Open, FileAccess.Read)))
-                {
-                    bin.BaseStream.Seek(20, SeekOrigin.Begin);
-                    info[0] = bin.ReadInt32();
-                    info[1] = bin.ReadInt32();
-                    info[2] = bin.ReadInt32();
-                }
-            }
-            catch
-            {
-            }
-            return info;
         }
 
         /// <summary>

@@ -114,7 +114,7 @@ namespace EvreTor
         /// Returns width, height and frame count at 0 to 2 and the five leading ints at 3 to 7;
         /// all 0 when the file cannot be read.
         /// </summary>
-        public int[] QPFilm_Info(string dir_film)
+        public static int[] QPFilm_Info(string dir_film)
         {
             int[] info = new int[8];
             try
@@ -141,7 +141,7 @@ namespace EvreTor
         /// Reads frame f: its bytes run from the previous frame's end offset (0 for frame 0) to
         /// its own, counted from the image data after the offset table.
         /// </summary>
-        public Image QPFilm_Read(string dir_film, int f)
+        public static Image QPFilm_Read(string dir_film, int f)
         {
             try
             {
