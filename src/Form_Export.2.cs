@@ -58,7 +58,7 @@ namespace EvreTor
                 col1 = Color.FromArgb(0, 0, 0);
                 w = 0;
 
-                if (OLGO[0].DAT != null)
+                if (OLGO[0].DAT != null && chekbit[0, point])
                 {
                     if (point < OLGO[0].DAT.Length)
                     {
@@ -124,7 +124,7 @@ namespace EvreTor
                 col2 = Color.FromArgb(0, 0, 0);
                 w2 = 0;
 
-                if (OLGO[1].DAT != null)
+                if (OLGO[1].DAT != null && chekbit[1, point])
                 {
                     if (point < OLGO[1].DAT.Length)
                     {

@@ -61,8 +61,9 @@ namespace EvreTor
             for (int i = 0; i < Prj.PointMax; i++)
             {
                 out_2 = Color.FromArgb(0, 0, 0);
-                // A line with no DAT, or with fewer entries than i, is not sampled for this point.
-                if (OLGO[0].DAT != null)
+                // A line with no DAT, no chekbit, or fewer entries than i, packs black for this point.
+                co1 = co2 = co3 = co4 = Color.FromArgb(0, 0, 0); Yb = Yw = Yg = Yr = 0;
+                if (OLGO[0].DAT != null && chekbit[0, i])
                 {
                     if (i < OLGO[0].DAT.Length)
                     {
@@ -104,7 +105,7 @@ namespace EvreTor
 
                 // 子工作內容 sub-job 2
                 out_3 = Color.FromArgb(0, 0, 0);
-                if (OLGO[1].DAT != null)
+                if (OLGO[1].DAT != null && chekbit[1, i])
                 {
                     if (i < OLGO[1].DAT.Length)
                     {
@@ -135,7 +136,7 @@ namespace EvreTor
 
                 // 子工作內容 sub-job 3
                 out_4 = Color.FromArgb(0, 0, 0);
-                if (OLGO[2].DAT != null)
+                if (OLGO[2].DAT != null && chekbit[2, i])
                 {
                     if (i < OLGO[2].DAT.Length)
                     {
@@ -166,7 +167,7 @@ namespace EvreTor
 
                 // 子工作內容 sub-job 4
                 out_1 = Color.FromArgb(0, 0, 0);
-                if (OLGO[3].DAT != null)
+                if (OLGO[3].DAT != null && chekbit[3, i])
                 {
                     if (i < OLGO[3].DAT.Length)
                     {
