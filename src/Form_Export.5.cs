@@ -74,7 +74,12 @@ namespace EvreTor
         /// </summary>
         private void Form_Export_Shown(object sender, EventArgs e)
         {
-            // Colour trim: each channel is scaled to its maximum, so a maximum of 255 keeps it.
+            // Colour trim: each channel is scaled to its maximum, so a maximum of 255 keeps it. All
+            // three at 0 means never set, which the project reader also takes as 255.
+            if (Prj.Read_Color_MAX == 0 && Prj.Green_Color_MAX == 0 && Prj.Blue_Color_MAX == 0)
+            {
+                Prj.Read_Color_MAX = Prj.Green_Color_MAX = Prj.Blue_Color_MAX = 255;
+            }
             for (int i = 0; i < 256; i++)
             {
                 r_lim[i] = i * Prj.Read_Color_MAX / 255;
