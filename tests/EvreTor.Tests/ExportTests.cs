@@ -66,7 +66,13 @@ namespace EvreTor.Tests
         {
             TestSupport.Answer<Form>(d =>
             {
-                ((FileDialog)TestSupport.Get(d, "owner")).FileName = path;
+                if (d.GetType().Name == "DialogForm")
+                {
+                    // Typed into the name box and confirmed with the dialog's own Save button.
+                    object owner = TestSupport.Get(d, "owner");
+                    ((ComboBox)TestSupport.Get(owner, "fileNameComboBox")).Text = path;
+                    ((Button)TestSupport.Get(owner, "openSaveButton")).PerformClick();
+                }
                 return DialogResult.OK;
             });
             // The export dialog closes itself when the file is written.
@@ -104,9 +110,21 @@ namespace EvreTor.Tests
             {
                 string dir = NewDir();
                 string path = Path.Combine(dir, "flash0.qpe");
-                Form1 f = Project(0, 0, 1, dir);
+                // Two devices: one LED on line 1 of device 1, and one on line 0 of device 0.
+                Form1 f = Project(0, 1, 1, dir);
+                TestSupport.Get<Rectangle[]>(f, "Block_Loction_all")[0] = new Rectangle(0, 0, 8, 4);
+                TestSupport.Get<int[,]>(f, "max_device")[0, 0] = 1;
+                Put((Array)TestSupport.Get(f, "OLGO_device0"), 0, 0, "DAT", new[] { new Point(2, 1) }, "RGB_Sequence", new[] { 0 });
+                TestSupport.Answer<Form_All>(d =>
+                {
+                    d.listBox1.SelectedIndex = 1;
+                    return DialogResult.OK;
+                });
                 Export(f, path);
                 byte[] file = File.ReadAllBytes(path);
+                // Only device 1 is in the file: its line 1 (bit 0x01), never line 0 (0x10).
+                Assert.Equal(0x01, file[512]);
+                Assert.DoesNotContain(file.Skip(512), b => (b & 0x10) != 0);
                 // 512-byte header, then FramMax = 2 frames of one 2112-byte page (PointMax 1).
                 Assert.Equal(512 + 2 * 2112, file.Length);
                 Assert.Equal(new byte[] { 100, 0, 1, 0, 0, 0, 1, 0 }, file.Take(8).ToArray());
