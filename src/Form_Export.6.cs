@@ -115,12 +115,7 @@ namespace EvreTor
                     for (int line = 0; line < 8; line++)
                     {
                         Color col = Export_Point(bm, layer, line, point);
-                        int[] v = new int[] { col.R, col.G, col.B, 0 };
-                        if (BIT_LIM == 32)
-                        {
-                            byte[] w_mem = f_rgbw_code(col);
-                            v = new int[] { w_mem[0], w_mem[1], w_mem[2], w_mem[3] };
-                        }
+                        byte[] v = BIT_LIM == 32 ? f_rgbw_code(col) : new byte[] { col.R, col.G, col.B, 0 };
                         // R, then G, B and W, 8 bytes each, most significant bit first.
                         for (int ch = 0; ch < BIT_LIM / 8; ch++)
                         {
