@@ -1,14 +1,18 @@
-using System;
-using System.Drawing;
-using System.Drawing.Imaging;
 using System.Windows.Forms;
 
 namespace EvreTor
 {
-    // Member-only skeleton: its own issue gives it its dialog.
+    /// <summary>
+    /// Picks one line of listBox1 (a device, or a group of plans); OK returns with
+    /// listBox1.SelectedIndex set to it, Cancel leaves the choice unused.
+    /// </summary>
     public partial class Form_All : Form
     {
         public int mode;
-        public ListBox listBox1 = new ListBox();
+
+        public Form_All()
+        {
+            InitializeComponent();
+        }
     }
 }
