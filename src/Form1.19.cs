@@ -681,7 +681,7 @@ namespace EvreTor
             MOV[P_Indx, M_Indx].stop = E[2];
             MOV[P_Indx, M_Indx].lenth_real = E[2];
             MOV[P_Indx, M_Indx].CadrSource = new Rectangle(0, 0, E[0], E[1]);
-            MOV[P_Indx, M_Indx].CadrDisp = MOV[P_Indx, M_Indx].CadrDisp;
+            MOV[P_Indx, M_Indx].CadrDisp = MOV[P_Indx, M_Indx].CadrSource;
 
             Update_Start_Stop(P_Indx);
             Prj.FramMax = MOV[P_Indx, M_Indx].stop;
