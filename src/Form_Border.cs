@@ -222,8 +222,7 @@ namespace EvreTor
         }
 
         /// <summary>
-        /// Writes the .qpf: five zero Int32, width, height, frame count, the frame end offsets,
-        /// then the PNG frames.
+        /// Renders every frame as PNG and writes the .qpf.
         /// </summary>
         private void QPFilm_Save(string dir_save, int frames)
         {
@@ -236,24 +235,7 @@ namespace EvreTor
                 bm.Dispose();
                 DIR[f] = ms.Length;
             }
-            if (File.Exists(dir_save))
-            {
-                File.Delete(dir_save);
-            }
-            BinaryWriter BW = new BinaryWriter(File.Open(dir_save, FileMode.CreateNew));
-            for (int i = 0; i < 5; i++)
-            {
-                BW.Write(0);
-            }
-            BW.Write(Prj_Width);
-            BW.Write(Prj_Height);
-            BW.Write(frames);
-            for (int f = 0; f < frames; f++)
-            {
-                BW.Write(DIR[f]);
-            }
-            BW.Write(ms.ToArray());
-            BW.Close();
+            Form_Converter_Video.QPFilm_Write(dir_save, Prj_Width, Prj_Height, DIR, ms);
         }
     }
 }

@@ -201,8 +201,8 @@ namespace EvreTor
 
         /// <summary>
         /// Writes the film in the layout QPFilm_Read expects: five zero ints, width, height,
-        /// frame count, one cumulative end offset per frame, then the images. The GIF, picture and
-        /// Flash converters write through it too.
+        /// frame count, one cumulative end offset per frame, then the images. The other converters and
+        /// the border, text and effect dialogs write through it too.
         /// </summary>
         internal static void QPFilm_Write(string dir_save, int Width, int Height, long[] DIR, MemoryStream DAT)
         {
