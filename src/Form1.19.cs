@@ -284,12 +284,10 @@ namespace EvreTor
             {
                 int I = 0;
                 int J = 0;
-                // The source program is not offered, so with one program there is nothing to
-                // copy to.
                 for (J = 0; J < Fixa; J++)
                 {
                     FC.Prog[J] = -1;
-                    if (Prj.Prog_Active[J] == 1 && J != P_Indx_C)
+                    if (Prj.Prog_Active[J] == 1)
                     {
                         FC.Prog[I] = J;
                         I++;

@@ -650,12 +650,12 @@ namespace EvreTor
 				}
 				if (prog != Fixa)
 				{
-					Prj.Prog_Active = new int[Fixa];
-					Prj.Prog_FramMax = new int[Fixa];
-					Prj.Frame_Select = new int[128];
 					dialogResult = MessageBox.Show("همه اطلاعات شما پاک می شود", "توجه", MessageBoxButtons.YesNo);
 					if (dialogResult == DialogResult.Yes)
 					{
+						Prj.Prog_Active = new int[Fixa];
+						Prj.Prog_FramMax = new int[Fixa];
+						Prj.Frame_Select = new int[128];
 						Prj.Dir_Save = null;
 						Prj.Dir_Work = Application.StartupPath + "\\Work";
 						try

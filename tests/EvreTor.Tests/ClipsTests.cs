@@ -254,7 +254,7 @@ namespace EvreTor.Tests
                 Select(f, 0, 1);
                 T.Answer<Form_Copy>(d =>
                 {
-                    Assert.Equal(1, T.Get<ListBox>(d, "listBox1").Items.Count);
+                    T.Get<ListBox>(d, "listBox1").SelectedIndex = 1;
                     T.Call(d, "button1_Click");
                     return DialogResult.OK;
                 });
@@ -272,16 +272,24 @@ namespace EvreTor.Tests
         }
 
         [Fact]
-        public void CopyWithNoSecondProgramSaysSo()
+        public void CopyIntoItsOwnProgramAddsASecondClipWithItsOwnFile()
         {
             T.Run(() =>
             {
                 Form1 f = StartWithClips(false);
                 Select(f, 0, 0);
+                T.Answer<Form_Copy>(d =>
+                {
+                    Assert.Equal(1, T.Get<ListBox>(d, "listBox1").Items.Count);
+                    T.Call(d, "button1_Click");
+                    return DialogResult.OK;
+                });
                 T.Call(f, "toolStripButton21_Click");
-                Application.DoEvents();
-                Assert.Equal(new[] { "هیچ برنامه ایی برای کپی کردن وجود ندارد" }, T.Messages);
-                Assert.Null(M<string>(f, 0, 2, "Mode"));
+                Assert.Equal("Q", M<string>(f, 0, 2, "Mode"));
+                Assert.Equal(16, M<int>(f, 0, 2, "strat"));
+                string dir = M<string>(f, 0, 2, "dir");
+                Assert.NotEqual(M<string>(f, 0, 0, "dir"), dir);
+                Assert.True(File.Exists(dir));
                 f.Close();
                 f.Dispose();
             });
@@ -303,6 +311,7 @@ namespace EvreTor.Tests
                 Select(f, 0, 0);
                 T.Answer<Form_Copy>(d =>
                 {
+                    T.Get<ListBox>(d, "listBox1").SelectedIndex = 1;
                     T.Call(d, "button1_Click");
                     return DialogResult.OK;
                 });

@@ -136,6 +136,22 @@ namespace EvreTor.Tests
             });
         }
 
+        [Fact]
+        public void AnExportAfterAPairedBoardWritesItsFile()
+        {
+            TestSupport.Run(() =>
+            {
+                string dir = NewDir();
+                Form1 f = Project(16, 0, 0, dir);
+                Export(f, Path.Combine(dir, "64p.qpe"));
+                TestSupport.Set(f, "Prj.MainBord", 0);
+                Export(f, Path.Combine(dir, "qp2000.qpe"));
+                Assert.True(File.Exists(Path.Combine(dir, "qp2000.qpe")));
+                f.Close();
+                f.Dispose();
+            });
+        }
+
         /// <summary>
         /// One board of each family, one LED: in frame 0 only the LED's line bit (mask) is set, in
         /// the bytes its point's channels take from o (RGB, W, RGBW), most significant bit first.

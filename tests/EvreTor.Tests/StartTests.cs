@@ -34,5 +34,22 @@ namespace EvreTor.Tests
                 f.Dispose();
             });
         }
+
+        [Fact]
+        public void NewAnsweredNoKeepsTheProgramsAndClips()
+        {
+            TestSupport.Run(() =>
+            {
+                Form1 f = ClipsTests.StartWithClips();
+                TestSupport.AnswerMessage(DialogResult.No);
+                TestSupport.Call(f, "newToolStripMenuItem_Click");
+                Assert.Equal(new[] { 1, 1, 0 }, TestSupport.Get<int[]>(f, "Prj.Prog_Active").Take(3));
+                Assert.Equal(16, TestSupport.Get<int[]>(f, "Prj.Prog_FramMax")[0]);
+                object clip = ((System.Array)TestSupport.Get(f, "MOV")).GetValue(1, 0);
+                Assert.Equal("Q", TestSupport.Get(clip, "Mode"));
+                f.Close();
+                f.Dispose();
+            });
+        }
     }
 }
