@@ -540,9 +540,9 @@ namespace EvreTor
             {
                 Form_All Dlg = new Form_All();
                 Dlg.mode = 0;
+                Str_disp = new string[12];
                 // The return value is the number of devices. With more than one, the user picks
                 // one, and that index selects device_OK, the offsets and the passwords below.
-                Str_disp = new string[12];
                 hohh = Update_Olgo_Device_Disp(Prj.MainBord);
                 for (int i = 0; i < Str_disp.Length; i++)
                 {
