@@ -571,9 +571,8 @@ namespace EvreTor
 			timer1.Stop();
 			OpenFileDialog openFileDialog = new OpenFileDialog();
 			openFileDialog.Filter = "PIX Files (*.pix)|*.pix;";
-			if (openFileDialog.ShowDialog() == DialogResult.OK)
+			if (openFileDialog.ShowDialog() == DialogResult.OK && Project_New("open"))
 			{
-				Project_New("open");
 				// All programs and slots are cleared before loading, whatever Project_New did, so
 				// the file fills empty tables.
 				for (int i = 0; i < Fixa; i++)
@@ -635,7 +634,8 @@ namespace EvreTor
 			}
 		}
 
-		private void Project_New(string code)
+		// Returns false when the user answers No to erasing the project, which is then kept as it was.
+		private bool Project_New(string code)
 		{
 			// The frame count is refreshed first so an emptied project is detected.
 			Update_Prog_FramMax();
@@ -738,6 +738,7 @@ namespace EvreTor
 						toolStripTextBox2.Text = "";
 					}
 				}
+				return dialogResult == DialogResult.Yes;
 			}
 			else
 			{
@@ -769,6 +770,7 @@ namespace EvreTor
 					MessageBox.Show("پروژه خالی است");
 				}
 			}
+			return true;
 		}
 
 		private void saveToolStripMenuItem_Click(object sender, EventArgs e)
@@ -818,7 +820,7 @@ namespace EvreTor
 			int result = 0;
 			try
 			{
-				BinaryReader binaryReader = new BinaryReader(File.Open(dir, FileMode.Open));
+				BinaryReader binaryReader = new BinaryReader(File.Open(dir, FileMode.Open, FileAccess.Read));
 				result = binaryReader.ReadInt32();
 				binaryReader.Close();
 				return result;
