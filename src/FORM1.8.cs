@@ -25,7 +25,7 @@ namespace EvreTor
     {
       long num13 = 0L;
       long length = 0L;
-      BinaryReader file = new BinaryReader((Stream) File.Open(dir, FileMode.Open));
+      BinaryReader file = new BinaryReader((Stream) File.Open(dir, FileMode.Open, FileAccess.Read));
       try
       {
         // ErrorOffset shifts the end marker that the media loop compares against, and it also
@@ -124,11 +124,9 @@ namespace EvreTor
           for (int index = 0; index < 30; ++index)
             this.Prj.Pass_QPro[index] = file.ReadUInt32();
         }
-        uint num14 = 0;
-        // Consumes 24 uint fields (96 bytes) so that later reads stay aligned. num14 ends up
-        // holding only the last one.
+        // The next 24 uint fields (96 bytes) are Pass_QPro entries 30 to 53.
         for (int index = 0; index < 24; ++index)
-          num14 = file.ReadUInt32();
+          this.Prj.Pass_QPro[30 + index] = file.ReadUInt32();
         // First of ten controller tables with the same layout. Each one is 1056 × 8 slots, read
         // slot-major, with the inner index stored first in the array. A slot is followed by a
         // record only when its flag is 1. Other slots keep whatever they held before this call.

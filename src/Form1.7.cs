@@ -22,10 +22,9 @@ namespace EvreTor
             long AAA = 0;
             long RESULT;
 
-            // This File.Open overload asks for read and write access with no sharing. A read-only
-            // or locked file therefore throws here, before the try, so the error box below is not
-            // shown for that case.
-            FileStream mflie = File.Open((dir), FileMode.Open);
+            // Read access is enough, so a read-only file opens. A locked file still throws here,
+            // before the try, so the error box below is not shown for that case.
+            FileStream mflie = File.Open((dir), FileMode.Open, FileAccess.Read);
             BinaryReader mybinaryreader = new BinaryReader(mflie);
 
 

@@ -12,7 +12,7 @@ namespace EvreTor
         {
             Int64 strat = 0, EndOfFile = 0, howlong;
             // ---------------------------------------    
-            BinaryReader CFile = new BinaryReader(File.Open(dir, System.IO.FileMode.Open));
+            BinaryReader CFile = new BinaryReader(File.Open(dir, System.IO.FileMode.Open, System.IO.FileAccess.Read));
             try
             {
                 EndOfFile = CFile.BaseStream.Length + (Int64)ErrorOffset;              //   کلاف نهایی
@@ -93,8 +93,7 @@ namespace EvreTor
                 {
                     for (int i = 0; i < 30; i++) { Prj.Pass_QPro[i] = CFile.ReadUInt32(); }
                 }
-                uint res32 = 0;
-                for (int i = 0; i < 24; i++) { res32 = CFile.ReadUInt32(); }
+                for (int i = 0; i < 24; i++) { Prj.Pass_QPro[30 + i] = CFile.ReadUInt32(); }
                 Prj.White_Color_MAX = CFile.ReadInt32();
                 if (Prj.White_Color_MAX == 0) Prj.White_Color_MAX = 255;
                 Prj.RGBW_Mode = CFile.ReadInt32();
