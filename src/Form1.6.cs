@@ -15,7 +15,8 @@ namespace EvreTor
             long lastPosition = 0;
             long expectedEnd = 0;
             long result = 0;
-            BinaryReader binaryReader = new BinaryReader(File.Open(dir, FileMode.Open));
+            // The file is read whole and closed at once, so a failure below leaves it unlocked.
+            BinaryReader binaryReader = new BinaryReader(new MemoryStream(File.ReadAllBytes(dir)));
             expectedEnd = binaryReader.BaseStream.Length + ErrorOffset;
             int fileVersion = binaryReader.ReadInt32();
             this.Prj.FramMax = binaryReader.ReadInt32();
@@ -214,10 +215,10 @@ namespace EvreTor
                     this.MOV[progIndex, movIndex].Device_Code = binaryReader.ReadInt32();
                     for (int m = 0; m < 125; m++)
                     {
-                        this.MOV[i, k].Res2 = binaryReader.ReadInt32();
+                        this.MOV[progIndex, movIndex].Res2 = binaryReader.ReadInt32();
                     }
-                    this.MOV[i, k].Res2 = binaryReader.ReadInt32();
-                    bool resetOffset = this.MOV[i, k].Res2 == 50;
+                    this.MOV[progIndex, movIndex].Res2 = binaryReader.ReadInt32();
+                    bool resetOffset = this.MOV[progIndex, movIndex].Res2 == 50;
                     if (resetOffset)
                     {
                         this.MOV[progIndex, movIndex].strat_offset = 0;
