@@ -222,9 +222,9 @@ namespace EvreTor
 
         public void Project_Save_N10(string dir)
         {//فایل نرم افزار *******ذخیره 
-            // FileMode.Create truncates an existing file at once. If a later step throws, for
-            // example on a missing media file, the earlier contents of that file are already lost.
-            BinaryWriter binWriter = new BinaryWriter(File.Open(dir, FileMode.Create));
+            // The file is built in memory and written to dir only at the end. If a step throws, for
+            // example on a missing media file, the earlier contents of that file are kept.
+            BinaryWriter binWriter = new BinaryWriter(new MemoryStream());
 
             // Every field below is written in a fixed order with no tags, so the loader must read
             // the same types in the same order. Ints are written as 4 little-endian bytes.
@@ -521,6 +521,7 @@ namespace EvreTor
 
 
                     }
+            File.WriteAllBytes(dir, ((MemoryStream)binWriter.BaseStream).ToArray());
             binWriter.Close();
         }
     }

@@ -25,9 +25,9 @@ namespace EvreTor
             // fixed here (128, 10, 8 x 1056, Fixa) are not stored in the file, so the loader has
             // to use the same values.
             int i, j, k, m, n;
-            // FileMode.Create truncates any existing file at dir before the first write, so the
-            // old project is gone as soon as this line runs.
-            BinaryWriter DAT = new BinaryWriter(File.Open(dir, FileMode.Create));
+            // The project is built in memory and replaces any existing file at dir only once it is
+            // complete, so a failure part way leaves the old project as it was.
+            BinaryWriter DAT = new BinaryWriter(new MemoryStream());
             // The constant 140 is always the first 4-byte int in the file. A reader has to consume
             // it before anything else.
             DAT.Write(140);
@@ -934,8 +934,8 @@ namespace EvreTor
                 }
             }
 
-            // Closing the writer flushes its buffer and closes the file stream. No data is
-            // appended after the last MOV record.
+            // No data is appended after the last MOV record.
+            File.WriteAllBytes(dir, ((MemoryStream)DAT.BaseStream).ToArray());
             DAT.Close();
         }
 

@@ -17,9 +17,9 @@ namespace EvreTor
         {
 
             BinaryWriter bsave;
-            // FileMode.Create replaces any existing file at dir, so the old contents are gone as
-            // soon as saving starts.
-            bsave = new BinaryWriter(File.Open(dir, FileMode.Create));
+            // The file is built in memory and replaces any existing file at dir only once it is
+            // complete, so a failure part way leaves the old contents as they were.
+            bsave = new BinaryWriter(new MemoryStream());
             System.Drawing.Color C;
             int A;
             int B;
@@ -148,15 +148,15 @@ namespace EvreTor
             // project data.
             bsave.Write(111);
 
-            // These two loops put 54 ints here, 30 then 24, both starting from index 0, and a
-            // reader must take them as two runs in this order.
+            // These two loops put all 54 Pass_QPro values here, 30 then 24, and a reader must
+            // take them as two runs in this order.
             for (i = 0; i < 30; i++)
             {
                 bsave.Write(Prj.Pass_QPro[i]);
             }
             for (i = 0; i < 24; i++)
             {
-                bsave.Write(Prj.Pass_QPro[i]);
+                bsave.Write(Prj.Pass_QPro[30 + i]);
             }
 
             /////////////////////////////////////////////////////////////////
@@ -933,8 +933,7 @@ namespace EvreTor
                     }
                 }
             }
-            // Closing flushes the buffered writes and releases the file; until then the file on
-            // disk may be incomplete.
+            File.WriteAllBytes(dir, ((MemoryStream)bsave.BaseStream).ToArray());
             bsave.Close();
         }
     }

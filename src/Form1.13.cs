@@ -24,9 +24,9 @@ namespace EvreTor
         /// </summary>
         public void Project_Save_N70(string dir)
         {
-            // FileMode.Create replaces any existing file at dir. Its old contents are gone as soon
-            // as the file opens, before any new data is written.
-            BinaryWriter b = new BinaryWriter(File.Open(dir, FileMode.Create));
+            // The file is built in memory and replaces any existing file at dir only once it is
+            // complete, so a failure part way leaves the old contents as they were.
+            BinaryWriter b = new BinaryWriter(new MemoryStream());
 
             // An int literal selects Write(int), so this is four bytes, AA 00 00 00 in the
             // writer's little-endian order, not one byte.
@@ -161,11 +161,10 @@ namespace EvreTor
                 b.Write(Prj.Pass_QPro[i]);
             }
 
-            // The first 24 entries of Pass_QPro are written a second time, so this stretch holds
-            // 30 + 24 = 54 values.
+            // Entries 30 to 53 of Pass_QPro follow, so this stretch holds 30 + 24 = 54 values.
             for (int i = 0; i < 24; i++)
             {
-                b.Write(Prj.Pass_QPro[i]);
+                b.Write(Prj.Pass_QPro[30 + i]);
             }
             b.Write(Prj.White_Color_MAX);
             b.Write(Prj.RGBW_Mode);
@@ -927,8 +926,7 @@ namespace EvreTor
                     }
                 }
 
-            // Closing flushes the writer's buffer and closes the underlying FileStream. Bytes
-            // still buffered are not on disk until this runs.
+            File.WriteAllBytes(dir, ((MemoryStream)b.BaseStream).ToArray());
             b.Close();
         }
         //============================================================================
