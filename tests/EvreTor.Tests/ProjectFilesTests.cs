@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
@@ -157,6 +158,134 @@ namespace EvreTor.Tests
                 Assert.Equal(5, ProjectSetup.Mov(g, 1, 0, "Remoot"));
                 Assert.Equal(0, ProjectSetup.Mov(g, 0, 1, "Remoot"));
                 Assert.Equal(1, TestSupport.Get(g, "Prj.Calendar"));
+                g.Close();
+            });
+            File.Delete(file);
+        }
+
+        [Fact]
+        public void PasswordsOfTheLastDevicesComeBackAfterSaveAndOpen()
+        {
+            string file = ProjectSetup.NewPath("passwords.pix");
+            TestSupport.Run(() =>
+            {
+                Form1 f = TestSupport.Start();
+                ProjectSetup.Map(f);
+                ProjectSetup.Clip(f, 0, 0, "first", 5, 0, 1);
+                TestSupport.Get<uint[]>(f, "Prj.Pass_QPro")[31] = 7;
+                foreach (string writer in new[] { "Project_Save_N70", "Project_Save_N50" })
+                {
+                    TestSupport.Call(f, writer, file);
+                    Form1 g = TestSupport.Start();
+                    ProjectSetup.AnswerFile(file);
+                    TestSupport.Call(g, "openToolStripMenuItem_Click");
+                    Assert.Equal(7u, TestSupport.Get<uint[]>(g, "Prj.Pass_QPro")[31]);
+                    g.Close();
+                }
+                f.Close();
+            });
+            File.Delete(file);
+        }
+
+        [Fact]
+        public void SaveThatFailsPartWayKeepsTheOldFileAndReleasesIt()
+        {
+            string file = ProjectSetup.NewPath("kept.pix");
+            TestSupport.Run(() =>
+            {
+                Form1 f = TestSupport.Start();
+                ProjectSetup.Map(f);
+                ProjectSetup.Clip(f, 0, 0, "first", 5, 0, 1);
+                ProjectSetup.Clip(f, 1, 0, "other", 7, 3, 0);
+                ProjectSetup.AnswerFile(file);
+                TestSupport.Call(f, "saveAsToolStripMenuItem_Click");
+                byte[] saved = File.ReadAllBytes(file);
+                string media = (string)ProjectSetup.Mov(f, 1, 0, "dir");
+                byte[] film = File.ReadAllBytes(media);
+                File.Delete(media);
+                Assert.Throws<FileNotFoundException>(() => TestSupport.Call(f, "saveToolStripMenuItem_Click"));
+                Assert.Equal(saved, File.ReadAllBytes(file));
+                foreach (string writer in new[] { "Project_Save_N40", "Project_Save_N10" })
+                {
+                    Assert.ThrowsAny<IOException>(() => TestSupport.Call(f, writer, file));
+                    Assert.Equal(saved, File.ReadAllBytes(file));
+                }
+                File.WriteAllBytes(media, film);
+                TestSupport.Messages.Clear();
+                TestSupport.Call(f, "saveToolStripMenuItem_Click");
+                Assert.StartsWith("N7", Assert.Single(TestSupport.Messages));
+                f.Close();
+            });
+            File.Delete(file);
+        }
+
+        [Fact]
+        public void ProjectsOnReadOnlyMediaOpen()
+        {
+            string dir = ProjectSetup.NewPath("files");
+            string readOnly = dir + "-ro";
+            Directory.CreateDirectory(dir);
+            Directory.CreateDirectory(readOnly);
+            string[] writers = { "Project_Save_N40", "Project_Save_N50", "Project_Save_N70" };
+            TestSupport.Run(() =>
+            {
+                Form1 f = TestSupport.Start();
+                ProjectSetup.Map(f);
+                ProjectSetup.Clip(f, 0, 0, "first", 5, 0, 1);
+                foreach (string writer in writers)
+                {
+                    TestSupport.Call(f, writer, Path.Combine(dir, writer + ".pix"));
+                }
+                f.Close();
+            });
+            Process mount = Process.Start(new ProcessStartInfo("mount", "-o bind,ro " + dir + " " + readOnly) { UseShellExecute = false });
+            mount.WaitForExit();
+            try
+            {
+                Assert.Equal(0, mount.ExitCode);
+                TestSupport.Run(() =>
+                {
+                    foreach (string writer in writers)
+                    {
+                        Form1 g = TestSupport.Start();
+                        ProjectSetup.AnswerFile(Path.Combine(readOnly, writer + ".pix"));
+                        TestSupport.Call(g, "openToolStripMenuItem_Click");
+                        Assert.Equal("first", ProjectSetup.Mov(g, 0, 0, "Name"));
+                        g.Close();
+                    }
+                });
+            }
+            finally
+            {
+                Process.Start(new ProcessStartInfo("umount", readOnly) { UseShellExecute = false }).WaitForExit();
+                Directory.Delete(readOnly);
+                Directory.Delete(dir, true);
+            }
+        }
+
+        [Fact]
+        public void OpenAnsweredNoKeepsTheProjectAndLoadsNothing()
+        {
+            string file = ProjectSetup.NewPath("other.pix");
+            TestSupport.Run(() =>
+            {
+                Form1 f = TestSupport.Start();
+                ProjectSetup.Map(f);
+                ProjectSetup.Clip(f, 0, 0, "other", 7, 0, 0);
+                TestSupport.Call(f, "Project_Save_N70", file);
+                f.Close();
+
+                Form1 g = TestSupport.Start();
+                ProjectSetup.Map(g);
+                ProjectSetup.Clip(g, 0, 0, "first", 5, 0, 1);
+                ProjectSetup.Clip(g, 1, 0, "second", 6, 0, 2);
+                ProjectSetup.AnswerFile(file);
+                TestSupport.AnswerMessage(DialogResult.No);
+                TestSupport.Call(g, "openToolStripMenuItem_Click");
+                Assert.Equal("first", ProjectSetup.Mov(g, 0, 0, "Name"));
+                Assert.Equal("second", ProjectSetup.Mov(g, 1, 0, "Name"));
+                Assert.Equal(1, TestSupport.Get<int[]>(g, "Prj.Prog_Active")[1]);
+                Assert.Null(TestSupport.Get(g, "Prj.Dir_Save"));
                 g.Close();
             });
             File.Delete(file);
