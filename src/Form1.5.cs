@@ -573,8 +573,8 @@ namespace EvreTor
 			openFileDialog.Filter = "PIX Files (*.pix)|*.pix;";
 			if (openFileDialog.ShowDialog() == DialogResult.OK && Project_New("open"))
 			{
-				// All programs and slots are cleared before loading, whatever Project_New did, so
-				// the file fills empty tables.
+				// All programs, slots and plans are cleared before loading, whatever Project_New did,
+				// so the file fills empty tables.
 				for (int i = 0; i < Fixa; i++)
 				{
 					Prj.Prog_Active[i] = 0;
@@ -591,6 +591,11 @@ namespace EvreTor
 						MOV[i, j].strat = 0;
 						MOV[i, j].T_Text = null;
 					}
+				}
+				foreach (Array table in new Array[] { OLGO_device0, OLGO_device1, OLGO_device2, OLGO_device3, OLGO_device4, OLGO_device5,
+					OLGO_device6, OLGO_device7, OLGO_device8, OLGO_device9, OLGO_device10, OLGO_device11 })
+				{
+					Array.Clear(table, 0, table.Length);
 				}
 				toolStripTextBox2.Text = openFileDialog.FileName;
 				Prj.Dir_Save = openFileDialog.FileName;
