@@ -70,6 +70,15 @@ namespace EvreTor.Tests
             device.SetValue(cell, 0, 0);
         }
 
+        // A started project of one plan and one clip in programme 0.
+        public static Form1 OneClip(string name)
+        {
+            Form1 f = TestSupport.Start();
+            Map(f);
+            Clip(f, 0, 0, name, 5, 0, 1);
+            return f;
+        }
+
         public static object Mov(Form1 f, int p, int m, string field)
         {
             return TestSupport.Get(TestSupport.Get<Array>(f, "MOV").GetValue(p, m), field);
@@ -169,9 +178,7 @@ namespace EvreTor.Tests
             string file = ProjectSetup.NewPath("passwords.pix");
             TestSupport.Run(() =>
             {
-                Form1 f = TestSupport.Start();
-                ProjectSetup.Map(f);
-                ProjectSetup.Clip(f, 0, 0, "first", 5, 0, 1);
+                Form1 f = ProjectSetup.OneClip("first");
                 TestSupport.Get<uint[]>(f, "Prj.Pass_QPro")[31] = 7;
                 foreach (string writer in new[] { "Project_Save_N70", "Project_Save_N50" })
                 {
@@ -193,9 +200,7 @@ namespace EvreTor.Tests
             string file = ProjectSetup.NewPath("kept.pix");
             TestSupport.Run(() =>
             {
-                Form1 f = TestSupport.Start();
-                ProjectSetup.Map(f);
-                ProjectSetup.Clip(f, 0, 0, "first", 5, 0, 1);
+                Form1 f = ProjectSetup.OneClip("first");
                 ProjectSetup.Clip(f, 1, 0, "other", 7, 3, 0);
                 ProjectSetup.AnswerFile(file);
                 TestSupport.Call(f, "saveAsToolStripMenuItem_Click");
@@ -229,9 +234,7 @@ namespace EvreTor.Tests
             string[] writers = { "Project_Save_N40", "Project_Save_N50", "Project_Save_N70" };
             TestSupport.Run(() =>
             {
-                Form1 f = TestSupport.Start();
-                ProjectSetup.Map(f);
-                ProjectSetup.Clip(f, 0, 0, "first", 5, 0, 1);
+                Form1 f = ProjectSetup.OneClip("first");
                 foreach (string writer in writers)
                 {
                     TestSupport.Call(f, writer, Path.Combine(dir, writer + ".pix"));
@@ -269,15 +272,11 @@ namespace EvreTor.Tests
             string file = ProjectSetup.NewPath("other.pix");
             TestSupport.Run(() =>
             {
-                Form1 f = TestSupport.Start();
-                ProjectSetup.Map(f);
-                ProjectSetup.Clip(f, 0, 0, "other", 7, 0, 0);
+                Form1 f = ProjectSetup.OneClip("other");
                 TestSupport.Call(f, "Project_Save_N70", file);
                 f.Close();
 
-                Form1 g = TestSupport.Start();
-                ProjectSetup.Map(g);
-                ProjectSetup.Clip(g, 0, 0, "first", 5, 0, 1);
+                Form1 g = ProjectSetup.OneClip("first");
                 ProjectSetup.Clip(g, 1, 0, "second", 6, 0, 2);
                 ProjectSetup.AnswerFile(file);
                 TestSupport.AnswerMessage(DialogResult.No);
@@ -289,6 +288,36 @@ namespace EvreTor.Tests
                 g.Close();
             });
             File.Delete(file);
+        }
+
+        [Fact]
+        public void OpenAfterAProjectWithALargerPlanKeepsOnlyTheFilesPlan()
+        {
+            string larger = ProjectSetup.NewPath("larger.pix");
+            string smaller = ProjectSetup.NewPath("smaller.pix");
+            TestSupport.Run(() =>
+            {
+                Form1 f = ProjectSetup.OneClip("first");
+                TestSupport.Call(f, "Project_Save_N70", smaller);
+                Array device = TestSupport.Get<Array>(f, "OLGO_device0");
+                object cell = device.GetValue(1, 0);
+                TestSupport.Set(cell, "DAT", new Point[] { new Point(40, 7) });
+                device.SetValue(cell, 1, 0);
+                TestSupport.Call(f, "Project_Save_N70", larger);
+                f.Close();
+
+                Form1 g = TestSupport.Start();
+                ProjectSetup.AnswerFile(larger);
+                TestSupport.Call(g, "openToolStripMenuItem_Click");
+                ProjectSetup.AnswerFile(smaller);
+                TestSupport.AnswerMessage(DialogResult.Yes);
+                TestSupport.Call(g, "openToolStripMenuItem_Click");
+                Assert.Null(TestSupport.Get(TestSupport.Get<Array>(g, "OLGO_device0").GetValue(1, 0), "DAT"));
+                Assert.Equal(new[] { "همه اطلاعات شما پاک می شود" }, TestSupport.Messages);
+                g.Close();
+            });
+            File.Delete(larger);
+            File.Delete(smaller);
         }
 
         [Fact]
