@@ -94,7 +94,7 @@ namespace EvreTor
 			try
 			{
 				// The swap runs only when the next program has frames. Any exception stops it at
-				// the step reached, and nothing is reported.
+				// the step reached, and the catch shows it.
 				if (Prj.Prog_FramMax[P_Indx + 1] > 0)
 				{
 					timer1.Stop();
@@ -122,8 +122,9 @@ namespace EvreTor
 					P_Indx = P_Indx + 1;
 				}
 			}
-			catch
+			catch (Exception ex)
 			{
+				MessageBox.Show(ex.Message);
 			}
 		}
 		private void PROG_UP() // Change Prog
@@ -155,14 +156,14 @@ namespace EvreTor
 					}
 				}
 			}
-			catch
+			catch (Exception ex)
 			{
+				MessageBox.Show(ex.Message);
 			}
 		}
 		/// <summary>
-		/// Copies program row copy into row past. Each named clip's .qpf file is moved, not copied,
-		/// to Prog&lt;past&gt;\&lt;Name&gt;.qpf and dir is repointed there. This method has no
-		/// catch, so a failed File.Move propagates to the caller.
+		/// Copies program row copy into row past. Each named clip's dir is repointed to
+		/// Prog&lt;past&gt;\&lt;Name&gt;.qpf; the files themselves are copied by the caller's Dir_Copy.
 		/// </summary>
 		private void PROG_COPY(int copy, int past)
 		{
@@ -184,7 +185,6 @@ namespace EvreTor
 				{
 					Dir_Copy_prog = Base + "\\" + MOV[copy, y].Name + ".qpf";
 					MOV[past, y].dir = Dir_Copy_prog;
-					File.Move(MOV[copy, y].dir, MOV[past, y].dir);
 				}
 				MOV[past, y].Name = MOV[copy, y].Name;
 				MOV[past, y].Offset_text = MOV[copy, y].Offset_text;
@@ -237,7 +237,7 @@ namespace EvreTor
 					{
 						if (p != 0)
 						{
-							Prj.Prog_Active[P_Indx] = 0;
+							Prj.Prog_Active[p] = 0;
 						}
 						for (int y = 0; y < Fixa; y++)
 						{
@@ -254,7 +254,7 @@ namespace EvreTor
 						}
 						// Folder 0 is never deleted; only its clip entries are cleared.
 						string Base = Prj.Dir_Work + "\\Prog" + p.ToString();
-						Prj.Prog_FramMax[P_Indx] = 0;
+						Prj.Prog_FramMax[p] = 0;
 						if (p != 0) { Directory.Delete(Base, true); }
 					}
 				}

@@ -229,8 +229,8 @@ namespace EvreTor
         /// </summary>
         public void Update_Start_Stop(int P)
         {
-            // Slot 127 is reset even when P is negative, and then nothing else changes.
-            int i = 0; Prj.Frame_Select[127] = 0;
+            // Frame_Select belongs to program 0 alone, so only P == 0 resets it.
+            int i = 0; if (P == 0) { Prj.Frame_Select[127] = 0; }
             if (P >= 0)
             {
                 MOV[P, 0].strat = 0;
@@ -257,9 +257,8 @@ namespace EvreTor
                     }
                     else
                     {
-                        // Empty slots clear the following Frame_Select entry for every program,
-                        // not only program 0.
-                        Prj.Frame_Select[i + 1] = 0;
+                        // Empty slots of program 0 clear the following Frame_Select entry.
+                        if (P == 0) { Prj.Frame_Select[i + 1] = 0; }
                         continue;
                     }
                 }

@@ -350,6 +350,57 @@ namespace EvreTor.Tests
             });
         }
 
+        /// <summary>
+        /// Importing into program 1 leaves program 0's clip bounds (Frame_Select) as they were.
+        /// </summary>
+        [Fact]
+        public void ImportIntoAnotherProgramKeepsProgramZerosClipBounds()
+        {
+            T.Run(() =>
+            {
+                Form1 f = StartWithClips();
+                int[] bounds = T.Get<int[]>(f, "Prj.Frame_Select");
+                Assert.Equal(new[] { 0, 10, 16 }, new ArraySegment<int>(bounds, 0, 3));
+                Assert.Equal(1, bounds[127]);
+                f.Close();
+                f.Dispose();
+            });
+        }
+
+        /// <summary>
+        /// Programs 0 and 1 swap places down and back up with their clips' files, and deleting
+        /// program 1 while program 0 is selected clears program 1 alone.
+        /// </summary>
+        [Fact]
+        public void ProgramsSwapWithTheirFilesAndTheDeletedOneIsCleared()
+        {
+            T.Run(() =>
+            {
+                Form1 f = StartWithClips();
+                T.Set(f, "P_Indx", 0);
+                T.Call(f, "PROG_DOWN");
+                Assert.Equal(1, T.Get<int>(f, "P_Indx"));
+                Assert.EndsWith("_c", M<string>(f, 0, 0, "Name"));
+                Assert.EndsWith("_b", M<string>(f, 1, 1, "Name"));
+                foreach (int[] pm in new[] { new[] { 0, 0 }, new[] { 1, 0 }, new[] { 1, 1 } })
+                {
+                    Assert.True(File.Exists(M<string>(f, pm[0], pm[1], "dir")));
+                }
+                Assert.Equal(new[] { 8, 16 }, new ArraySegment<int>(T.Get<int[]>(f, "Prj.Prog_FramMax"), 0, 2));
+                T.Call(f, "PROG_UP");
+                Assert.Equal(0, T.Get<int>(f, "P_Indx"));
+                Assert.EndsWith("_a", M<string>(f, 0, 0, "Name"));
+                Assert.True(File.Exists(M<string>(f, 0, 1, "dir")));
+                Assert.Empty(T.Messages);
+                T.AnswerMessage(DialogResult.Yes);
+                T.Call(f, "PROG_DEL", 1);
+                Assert.Equal(new[] { 1, 0 }, new ArraySegment<int>(T.Get<int[]>(f, "Prj.Prog_Active"), 0, 2));
+                Assert.Equal(new[] { 16, 0 }, new ArraySegment<int>(T.Get<int[]>(f, "Prj.Prog_FramMax"), 0, 2));
+                f.Close();
+                f.Dispose();
+            });
+        }
+
         [Fact]
         public void ClipsMoveEarlierAndAreDeleted()
         {
