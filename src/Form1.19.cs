@@ -614,8 +614,8 @@ namespace EvreTor
                 {
                     if (ScreenSampel.Length > 0)
                     {
-                        // Only .qpf files are offered. Any failure while inserting is absorbed by
-                        // the catch, which leaves the project as it stands.
+                        // Only .qpf files are offered. A failure while inserting is shown by the
+                        // catch; a failed copy leaves the project as it stands.
                         OpenFileDialog DD = new OpenFileDialog();
                         DD.Filter = "QP Files(*.qpf)|*.qpf";
                         if (DD.ShowDialog() == DialogResult.OK)
@@ -625,7 +625,7 @@ namespace EvreTor
                                 Insert_QP_Film(DD.FileName);
                                 UPdate_FitMove_OLGHO();
                             }
-                            catch { }
+                            catch (Exception ex) { MessageBox.Show(ex.Message); }
                         }
                     }
                     else
@@ -658,11 +658,12 @@ namespace EvreTor
                 return;
             }
 
+            Mo Slot_Old = MOV[P_Indx, M_Indx];
             MOV[P_Indx, M_Indx].Mode = "Q";
             Prj.MoveIndex = DateTime.Now.Day * 1000000 + DateTime.Now.Hour * 10000 + DateTime.Now.Minute * 100 + DateTime.Now.Second;
             // The timestamp prefix keeps two imports of the same file from sharing a name.
-            // File.Copy does not overwrite, so an existing destination throws, and the caller's
-            // catch absorbs it.
+            // File.Copy does not overwrite, so an existing destination throws: the slot is given
+            // back as it was, and the exception goes on to the caller.
             MOV[P_Indx, M_Indx].Name = Prj.MoveIndex.ToString() + "_" + Path.GetFileNameWithoutExtension(Dir_Insert);
             string Dir = Prj.Dir_Work + "\\Prog" + P_Indx.ToString();
             MOV[P_Indx, M_Indx].BaseDir = Dir;
@@ -671,7 +672,15 @@ namespace EvreTor
 
             // The film is copied into the program folder, so the project never depends on the file
             // it was imported from.
-            File.Copy(Dir_Insert, MOV[P_Indx, M_Indx].dir);
+            try
+            {
+                File.Copy(Dir_Insert, MOV[P_Indx, M_Indx].dir);
+            }
+            catch
+            {
+                MOV[P_Indx, M_Indx] = Slot_Old;
+                throw;
+            }
 
             int[] E = QPFilm_Info(MOV[P_Indx, M_Indx].dir);
             MOV[P_Indx, M_Indx].lenth = E[2];

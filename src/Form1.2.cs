@@ -135,6 +135,7 @@ namespace EvreTor
                                         System.Windows.Forms.MessageBox.Show("ماکزیمم 99 فیلم میتوانید ذخیره کنید");
                                         return;
                                     }
+                                    Mo Slot_Old = MOV[P_Indx, M_Indx];
                                     int[] info = QPFilm_Info(A.dirSelect);
                                     // Index 2 of the info array is used as the frame count.
                                     // Indexes 0 and 1 are used below as the source width and
@@ -169,8 +170,17 @@ namespace EvreTor
                                     if (!A.checkBox1.Checked)
                                     {
                                         // File.Copy without overwrite throws if the target exists.
-                                        // The empty catch below then ends the import silently.
-                                        System.IO.File.Copy(A.dirSelect, MOV[P_Indx, M_Indx].dir);
+                                        // The slot is then given back as it was, and the catch
+                                        // below shows the error.
+                                        try
+                                        {
+                                            System.IO.File.Copy(A.dirSelect, MOV[P_Indx, M_Indx].dir);
+                                        }
+                                        catch
+                                        {
+                                            MOV[P_Indx, M_Indx] = Slot_Old;
+                                            throw;
+                                        }
                                     }
                                     else
                                     {
@@ -199,8 +209,9 @@ namespace EvreTor
                                     }
                                     UPdate_FitMove_OLGHO();
                                 }
-                                catch
+                                catch (Exception ex)
                                 {
+                                    System.Windows.Forms.MessageBox.Show(ex.Message);
                                 }
                             }
                             A.Dispose();

@@ -186,6 +186,53 @@ namespace EvreTor.Tests
             });
         }
 
+        /// <summary>
+        /// A film whose copy in the programme folder already exists (the same film added twice
+        /// within one second) is refused with the error shown, and its slot stays empty.
+        /// </summary>
+        [Fact]
+        public void FilmWhoseCopyAlreadyExistsIsRefusedAndLeavesItsSlotEmpty()
+        {
+            string film = Path.Combine(Tmp, "twice.qpf");
+            WriteFilm(film, Color.Lime);
+            string prog = Path.Combine(Application.StartupPath, "Work", "Prog0");
+            Directory.CreateDirectory(prog);
+            DateTime now = DateTime.Now;
+            for (int s = 0; s < 60; s++)
+            {
+                DateTime t = now.AddSeconds(s);
+                string stamp = (t.Day * 1000000 + t.Hour * 10000 + t.Minute * 100 + t.Second).ToString();
+                File.Copy(film, Path.Combine(prog, stamp + "_twice.qpf"), true);
+                File.Copy(film, Path.Combine(prog, stamp + "_0.qpf"), true);
+            }
+            try
+            {
+                Films(f =>
+                {
+                    AnswerFile(film);
+                    TestSupport.Call(f, "toolStripButton24_Click");
+                    Assert.Null(Clip<string>(f, "Mode"));
+                    Assert.Null(Clip<string>(f, "Name"));
+                    TestSupport.Answer<Form_QPFilm>(d =>
+                    {
+                        TestSupport.Get<ListBox>(d, "listBox1").SelectedItem = "0";
+                        TestSupport.Call(d, "button1_Click");
+                        return d.DialogResult;
+                    });
+                    TestSupport.Call(f, "toolStripButton4_Click");
+                    Application.DoEvents();
+                    Assert.Null(Clip<string>(f, "Mode"));
+                    Assert.Null(Clip<string>(f, "Name"));
+                    Assert.Equal(2, TestSupport.Messages.Count);
+                });
+            }
+            finally
+            {
+                foreach (string q in Directory.GetFiles(prog, "*_twice.qpf")) File.Delete(q);
+                foreach (string q in Directory.GetFiles(prog, "*_0.qpf")) File.Delete(q);
+            }
+        }
+
         [Fact]
         public void SelectedClipIsSavedIntoTheLibrary()
         {
