@@ -341,8 +341,9 @@ namespace EvreTor
         private void numericUpDown1_MouseDown(object sender, MouseEventArgs e)
         {
             // Playback is stopped so the offset change and redraw are not overwritten by a timer
-            // tick. A device row must be selected, since SelectedIndex indexes the offset array.
+            // tick. With no device row selected there is no offset to change.
             timer1.Stop();
+            if (listBox2.SelectedIndex < 0) { return; }
             Offset_OLGO_device[listBox2.SelectedIndex].X = (int)numericUpDown1.Value;
             Offset_OLGO_device[listBox2.SelectedIndex].Y = (int)numericUpDown2.Value;
 
@@ -353,6 +354,7 @@ namespace EvreTor
 
         private void numericUpDown2_MouseDown(object sender, MouseEventArgs e)
         {
+            if (listBox2.SelectedIndex < 0) { return; }
             Offset_OLGO_device[listBox2.SelectedIndex].X = (int)numericUpDown1.Value;
             Offset_OLGO_device[listBox2.SelectedIndex].Y = (int)numericUpDown2.Value;
 

@@ -368,6 +368,7 @@ namespace EvreTor
                         else
                         {
                             Str_disp[i] = "Device " + (i + 1).ToString();
+                            device_OK[i] = 0;
                             disp_count++;
                         }
                     }

@@ -145,7 +145,7 @@ namespace EvreTor
                 }
                 UPdate_CadrDisp("numericY");
             }
-            if (tabControl1.SelectedIndex == 1)
+            if (tabControl1.SelectedIndex == 1 && listBox2.SelectedIndex > -1)
             {
                 if (numericUpDown2.Value > 0)
                 {
@@ -172,7 +172,7 @@ namespace EvreTor
                 numericX.Value = numericX.Value + numericUpDown3.Value;
                 UPdate_CadrDisp("numericX");
             }
-            if (tabControl1.SelectedIndex == 1)
+            if (tabControl1.SelectedIndex == 1 && listBox2.SelectedIndex > -1)
             {
                 numericUpDown1.Value = numericUpDown1.Value + numericUpDown3.Value;
                 Offset_OLGO_device[listBox2.SelectedIndex].X = (int)numericUpDown1.Value;
@@ -191,7 +191,7 @@ namespace EvreTor
                 numericY.Value = numericY.Value + numericUpDown3.Value;
                 UPdate_CadrDisp("numericY");
             }
-            if (tabControl1.SelectedIndex == 1)
+            if (tabControl1.SelectedIndex == 1 && listBox2.SelectedIndex > -1)
             {
                 numericUpDown2.Value = numericUpDown2.Value + numericUpDown3.Value;
                 Offset_OLGO_device[listBox2.SelectedIndex].X = (int)numericUpDown1.Value;
@@ -216,7 +216,7 @@ namespace EvreTor
                 }
                 UPdate_CadrDisp("numericX");
             }
-            if (tabControl1.SelectedIndex == 1)
+            if (tabControl1.SelectedIndex == 1 && listBox2.SelectedIndex > -1)
             {
                 if (numericUpDown1.Value > 0)
                 {

@@ -149,6 +149,66 @@ namespace EvreTor.Tests
         }
 
         [Fact]
+        public void PlanOffsetControlsWithNoPlanSelectedChangeNothing()
+        {
+            TestSupport.Run(() =>
+            {
+                Form1 f = TestSupport.Start();
+                Assert.Equal(-1, TestSupport.Get<ListBox>(f, "listBox2").SelectedIndex);
+                TestSupport.Get<TabControl>(f, "tabControl1").SelectedIndex = 1;
+                TestSupport.Get<NumericUpDown>(f, "numericUpDown1").Value = 3;
+                TestSupport.Get<NumericUpDown>(f, "numericUpDown2").Value = 3;
+                foreach (string button in new[] { "button6_Click", "button7_Click", "button8_Click", "button9_Click" })
+                {
+                    TestSupport.Call(f, button);
+                }
+                var click = new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0);
+                TestSupport.Call(f, "numericUpDown1_MouseDown", null, click);
+                TestSupport.Call(f, "numericUpDown2_MouseDown", null, click);
+                Assert.All(TestSupport.Get<Point[]>(f, "Offset_OLGO_device"), p => Assert.Equal(Point.Empty, p));
+                f.Close();
+                f.Dispose();
+            });
+        }
+
+        /// <summary>
+        /// Plan 1, free at a first export, is mapped afterwards: the next export takes it as used.
+        /// </summary>
+        [Fact]
+        public void APlanMappedAfterAnExportIsExportedAsUsed()
+        {
+            const string NoFilm = "No Film هیچ فیلمی برای ذخیره سازی وجود نداره";
+            TestSupport.Run(() =>
+            {
+                Form1 f = TestSupport.Start();
+                TestSupport.Answer<Form_Map>(d =>
+                {
+                    TestSupport.Get<ComboBox>(d, "comboBox1").SelectedIndex = 1;
+                    Click(d, 1, 1);
+                    return DialogResult.OK;
+                });
+                TestSupport.Call(f, "toolStripButton1_Click");
+                TestSupport.Call(f, "Insert_QP_Film", Film());
+                TestSupport.Call(f, "fileOUTToolStripMenuItem_Click");
+                Application.DoEvents();
+                TestSupport.Answer<Form_Map>(d =>
+                {
+                    Click(d, 2, 2);
+                    return DialogResult.OK;
+                });
+                TestSupport.Call(f, "toolStripButton1_Click");
+                int shown = TestSupport.Messages.Count;
+                TestSupport.Answer<Form_All>(d => DialogResult.OK);
+                TestSupport.Call(f, "fileOUTToolStripMenuItem_Click");
+                Application.DoEvents();
+                Assert.DoesNotContain(NoFilm, TestSupport.Messages.GetRange(shown, TestSupport.Messages.Count - shown));
+                foreach (string q in Directory.GetFiles(Path.Combine(Application.StartupPath, "Work", "Prog0"), "*_map_film.qpf")) File.Delete(q);
+                f.Close();
+                f.Dispose();
+            });
+        }
+
+        [Fact]
         public void CancelLeavesThePlansAsTheyWere()
         {
             TestSupport.Run(() =>
