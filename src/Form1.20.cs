@@ -278,7 +278,7 @@ namespace EvreTor
 						{
 							graphics.FillRectangle(new SolidBrush(Color.FromArgb(0, 0, 64)), new Rectangle(j * num - 2, i * num - 4 + num, 44, 56));
 						}
-						graphics.DrawImage(this.QPFilm_Read(this.MOV[0, j + i * 4].dir, this.MOV[0, j + i * 4].lenth_real / 2), new Rectangle(j * num, i * 60 + num, 40, 40));
+						graphics.DrawImage(this.QPFilm_Read(this.MOV[0, j + i * 4 + this.pg.group * 24].dir, this.MOV[0, j + i * 4 + this.pg.group * 24].lenth_real / 2), new Rectangle(j * num, i * 60 + num, 40, 40));
 						graphics.DrawString((i * 4 + j + this.pg.group * 24 + 1).ToString(), new Font("tahoma", 8f), Brushes.White, new PointF((float)(j * num) + 15, (float)(i * num + num + 38)));
 					}
 				}
@@ -465,10 +465,10 @@ namespace EvreTor
 					this.label26.Text = "";
 					// Row 0 of the grid holds the four buttons, so 4 is subtracted to make the
 					// first clip row start at 0, and the page offset is added. Example: a click at
-					// (130, 190) on group 1 gives 3*4 + 2 - 4 + 24 = 34. Only the lower bound is
-					// checked here.
+					// (130, 190) on group 1 gives 3*4 + 2 - 4 + 24 = 34. A blank slot at or past
+					// max_film selects nothing.
 					int num = e.Y / 60 * 4 + e.X / 60 - 4 + this.pg.group * 24;
-					if (num >= 0)
+					if (num >= 0 && num < this.pg.max_film)
 					{
 						if (this.pg.film[num] == 1)
 						{

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Concurrent;
 using System.Diagnostics;
+using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using Xunit;
@@ -130,6 +131,32 @@ namespace EvreTor.Tests
                 Sh("ip netns del evretor-ctl");
                 File.Delete(Config);
             }
+        }
+
+        /// <summary>
+        /// The second film page shows film 25's own picture, and a blank slot past the last film
+        /// selects nothing. No controller is needed: nothing is sent.
+        /// </summary>
+        [Fact]
+        public void TheSecondFilmPageShowsItsOwnFilmsAndABlankSlotSelectsNothing()
+        {
+            File.Delete(Path.Combine(Application.StartupPath, "pg.txt"));
+            TestSupport.Run(() =>
+            {
+                Form1 f = TestSupport.Start();
+                for (int m = 0; m < 25; m++)
+                {
+                    // Film 1 shows frame 0, red 0; film 25 shows frame 2 of 5, red 60.
+                    ProjectSetup.Clip(f, 0, m, "page" + m, m == 24 ? 5 : 1, 0, 1);
+                }
+                TestSupport.Call(f, "toolStripButton29_Click");
+                Click(f, 10, 10);
+                Assert.Equal(1, TestSupport.Get<int>(f, "pg.group"));
+                Assert.Equal(60, ((Bitmap)TestSupport.Get<PictureBox>(f, "pictureBox3").Image).GetPixel(20, 80).R);
+                Click(f, 70, 70);
+                Assert.Equal(0, TestSupport.Get<int[]>(f, "pg.film")[25]);
+                f.Close();
+            });
         }
 
         [Fact]
