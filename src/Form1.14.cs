@@ -663,6 +663,8 @@ namespace EvreTor
                             MOV[P_Indx, i].T_Text = MOV[P_Indx, i + 1].T_Text;
                             MOV[P_Indx, i].strat_offset = MOV[P_Indx, i + 1].strat_offset;
                         }
+                        // The last slot has nothing after it to shift in, so it is emptied.
+                        MOV[P_Indx, Fixa - 1] = new Mo();
                         Prj.MoveIndex = 0;
                         // Selection moves to the clip above. Deleting slot 0 leaves M_Indx at -1,
                         // meaning nothing is selected.
@@ -689,6 +691,7 @@ namespace EvreTor
                             Bitmap btm2 = new Bitmap(pictureBox1.Width, pictureBox1.Height);
                             Graphics g2 = Graphics.FromImage(btm2);
                             g2.Clear(System.Drawing.Color.Black);
+                            g2.Dispose();
                             pictureBox1.Image = btm2;
                         }
 

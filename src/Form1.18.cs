@@ -1192,6 +1192,7 @@ namespace EvreTor
                     // the new layout.
                     this.Play(Prj.Frame + 2);
                 }
+                to.Dispose();
             }
             catch (IOException exception)
             {
