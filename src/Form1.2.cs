@@ -135,6 +135,7 @@ namespace EvreTor
                                         System.Windows.Forms.MessageBox.Show("ماکزیمم 99 فیلم میتوانید ذخیره کنید");
                                         return;
                                     }
+                                    Mo Slot_Old = MOV[P_Indx, M_Indx];
                                     int[] info = QPFilm_Info(A.dirSelect);
                                     // Index 2 of the info array is used as the frame count.
                                     // Indexes 0 and 1 are used below as the source width and
@@ -169,8 +170,17 @@ namespace EvreTor
                                     if (!A.checkBox1.Checked)
                                     {
                                         // File.Copy without overwrite throws if the target exists.
-                                        // The empty catch below then ends the import silently.
-                                        System.IO.File.Copy(A.dirSelect, MOV[P_Indx, M_Indx].dir);
+                                        // The slot is then given back as it was, and the catch
+                                        // below shows the error.
+                                        try
+                                        {
+                                            System.IO.File.Copy(A.dirSelect, MOV[P_Indx, M_Indx].dir);
+                                        }
+                                        catch
+                                        {
+                                            MOV[P_Indx, M_Indx] = Slot_Old;
+                                            throw;
+                                        }
                                     }
                                     else
                                     {
@@ -199,8 +209,9 @@ namespace EvreTor
                                     }
                                     UPdate_FitMove_OLGHO();
                                 }
-                                catch
+                                catch (Exception ex)
                                 {
+                                    System.Windows.Forms.MessageBox.Show(ex.Message);
                                 }
                             }
                             A.Dispose();
@@ -229,8 +240,8 @@ namespace EvreTor
         /// </summary>
         public void Update_Start_Stop(int P)
         {
-            // Slot 127 is reset even when P is negative, and then nothing else changes.
-            int i = 0; Prj.Frame_Select[127] = 0;
+            // Frame_Select belongs to program 0 alone, so only P == 0 resets it.
+            int i = 0; if (P == 0) { Prj.Frame_Select[127] = 0; }
             if (P >= 0)
             {
                 MOV[P, 0].strat = 0;
@@ -257,9 +268,8 @@ namespace EvreTor
                     }
                     else
                     {
-                        // Empty slots clear the following Frame_Select entry for every program,
-                        // not only program 0.
-                        Prj.Frame_Select[i + 1] = 0;
+                        // Empty slots of program 0 clear the following Frame_Select entry.
+                        if (P == 0) { Prj.Frame_Select[i + 1] = 0; }
                         continue;
                     }
                 }
@@ -358,6 +368,7 @@ namespace EvreTor
                         else
                         {
                             Str_disp[i] = "Device " + (i + 1).ToString();
+                            device_OK[i] = 0;
                             disp_count++;
                         }
                     }
