@@ -114,9 +114,10 @@ namespace EvreTor
 					// The image file name carries the number of thumbnails on the sheet.
 					string filename = saveFileDialog.FileName + "\\" + "LorbeLia_Android_Image" + num.ToString() + ".jpg";
 					// The sheet holds 4 thumbnails per row, each row 32 pixels high, and a partial
-					// row still gets a full row. Example: 9 clips give 2*32 + 32 = 96.
+					// row still gets a full row. Example: 9 clips give 2*32 + 32 = 96. With no
+					// clips in program 0 the sheet is one empty row.
 					height = num / 4 * 32;
-					if (num % 4 > 0)
+					if (num % 4 > 0 || num == 0)
 					{
 						height += 32;
 					}
@@ -134,7 +135,10 @@ namespace EvreTor
 								// Each cell is 64x32 with a 62x30 image offset by 1, which leaves
 								// a one-pixel black border. Half of lenth_real is passed as the
 								// frame to read.
-								graphics.DrawImage(this.QPFilm_Read(this.MOV[0, i].dir, this.MOV[0, i].lenth_real / 2), new Rectangle(num % 4 * 64 + 1, num / 4 * 32 + 1, 62, 30));
+								using (Image thumb = this.QPFilm_Read(this.MOV[0, i].dir, this.MOV[0, i].lenth_real / 2))
+								{
+									graphics.DrawImage(thumb, new Rectangle(num % 4 * 64 + 1, num / 4 * 32 + 1, 62, 30));
+								}
 								num++;
 							}
 						}
@@ -150,6 +154,8 @@ namespace EvreTor
 					{
 						bitmap.Save(fileStream, System.Drawing.Imaging.ImageFormat.Png);
 					}
+					graphics.Dispose();
+					bitmap.Dispose();
 					string filename2 = saveFileDialog.FileName + "\\Calendar.qpc";
 					BinaryWriter binaryWriter = new BinaryWriter(File.Open(filename2, FileMode.Create));
 					binaryWriter.Write(this.Calendar_data);
@@ -902,6 +908,7 @@ namespace EvreTor
 							else
 							{
 								base.Show();
+								base.WindowState = FormWindowState.Maximized;
 								this.TopMost = true;
 								// Clearing Mode marks the slot free again, so the next capture
 								// reuses it.

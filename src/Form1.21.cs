@@ -39,9 +39,10 @@ namespace EvreTor
                     
                     // The sheet has 4 thumbnails per row in 64 x 32 cells, so the height is the
                     // number of rows rounded up, times 32. For 9 clips that is 9 / 4 * 32 = 64,
-                    // and the remainder 1 adds another row, giving 96 (three rows).
+                    // and the remainder 1 adds another row, giving 96 (three rows). No clips give
+                    // one empty row.
                     k_X =(int) k_fil/4*32;
-                    if ((k_fil % 4) > 0){ k_X = k_X+32; }
+                    if ((k_fil % 4) > 0 || k_fil == 0){ k_X = k_X+32; }
                     Bitmap bm_s = new Bitmap(256, k_X);
                     Graphics Anvas = Graphics.FromImage(bm_s);
                    
@@ -62,12 +63,17 @@ namespace EvreTor
                                 // Each clip is shown by its middle frame (lenth_real / 2). Drawing
                                 // 62 x 30 at offset +1 inside a 64 x 32 cell leaves a 1-pixel
                                 // black border between thumbnails.
-                                Anvas.DrawImage(QPFilm_Read(MOV[0, m].dir, MOV[0, m].lenth_real / 2), new Rectangle(k_fil % 4 * 64 + 1, k_fil / 4 * 32 + 1, 62, 30));
+                                using (Image thumb = QPFilm_Read(MOV[0, m].dir, MOV[0, m].lenth_real / 2))
+                                {
+                                    Anvas.DrawImage(thumb, new Rectangle(k_fil % 4 * 64 + 1, k_fil / 4 * 32 + 1, 62, 30));
+                                }
                                 k_fil++;
                             }
                         }
                     }
                     bm_s.Save(sFD.FileName);
+                    Anvas.Dispose();
+                    bm_s.Dispose();
                     MessageBox.Show("save ok");
                 
                 }

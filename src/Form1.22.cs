@@ -41,11 +41,11 @@ namespace EvreTor
                     }
                 }
                 // Each selected film gets a 64-pixel-wide slot in a 32-pixel-high strip, so 3
-                // films give a 192x32 image.
+                // films give a 192x32 image; no film gives one empty slot.
                 int Loght = Sh * 64;
                 Frm.Prj.Max_film = Sh;
 
-                Bitmap ResB = new Bitmap(Loght, 32);
+                Bitmap ResB = new Bitmap(Math.Max(Loght, 64), 32);
                 Graphics Win = Graphics.FromImage(ResB);
                 Win.FillRectangle(Brushes.Black, new Rectangle(0, 0, ResB.Width, ResB.Height));
                 // Sh is reused as the slot index, so each thumbnail lands in the slot counted for
@@ -63,11 +63,15 @@ namespace EvreTor
                         {
                             // The frame at half of lenth_real is drawn at 62x30, offset by 1,
                             // leaving a black border around each slot.
-                            Win.DrawImage(QPFilm_Read(MOV[y, F].dir, MOV[y, F].lenth_real / 2), new Rectangle(Sh * 64 + 1, 0, 62, 30));
+                            using (Image thumb = QPFilm_Read(MOV[y, F].dir, MOV[y, F].lenth_real / 2))
+                            {
+                                Win.DrawImage(thumb, new Rectangle(Sh * 64 + 1, 0, 62, 30));
+                            }
                             Sh++;
                         }
                     }
                 }
+                Win.Dispose();
                 Frm.text_RGB_seq_sun_light = this.text_RGB_seq_sun_light;
                 Frm.film_pic_Calendar = ResB;
                 for (int i = 0; i < 60; i++)
@@ -105,6 +109,8 @@ namespace EvreTor
                         MessageBox.Show("پروژه ذخیره شد" + Environment.NewLine + Environment.NewLine + Prj.Dir_Save);
                         toolStripStatusLabel1.Text = Prj.Dir_Save;
                     }
+                    Frm.Dispose();
+                    ResB.Dispose();
                     return;
                 }
                 // Data is copied back and saved only on OK. Cancel leaves the project unchanged.
@@ -130,6 +136,7 @@ namespace EvreTor
                     Project_Save_N70(Prj.Dir_Save);
                 }
                 Frm.Dispose();
+                ResB.Dispose();
             }
             else
             {

@@ -102,5 +102,39 @@ namespace EvreTor.Tests
             File.Delete(pix);
             Directory.Delete(folder, true);
         }
+
+        /// <summary>
+        /// With programme 0 emptied and a film left in programme 1, the calendar opens with no
+        /// film to schedule instead of failing on a strip of no width.
+        /// </summary>
+        [Fact]
+        public void CalendarOfAnEmptyProgramZeroOpensWithNoFilm()
+        {
+            string pix = ProjectSetup.NewPath("calendar_empty.pix");
+            T.Run(() =>
+            {
+                Form1 f = ClipsTests.StartWithClips();
+                for (int i = 0; i < 2; i++)
+                {
+                    T.Set(f, "P_Indx", 0);
+                    T.Set(f, "M_Indx", 0);
+                    T.AnswerMessage(DialogResult.Yes);
+                    T.Call(f, "toolStripButton3_Click_1");
+                }
+                ProjectSetup.AnswerFile(pix);
+                T.Call(f, "saveAsToolStripMenuItem_Click");
+                int films = -1;
+                T.Answer<Form_Calendar>(d =>
+                {
+                    films = d.Prj.Max_film;
+                    return DialogResult.Cancel;
+                });
+                T.Call(f, "calendarToolStripMenuItem_Click");
+                Assert.Equal(0, films);
+                f.Close();
+                f.Dispose();
+            });
+            File.Delete(pix);
+        }
     }
 }

@@ -252,6 +252,45 @@ namespace EvreTor.Tests
         }
 
         /// <summary>
+        /// With every clip in programme 1 and none left in programme 0, both sheets are written
+        /// as one empty row instead of failing on an image of no height.
+        /// </summary>
+        [Fact]
+        public void SheetsOfAnEmptyProgramZeroAreOneEmptyRow()
+        {
+            string film = Path.Combine(Tmp, "later.qpf"), sheet = Path.Combine(Tmp, "empty.jpg"), folder = Path.Combine(Tmp, "QP_empty");
+            WriteFilm(film, Color.Red);
+            Films(f =>
+            {
+                AnswerFile(film);
+                TestSupport.Call(f, "toolStripButton24_Click");
+                TestSupport.Call(f, "toolStripButton2_Click");
+                AnswerFile(film);
+                TestSupport.Call(f, "toolStripButton24_Click");
+                TestSupport.Set(f, "P_Indx", 0);
+                TestSupport.Set(f, "M_Indx", 0);
+                TestSupport.AnswerMessage(DialogResult.Yes);
+                TestSupport.Call(f, "toolStripButton3_Click_1");
+                Assert.Null(Clip<string>(f, "Mode"));
+                AnswerFile(sheet);
+                TestSupport.Call(f, "toolStripButton36_Click");
+                AnswerFile(folder);
+                TestSupport.Call(f, "toolStripButton25_Click");
+                File.Delete(TestSupport.Get<string>(TestSupport.Get<Array>(f, "MOV").GetValue(1, 0), "dir"));
+            });
+            using (Bitmap s = new Bitmap(sheet))
+            {
+                Assert.Equal(new Size(256, 32), s.Size);
+                Assert.Equal(Color.Black.ToArgb(), s.GetPixel(30, 15).ToArgb());
+            }
+            using (Bitmap s = new Bitmap(Path.Combine(folder, "LorbeLia_Android_Image0.jpg")))
+            {
+                Assert.Equal(new Size(256, 32), s.Size);
+            }
+            Assert.Equal(25344, new FileInfo(Path.Combine(folder, "Calendar.qpc")).Length);
+        }
+
+        /// <summary>
         /// Starts the main window with a 64x32 screen and its plan in the map (LEDs on every other
         /// pixel, as the map's OK leaves it), runs body, then closes it and removes the clip films it made.
         /// </summary>
