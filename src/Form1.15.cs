@@ -263,19 +263,24 @@ namespace EvreTor
             if (File.Exists(dir_save))
     File.Delete(dir_save);
 
-  BinaryWriter write_qp = new BinaryWriter(File.Open(dir_save, FileMode.CreateNew));
+  using (BinaryWriter write_qp = new BinaryWriter(File.Open(dir_save, FileMode.CreateNew)))
+  {
   MemoryStream ms = new MemoryStream();
   Image c;
   c = new Bitmap(100, 100);
             Bitmap img = new Bitmap(Prj.Width, Prj.Height);
+            c.Dispose();
             c = new Bitmap(bm_base);
   c.Save(ms, System.Drawing.Imaging.ImageFormat.Png);
+  c.Dispose();
+  img.Dispose();
 
   byte[] b = ms.ToArray();
 
   // The file holds only the encoded PNG, whatever extension the caller gives the path.
   write_qp.Write(b);
   write_qp.Close();
+  }
         }
         
         /// <summary>
@@ -326,10 +331,15 @@ namespace EvreTor
                         // lenth_real - 1.
                         for (int f = 0; f < MOV[P_Indx, M_Indx].lenth_real; f++)
                         {
-                            g.DrawImage(QPFilm_Read(MOV[P_Indx, M_Indx].dir, f), new Point(0, 0));
+                            using (Image frame = QPFilm_Read(MOV[P_Indx, M_Indx].dir, f))
+                            {
+                                g.DrawImage(frame, new Point(0, 0));
+                            }
                             Dir_name = Dir_FMFH + f + ".bmp";
                             QPImage_Save(Dir_name, Block);
                         }
+                        g.Dispose();
+                        Block.Dispose();
                         #endregion
                         // The new film goes into the first slot of program P_Indx whose Mode is
                         // null, not into the segment that was selected.
@@ -352,7 +362,7 @@ namespace EvreTor
                         Exit.dir = MOV[P_Indx, M_Indx].dir;
                         // Upper bound for the collected points. The array is trimmed to the real
                         // count once all devices have been scanned.
-                        Exit.DAT = new Rectangle[10000 * 9];
+                        Exit.DAT = new Rectangle[10000 * 8 * 10];
                         fff = 0;
                         // All ten device arrays are scanned the same way: device 0 first, then by
                         // i, then by j. Only the first DAT point of a non-null entry is taken,
@@ -519,9 +529,8 @@ namespace EvreTor
                         int y2 = 0;
                         int x1 = 100000;
                         int y1 = 100000;
-                        // Same bounding box as in the border and text editors, but over the first
-                        // 10 blocks only.
-                        for (int i = 0; i < 10; i = i + 1)
+                        // Same bounding box as in the border and text editors, over all 12 blocks.
+                        for (int i = 0; i < 12; i = i + 1)
                         {
                             if (x2 <= Block_Loction_all[i].Width + Offset_OLGO_device[i].X) { x2 = Block_Loction_all[i].Width + Offset_OLGO_device[i].X; }
                             if (y2 <= Block_Loction_all[i].Height + Offset_OLGO_device[i].Y) { y2 = Block_Loction_all[i].Height + Offset_OLGO_device[i].Y; }

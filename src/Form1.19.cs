@@ -531,7 +531,7 @@ namespace EvreTor
                         int P_height = 0;
                         int LocationX = 100000;
                         int LocationY = 100000;
-                        for (int II = 0; II < 10; II++)
+                        for (int II = 0; II < 12; II++)
                         {
                             if (P_Width < (Block_Loction_all[II].Width + Offset_OLGO_device[II].X))
                             {

@@ -344,7 +344,7 @@ namespace EvreTor
                         MKF_Hand.MAX_Frame = 0;
                         MKF_Hand.CadrDisp = new Rectangle(0, 0, MOV[P_Indx, M_Indx].CadrDisp.Width, MOV[P_Indx, M_Indx].CadrDisp.Height);
                         MKF_Hand.dir = MOV[P_Indx, M_Indx].dir;
-                        MKF_Hand.DAT = new Rectangle[120000];
+                        MKF_Hand.DAT = new Rectangle[10000 * 8 * 12];
                         int kp = 0;
                         // Flattens all twelve layout devices into one point list for the
                         // hand-effect form. Device 0 comes first, then 1 and so on, and within a

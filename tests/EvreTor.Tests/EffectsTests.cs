@@ -242,6 +242,99 @@ namespace EvreTor.Tests
             });
         }
 
+        /// <summary>
+        /// A second 32 x 8 plan in device 10, under the first one, makes the plan 32 x 16: a new
+        /// text film covers both plans, and an effect film edited there is made at 32 x 16.
+        /// </summary>
+        [Fact]
+        public void TextAndEditedEffectFilmsCoverAPlanInDevice10()
+        {
+            TestSupport.Run(() =>
+            {
+                Form1 f = StartWithPlan();
+                var cells = TestSupport.Get<Form1.olgo_device10[,]>(f, "OLGO_device10");
+                var dat = new Point[256];
+                for (int i = 0; i < dat.Length; i++)
+                {
+                    dat[i] = new Point(i % 32, 8 + i / 32);
+                }
+                cells[0, 0].DAT = dat;
+                TestSupport.Get<Rectangle[]>(f, "Block_Loction_all")[10] = new Rectangle(0, 8, 32, 16);
+                TestSupport.Set(f, "Prj.Block_Loction_all", new Rectangle(0, 0, 32, 16));
+                TestSupport.Set(f, "Prj.Block_bm_all", new Bitmap(32, 16));
+                TestSupport.Call(f, "UP_dateScreen_Show", 0);
+
+                TestSupport.Answer<Form_TEXT>(d =>
+                {
+                    TestSupport.Get<TextBox>(d, "textBox1").Text = "AB";
+                    return Ok(d);
+                });
+                TestSupport.Call(f, "toolStripButton23_Click");
+                Assert.Equal(new Rectangle(0, 0, 32, 16), Clip(f, 0).CadrDisp);
+
+                TestSupport.Answer<Form_MakeFilm>(d =>
+                {
+                    TestSupport.Get<NumericUpDown>(d, "numericUpDown1").Value = 10;
+                    return Ok(d);
+                });
+                TestSupport.Call(f, "toolStripButton22_Click");
+                Assert.Equal(new Rectangle(0, 0, 32, 16), Clip(f, 1).CadrDisp);
+                TestSupport.Answer<Form_MakeFilm>(Ok);
+                Edit(f, 1);
+                int[] info = f.QPFilm_Info(Clip(f, 1).dir);
+                Assert.Equal(new[] { 32, 16 }, new[] { info[0], info[1] });
+                Close(f);
+            });
+        }
+
+        /// <summary>
+        /// The hand-drawn film dialog gets every light of a plan of 120001 lights, both for a
+        /// new film and for the edit of a hand film.
+        /// </summary>
+        [Fact]
+        public void HandFilmTakesEveryLightOfALargePlan()
+        {
+            TestSupport.Run(() =>
+            {
+                Form1 f = StartWithPlan();
+                TestSupport.Answer<Form_Gap>(d => Ok(d));
+                TestSupport.Call(f, "toolStripButton26_Click");
+                var mov = TestSupport.Get<Form1.Mo[,]>(f, "MOV");
+                mov[0, 0].Mode = "H";
+                // Device 0 full (80000 lights) and 40001 lights in device 1.
+                var one = new[] { new Point(1, 1) };
+                var device0 = TestSupport.Get<Form1.olgo_device0[,]>(f, "OLGO_device0");
+                var device1 = TestSupport.Get<Form1.olgo_device1[,]>(f, "OLGO_device1");
+                for (int i = 0; i < 80000; i++)
+                {
+                    device0[i % 8, i / 8].DAT = one;
+                }
+                for (int i = 0; i < 40001; i++)
+                {
+                    device1[i % 8, i / 8].DAT = one;
+                }
+
+                int lights = 0;
+                TestSupport.Answer<Form_MakeFilm_Hand>(h =>
+                {
+                    lights = TestSupport.Get<Rectangle[]>(h, "DAT").Length;
+                    return DialogResult.Cancel;
+                });
+                TestSupport.Call(f, "toolStripButton40_Click");
+                Assert.Equal(120001, lights);
+
+                lights = 0;
+                TestSupport.Answer<Form_MakeFilm_Hand>(h =>
+                {
+                    lights = TestSupport.Get<Rectangle[]>(h, "DAT").Length;
+                    return DialogResult.Cancel;
+                });
+                Edit(f, 0);
+                Assert.Equal(120001, lights);
+                Close(f);
+            });
+        }
+
         [Fact]
         public void CaptureRecordsTheScreenInsideTheRectangleUntilF3()
         {
