@@ -653,11 +653,12 @@ namespace EvreTor
                                 Dlg.Prj.Offset_OLGO_1 = Offset_OLGO_device[Po_Calendar * 4 + 2];
                                 Dlg.Prj.Offset_OLGO_2 = Offset_OLGO_device[Po_Calendar * 4 + 3];
                             }
-                            // The project size is rebuilt from the layout bounds plus the device
-                            // offset plus a margin of 10. A block width of 200 and an X offset of
-                            // 15 give 225. This changes Prj itself, not only the export copy.
-                            Prj.Width = Prj.Block_Loction_all.Width + Offset_OLGO_device[Po_Calendar].X + 10;
-                            Prj.Height = Prj.Block_Loction_all.Height + Offset_OLGO_device[Po_Calendar].Y + 10;
+                            // The project size is rebuilt from the layout bounds plus the chosen
+                            // device's first offset (set above) plus a margin of 10. A block width
+                            // of 200 and an X offset of 15 give 225. This changes Prj itself, not
+                            // only the export copy.
+                            Prj.Width = Prj.Block_Loction_all.Width + Dlg.Prj.Offset_OLGO.X + 10;
+                            Prj.Height = Prj.Block_Loction_all.Height + Dlg.Prj.Offset_OLGO.Y + 10;
                             Dlg.Olgo_Size_calendar = Prj.Block_Loction_all.Width - Prj.Block_Loction_all.X;
                             // A nonzero calendar count forces the export size to 112 by 144 and
                             // ignores the size computed above.
@@ -973,7 +974,7 @@ namespace EvreTor
                     MessageBox.Show("Please arrange the movie number for the remote control");
                 }
             }
-            else
+            else if (Prj.FramMax <= 0)
             {
                 MessageBox.Show("No Film هیچ فیلمی برای ذخیره سازی وجود نداره");
             }

@@ -153,6 +153,38 @@ namespace EvreTor.Tests
         }
 
         /// <summary>
+        /// On the paired board 16, device 1 is slots 2 and 3: the project size the export sets
+        /// takes slot 2's offset, not slot 1's (the second layer of device 0).
+        /// </summary>
+        [Fact]
+        public void ExportOfDevice1OnAPairedBoardSizesByItsOwnOffset()
+        {
+            TestSupport.Run(() =>
+            {
+                string dir = NewDir();
+                Form1 f = Project(16, 2, 0, dir);
+                TestSupport.Get<Rectangle[]>(f, "Block_Loction_all")[0] = new Rectangle(0, 0, 8, 4);
+                TestSupport.Get<int[,]>(f, "max_device")[0, 0] = 1;
+                Put((Array)TestSupport.Get(f, "OLGO_device0"), 0, 0, "DAT", new[] { new Point(2, 1) }, "RGB_Sequence", new[] { 0 });
+                Point[] offsets = TestSupport.Get<Point[]>(f, "Offset_OLGO_device");
+                offsets[2] = offsets[3] = new Point(16, 4);
+                // The plan's far edges with the offsets, as moving device 1 leaves them.
+                TestSupport.Set(f, "Prj.Block_Loction_all", new Rectangle(0, 0, 24, 8));
+                TestSupport.Answer<Form_All>(d =>
+                {
+                    d.listBox1.SelectedIndex = 1;
+                    return DialogResult.OK;
+                });
+                Export(f, Path.Combine(dir, "device1.qpe"));
+                Assert.True(File.Exists(Path.Combine(dir, "device1.qpe")));
+                Assert.Equal(24 + 16 + 10, TestSupport.Get<int>(f, "Prj.Width"));
+                Assert.Equal(8 + 4 + 10, TestSupport.Get<int>(f, "Prj.Height"));
+                f.Close();
+                f.Dispose();
+            });
+        }
+
+        /// <summary>
         /// One board of each family, one LED: in frame 0 only the LED's line bit (mask) is set, in
         /// the bytes its point's channels take from o (RGB, W, RGBW), most significant bit first.
         /// </summary>
