@@ -48,6 +48,8 @@ namespace EvreTor
         int[] r_lim = new int[256];
         int[] g_lim = new int[256];
         int[] b_lim = new int[256];
+        // The first frame that failed and why, shown when the export ends.
+        string Export_Error;
 
         public Form_Export()
         {
@@ -101,6 +103,10 @@ namespace EvreTor
                 Application.DoEvents();
             }
             Binary_Save.Close();
+            if (Export_Error != null)
+            {
+                MessageBox.Show("Export error" + Environment.NewLine + Export_Error);
+            }
             DialogResult = DialogResult.OK;
         }
     }

@@ -9,7 +9,7 @@ namespace EvreTor
     {
         /// <summary>
         /// Writes one frame to Binary_Save and shows it in the preview. p is handed to the packers.
-        /// Exceptions are caught and discarded at both try levels.
+        /// Exceptions are caught at both try levels; the first is kept in Export_Error.
         /// </summary>
         private void Play(int Frm, int p)
         {
@@ -236,8 +236,9 @@ namespace EvreTor
                     }
                     gScreen_OUT.DrawImage(bmScreen, new Point(0, 0));
                 }
-                catch
+                catch (System.Exception ex)
                 {
+                    if (Export_Error == null) Export_Error = "Frame " + Frm + ": " + ex.Message;
                 }
                 // If no branch below matches, for example board 17 or an RGBW_Mode outside 0 to 2,
                 // these 100 zero bytes are written as the frame data.
@@ -479,9 +480,9 @@ namespace EvreTor
                     pictureBox1.Image = bmScreen_OUT;
                 }
             }
-            catch
+            catch (System.Exception ex)
             {
-                
+                if (Export_Error == null) Export_Error = "Frame " + Frm + ": " + ex.Message;
             }
         }
 

@@ -137,6 +137,53 @@ namespace EvreTor.Tests
         }
 
         [Fact]
+        public void AFrameThatCannotBeComposedOrPackedIsReportedAfterTheExport()
+        {
+            TestSupport.Run(() =>
+            {
+                string dir = NewDir();
+                Form1 f = Project(0, 0, 0, dir);
+                // A clip with no real length: its frame number cannot be worked out.
+                Put((Array)TestSupport.Get(f, "MOV"), 0, 0, "lenth_real", 0);
+                Export(f, Path.Combine(dir, "compose.qpe"));
+                Assert.Contains(TestSupport.Messages, m => m.StartsWith("Export error"));
+                TestSupport.Messages.Clear();
+                Put((Array)TestSupport.Get(f, "MOV"), 0, 0, "lenth_real", 2);
+                // An LED mapped outside the exported screen: the packer cannot read its pixel.
+                Put((Array)TestSupport.Get(f, "OLGO_device0"), 0, 0, "DAT", new[] { new Point(30, 1) }, "RGB_Sequence", new[] { 0 });
+                Export(f, Path.Combine(dir, "packer.qpe"));
+                Assert.Contains(TestSupport.Messages, m => m.StartsWith("Export error"));
+                f.Close();
+                f.Dispose();
+            });
+        }
+
+        /// <summary>
+        /// QP4000 in RGBW: line 0 has one LED and line 1 two, so at point 1 line 0 packs black
+        /// and only line 1's bit (0x04 in the low nibble) is set.
+        /// </summary>
+        [Fact]
+        public void AShortLineInRgbwPacksBlackPastItsLastLed()
+        {
+            TestSupport.Run(() =>
+            {
+                string dir = NewDir();
+                string path = Path.Combine(dir, "rgbw.qpe");
+                Form1 f = Project(1, 0, 0, dir);
+                TestSupport.Set(f, "Prj.RGBW_Mode", 2);
+                TestSupport.Get<int[,]>(f, "max_device")[0, 1] = 2;
+                Put((Array)TestSupport.Get(f, "OLGO_device0"), 1, 0, "DAT", new[] { new Point(2, 1) }, "RGB_Sequence", new[] { 0 });
+                Put((Array)TestSupport.Get(f, "OLGO_device0"), 1, 1, "DAT", new[] { new Point(2, 1) }, "RGB_Sequence", new[] { 0 });
+                Export(f, path);
+                byte[] point1 = File.ReadAllBytes(path).Skip(512 + 32).Take(32).ToArray();
+                Assert.Contains(point1, b => b != 0);
+                Assert.All(point1, b => Assert.Equal(0, b & ~0x04));
+                f.Close();
+                f.Dispose();
+            });
+        }
+
+        [Fact]
         public void AnExportAfterAPairedBoardWritesItsFile()
         {
             TestSupport.Run(() =>
