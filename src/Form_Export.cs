@@ -214,14 +214,19 @@ namespace EvreTor
                                 // The clip frame wraps at lenth_real. Example: strat 10,
                                 // strat_offset 5, lenth_real 20 and Frm 30 read clip frame (30 -
                                 // 10 + 5) % 20 = 5.
-                                Bitmap fff = new Bitmap(QPFilm_Read(MOV[P_Indx, M_Indx].dir, (Frm - MOV[P_Indx, M_Indx].strat + MOV[P_Indx, M_Indx].strat_offset) % MOV[P_Indx, M_Indx].lenth_real));
+                                Image read = QPFilm_Read(MOV[P_Indx, M_Indx].dir, (Frm - MOV[P_Indx, M_Indx].strat + MOV[P_Indx, M_Indx].strat_offset) % MOV[P_Indx, M_Indx].lenth_real);
+                                Bitmap fff = new Bitmap(read);
+                                read.Dispose();
                                 gScreen.DrawImage(fff, MOV[P_Indx, M_Indx].CadrDisp, MOV[P_Indx, M_Indx].CadrSource, GraphicsUnit.Pixel);
                                 // Keeps the raw frame of the last active clip in grid order. The
                                 // calendar export packs this instead of the composed screen.
+                                if (bmbCalendar != null) bmbCalendar.Dispose();
                                 bmbCalendar = new Bitmap(fff);
+                                fff.Dispose();
                             }
                         }
                     }
+                    gScreen.Dispose();
 
                     
                     bmScreen_OUT = new Bitmap(bmScreen.Width, bmScreen.Height);
@@ -232,9 +237,12 @@ namespace EvreTor
                     // dispatch.
                     if (Prj.RGBW_Mode == 1)
                     {
-                        bmScreen = MakeGrayscale3(bmScreen, 0);
+                        Bitmap bmColor = bmScreen;
+                        bmScreen = MakeGrayscale3(bmColor, 0);
+                        bmColor.Dispose();
                     }
                     gScreen_OUT.DrawImage(bmScreen, new Point(0, 0));
+                    gScreen_OUT.Dispose();
                 }
                 catch (System.Exception ex)
                 {
@@ -473,11 +481,13 @@ namespace EvreTor
                 // In calendar export the preview is left unchanged.
                 if (File_Export_32_Calendar > 0)
                 {
-
+                    bmScreen_OUT.Dispose();
                 }
                 else
                 {
+                    Image shown = pictureBox1.Image;
                     pictureBox1.Image = bmScreen_OUT;
+                    if (shown != null) shown.Dispose();
                 }
             }
             catch (System.Exception ex)
