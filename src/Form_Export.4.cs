@@ -22,7 +22,7 @@ namespace EvreTor
                 BinaryReader br = null;
                 try
                 {
-                    br = new BinaryReader(File.Open(dir, FileMode.Open));
+                    br = new BinaryReader(File.Open(dir, FileMode.Open, FileAccess.Read, FileShare.Read));
 
                     // If the file is missing or a read fails, every slot that was not reached
                     // stays 0, because exceptions are swallowed.
@@ -59,7 +59,7 @@ namespace EvreTor
                 BinaryReader br = null;
                 try
                 {
-                    br = new BinaryReader(File.Open(dir, FileMode.Open));
+                    br = new BinaryReader(File.Open(dir, FileMode.Open, FileAccess.Read, FileShare.Read));
                     // Read frame and point size of frame
                     Int32 temp = 0;
                     temp = br.ReadInt32();//+4 every time
@@ -102,7 +102,10 @@ namespace EvreTor
                     Byte[] img = br.ReadBytes((Int32)(Stop_Fram - Start_Fram));
 
                     ms = new MemoryStream(img);
-                    image = System.Drawing.Image.FromStream(ms);
+                    using (System.Drawing.Image read = System.Drawing.Image.FromStream(ms))
+                    {
+                        image = new Bitmap(read);
+                    }
                     ms.Close();
                     br.Close();
                 }
