@@ -9,7 +9,7 @@ namespace EvreTor
     {
         /// <summary>
         /// Writes one frame to Binary_Save and shows it in the preview. p is handed to the packers.
-        /// Exceptions are caught and discarded at both try levels.
+        /// Exceptions are caught at both try levels; the first is kept in Export_Error.
         /// </summary>
         private void Play(int Frm, int p)
         {
@@ -214,14 +214,19 @@ namespace EvreTor
                                 // The clip frame wraps at lenth_real. Example: strat 10,
                                 // strat_offset 5, lenth_real 20 and Frm 30 read clip frame (30 -
                                 // 10 + 5) % 20 = 5.
-                                Bitmap fff = new Bitmap(QPFilm_Read(MOV[P_Indx, M_Indx].dir, (Frm - MOV[P_Indx, M_Indx].strat + MOV[P_Indx, M_Indx].strat_offset) % MOV[P_Indx, M_Indx].lenth_real));
+                                Image read = QPFilm_Read(MOV[P_Indx, M_Indx].dir, (Frm - MOV[P_Indx, M_Indx].strat + MOV[P_Indx, M_Indx].strat_offset) % MOV[P_Indx, M_Indx].lenth_real);
+                                Bitmap fff = new Bitmap(read);
+                                read.Dispose();
                                 gScreen.DrawImage(fff, MOV[P_Indx, M_Indx].CadrDisp, MOV[P_Indx, M_Indx].CadrSource, GraphicsUnit.Pixel);
                                 // Keeps the raw frame of the last active clip in grid order. The
                                 // calendar export packs this instead of the composed screen.
+                                if (bmbCalendar != null) bmbCalendar.Dispose();
                                 bmbCalendar = new Bitmap(fff);
+                                fff.Dispose();
                             }
                         }
                     }
+                    gScreen.Dispose();
 
                     
                     bmScreen_OUT = new Bitmap(bmScreen.Width, bmScreen.Height);
@@ -232,12 +237,16 @@ namespace EvreTor
                     // dispatch.
                     if (Prj.RGBW_Mode == 1)
                     {
-                        bmScreen = MakeGrayscale3(bmScreen, 0);
+                        Bitmap bmColor = bmScreen;
+                        bmScreen = MakeGrayscale3(bmColor, 0);
+                        bmColor.Dispose();
                     }
                     gScreen_OUT.DrawImage(bmScreen, new Point(0, 0));
+                    gScreen_OUT.Dispose();
                 }
-                catch
+                catch (System.Exception ex)
                 {
+                    if (Export_Error == null) Export_Error = "Frame " + Frm + ": " + ex.Message;
                 }
                 // If no branch below matches, for example board 17 or an RGBW_Mode outside 0 to 2,
                 // these 100 zero bytes are written as the frame data.
@@ -472,16 +481,18 @@ namespace EvreTor
                 // In calendar export the preview is left unchanged.
                 if (File_Export_32_Calendar > 0)
                 {
-
+                    bmScreen_OUT.Dispose();
                 }
                 else
                 {
+                    Image shown = pictureBox1.Image;
                     pictureBox1.Image = bmScreen_OUT;
+                    if (shown != null) shown.Dispose();
                 }
             }
-            catch
+            catch (System.Exception ex)
             {
-                
+                if (Export_Error == null) Export_Error = "Frame " + Frm + ": " + ex.Message;
             }
         }
 
