@@ -115,10 +115,11 @@ namespace EvreTor
         {
             if (keyData == Keys.S)
             {
+                bool rec = select.rec;
                 select_function_enable = true;
                 select.rec = true;
                 f_Savebitmap();
-                select.rec = false;
+                select.rec = rec;
                 select_function_enable = false;
             }
             if (keyData == Keys.Delete)
@@ -3243,10 +3244,11 @@ namespace EvreTor
         /// </summary>
         private void toolStripButton26_Click(object sender, EventArgs e)
         {
+            bool rec = select.rec;
             select_function_enable = true;
             select.rec = true;
             f_Savebitmap();
-            select.rec = false;
+            select.rec = rec;
             select_function_enable = false;
         }
 

@@ -263,5 +263,45 @@ namespace EvreTor.Tests
                 f.Dispose();
             });
         }
+
+        [Fact]
+        public void HandDrawnSaveByKeyOrButtonKeepsAutoSaveAppending()
+        {
+            TestSupport.Run(() =>
+            {
+                Form1 f = TestSupport.Start();
+                MakePlan(f, 16, 8);
+                var counts = new System.Collections.Generic.List<int>();
+                bool autoSave = false;
+                Drive<Form_MakeFilm_Hand>(h =>
+                {
+                    TestSupport.Set(h, "Zoom", Z);
+                    if (!TestSupport.Get<bool>(h, "select.rec")) TestSupport.Call(h, "toolStripButton31_Click");
+                    TestSupport.Call(h, "toolStripButton52_Click");
+                    Action stroke = () =>
+                    {
+                        TestSupport.Call(h, "pictureBox1_MouseDown", null, At(counts.Count, 2));
+                        TestSupport.Call(h, "pictureBox1_MouseUp", null, At(counts.Count, 2));
+                        counts.Add(h.MAX_Frame);
+                    };
+                    stroke();
+                    // S, then the save button: each saves as a stroke does and leaves auto-save on, so the
+                    // next stroke appends.
+                    var msg = new Message();
+                    TestSupport.Call(h, "ProcessCmdKey", msg, Keys.S);
+                    stroke();
+                    TestSupport.Call(h, "toolStripButton26_Click");
+                    stroke();
+                    autoSave = TestSupport.Get<bool>(h, "select.rec");
+                });
+                TestSupport.Call(f, "toolStripButton40_Click");
+                Rethrow();
+                int step = counts[0];
+                Assert.Equal(new[] { step, 3 * step, 5 * step }, counts);
+                Assert.True(autoSave);
+                f.Close();
+                f.Dispose();
+            });
+        }
     }
 }
