@@ -3077,19 +3077,16 @@ namespace EvreTor
             if (Frm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
 
             {
-                if ((int)Frm.numericUpDown1.Value < MAX_Frame)
+                if (Frm.radioButton1.Checked)
                 {
-                    if (Frm.radioButton1.Checked)
-                    {
-                        select.color_mode = 0;
-                    }
-                    else
-                    {
-                        select.color_mode = 1;
-                    }
-                    UP_date_map_toolStrip3(select.map);
-                    Update_toolsprit4();
+                    select.color_mode = 0;
                 }
+                else
+                {
+                    select.color_mode = 1;
+                }
+                UP_date_map_toolStrip3(select.map);
+                Update_toolsprit4();
             }
             Frm.Dispose();
         }
