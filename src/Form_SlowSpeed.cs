@@ -168,12 +168,19 @@ namespace EvreTor
                     reader.BaseStream.Seek(((num5 * 8) + 0x20) + num6, SeekOrigin.Begin);
                     byte[] buffer = reader.ReadBytes((int) (num7 - num6));
                     MemoryStream stream = new MemoryStream(buffer);
-                    image = System.Drawing.Image.FromStream(stream);
+                    using (System.Drawing.Image read = System.Drawing.Image.FromStream(stream))
+                    {
+                        image = new System.Drawing.Bitmap(read);
+                    }
                     stream.Close();
                     reader.Close();
                 }
                 catch (System.Exception)
                 {
+                    if (reader != null)
+                    {
+                        reader.Close();
+                    }
                 }
             }
             return image;
