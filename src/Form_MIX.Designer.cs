@@ -493,7 +493,7 @@ namespace EvreTor
         //******************************************************************** timer1
         private void timer1_Tick(object sender, EventArgs e)
         {
-            Play(Curent_Frame);
+            Play(Curent_Frame).Dispose();
             toolStripLabel1.Text = Curent_Frame.ToString();
 
             Curent_Frame++;
@@ -614,13 +614,17 @@ namespace EvreTor
         }
         private void Update_BackgroundImage()
         {
+            if (g_back != null) { g_back.Dispose(); }
             g_back = System.Drawing.Graphics.FromImage(bm_Back);
             g_back.Clear(System.Drawing.Color.Black);
 
             int hs = -hScrollBar1.Value;
             int vs= -vScrollBar1.Value;
 
-            g_back.FillRectangle(new System.Drawing.SolidBrush(Color.FromArgb(100,100,100)), hs * Zoom + Zoom / 2, vs * Zoom + Zoom / 2, Prj.Width*Zoom, Prj.Height*Zoom);
+            using (System.Drawing.SolidBrush brush = new System.Drawing.SolidBrush(Color.FromArgb(100,100,100)))
+            {
+                g_back.FillRectangle(brush, hs * Zoom + Zoom / 2, vs * Zoom + Zoom / 2, Prj.Width*Zoom, Prj.Height*Zoom);
+            }
 
             // Cells are drawn where Play draws them: grouped cells white (the current group
             // yellow), the working selection green.
@@ -631,40 +635,58 @@ namespace EvreTor
                     for (int I = 0; I < PS[R].rect.Length; I++)
                     {
                         if (PS[R].rect[I].Width == 1)
-                            g_back.FillEllipse(new System.Drawing.SolidBrush(R == PS_index ? Color.FromArgb(255, 255, 100) : Color.FromArgb(255, 255, 255)), (PS[R].rect[I].X + hs) * Zoom + Zoom / 2, (PS[R].rect[I].Y + vs) * Zoom + Zoom / 2, Zoom - 2, Zoom - 2);
+                            using (System.Drawing.SolidBrush brush = new System.Drawing.SolidBrush(R == PS_index ? Color.FromArgb(255, 255, 100) : Color.FromArgb(255, 255, 255)))
+                            {
+                                g_back.FillEllipse(brush, (PS[R].rect[I].X + hs) * Zoom + Zoom / 2, (PS[R].rect[I].Y + vs) * Zoom + Zoom / 2, Zoom - 2, Zoom - 2);
+                            }
                     }
                 }
             }
             for (int I = 0; I < DAT.Length; I++)
             {
-                g_back.FillEllipse(new System.Drawing.SolidBrush(Color.FromArgb(100, 255, 100)), (DAT[I].X + hs) * Zoom + Zoom / 2, (DAT[I].Y + vs) * Zoom + Zoom / 2, Zoom - 2, Zoom - 2);
+                using (System.Drawing.SolidBrush brush = new System.Drawing.SolidBrush(Color.FromArgb(100, 255, 100)))
+                {
+                    g_back.FillEllipse(brush, (DAT[I].X + hs) * Zoom + Zoom / 2, (DAT[I].Y + vs) * Zoom + Zoom / 2, Zoom - 2, Zoom - 2);
+                }
             }
             //************************Mouse.Start Mouse.Stop select rectangle
             if (Mouse.Avtive)
             {
                 if (Mouse.Mode == "Select")
                 {
-                    g_back.DrawRectangle(new Pen(Brushes.White, 2), Mouse.Cadr);
+                    using (Pen pen = new Pen(Brushes.White, 2))
+                    {
+                        g_back.DrawRectangle(pen, Mouse.Cadr);
+                    }
 
 
                     //********************* Select Size Show *******************
                     g_back.FillRectangle(Brushes.White, new Rectangle(Mouse.Cadr.X + Mouse.Cadr.Width,
                           Mouse.Cadr.Y + Mouse.Cadr.Height - 20, 70, 20));
                     string text = (Mouse.Cadr.Width / Zoom).ToString() + " * " + (Mouse.Cadr.Height / Zoom).ToString();
-                    g_back.DrawString(text, new Font("tahoma", 10), System.Drawing.Brushes.Black,
-                        new System.Drawing.Point(Mouse.Cadr.X + Mouse.Cadr.Width, Mouse.Cadr.Y + Mouse.Cadr.Height - 20));
+                    using (Font font = new Font("tahoma", 10))
+                    {
+                        g_back.DrawString(text, font, System.Drawing.Brushes.Black,
+                            new System.Drawing.Point(Mouse.Cadr.X + Mouse.Cadr.Width, Mouse.Cadr.Y + Mouse.Cadr.Height - 20));
+                    }
 
                 }
                 if (Mouse.Mode == "DeSelect")
                 {
-                    g_back.DrawRectangle(new Pen(Brushes.Red, 2), Mouse.Cadr);
+                    using (Pen pen = new Pen(Brushes.Red, 2))
+                    {
+                        g_back.DrawRectangle(pen, Mouse.Cadr);
+                    }
 
                     //********************* Select Size Show *******************
                     g_back.FillRectangle(Brushes.Red, new Rectangle(Mouse.Cadr.X + Mouse.Cadr.Width,
                           Mouse.Cadr.Y + Mouse.Cadr.Height - 20, 70, 20));
                     string text = (Mouse.Cadr.Width / Zoom).ToString() + " * " + (Mouse.Cadr.Height / Zoom).ToString();
-                    g_back.DrawString(text, new Font("tahoma", 10), System.Drawing.Brushes.Black,
-                        new System.Drawing.Point(Mouse.Cadr.X + Mouse.Cadr.Width, Mouse.Cadr.Y + Mouse.Cadr.Height - 20));
+                    using (Font font = new Font("tahoma", 10))
+                    {
+                        g_back.DrawString(text, font, System.Drawing.Brushes.Black,
+                            new System.Drawing.Point(Mouse.Cadr.X + Mouse.Cadr.Width, Mouse.Cadr.Y + Mouse.Cadr.Height - 20));
+                    }
                 }
             }
             
@@ -805,7 +827,6 @@ namespace EvreTor
                             {
                                 Point_DeSelectALL();
                             }
-                            Points_Select(Mouse.Cadr);
                             if (Mouse.Mode == "Select")
                             {
                                 Points_Select(Mouse.Cadr);
@@ -1021,7 +1042,11 @@ namespace EvreTor
                         bm_Move = new System.Drawing.Bitmap(bm_screen.Width, bm_screen.Height);
                         g_bm_Move = System.Drawing.Graphics.FromImage(bm_Move);
                         g_bm_Move.Clear(System.Drawing.Color.Black);
-                        g_bm_Move.DrawImage(QPFilm_Read(PS[El].FilmDIR, F % PS[El].Lenth), PS[El].CadrDisp, PS[El].CadrSource, System.Drawing.GraphicsUnit.Pixel);
+                        using (System.Drawing.Image frame = QPFilm_Read(PS[El].FilmDIR, F % PS[El].Lenth))
+                        {
+                            g_bm_Move.DrawImage(frame, PS[El].CadrDisp, PS[El].CadrSource, System.Drawing.GraphicsUnit.Pixel);
+                        }
+                        g_bm_Move.Dispose();
 
                         for (int PL = 0; PL < PS[El].rect.Length; PL++)
                         {
@@ -1036,14 +1061,21 @@ namespace EvreTor
                                 if (X - Offset_bm_screen.X < bm.Width && Y - Offset_bm_screen.Y < bm.Height)
                                 { bm.SetPixel(X - Offset_bm_screen.X, Y - Offset_bm_screen.Y, col); }
 
-                            g_back.FillEllipse(new System.Drawing.SolidBrush(col), (X+hs)*Zoom+Zoom/2, (Y + vs) * Zoom + Zoom / 2, Zoom-2, Zoom-2);
+                            using (System.Drawing.SolidBrush brush = new System.Drawing.SolidBrush(col))
+                            {
+                                g_back.FillEllipse(brush, (X+hs)*Zoom+Zoom/2, (Y + vs) * Zoom + Zoom / 2, Zoom-2, Zoom-2);
+                            }
                             }
                         }
+                        bm_Move.Dispose();
                     }
 
                     //*****************************************************************QPF/*********************
                 }
+                temp_g.Dispose();
+                System.Drawing.Image old = pictureBox1.Image;
                 pictureBox1.Image = temp_bm;
+                if (old != null) { old.Dispose(); }
             }
             catch
             {
@@ -1083,7 +1115,10 @@ namespace EvreTor
                     fs.BaseStream.Seek((A_MaxFrame * sizeof(long)) + 32 + idex_f, System.IO.SeekOrigin.Begin);
                     byte[] temp = fs.ReadBytes((int)(idexf1 - idex_f));
                     ms = new System.IO.MemoryStream(temp);
-                    bm = System.Drawing.Image.FromStream(ms);
+                    using (System.Drawing.Image read = System.Drawing.Image.FromStream(ms))
+                    {
+                        bm = new System.Drawing.Bitmap(read);
+                    }
                     ms.Close();
                     fs.Close();
                 }
@@ -1281,6 +1316,7 @@ namespace EvreTor
                         bm = Play(I);
                       
                         img = new System.Drawing.Bitmap(bm);
+                        bm.Dispose();
                         
                         img.Save(QPF_Ms, System.Drawing.Imaging.ImageFormat.Png);
                         QPF_MsIndex[I] = QPF_Ms.Length;
