@@ -1106,7 +1106,10 @@ namespace EvreTor
                     byte[] x = BR.ReadBytes((int)(index_1 - index));
 
                     ms = new MemoryStream(x);
-                    img = Image.FromStream(ms);
+                    using (Image read = Image.FromStream(ms))
+                    {
+                        img = new Bitmap(read);
+                    }
                     ms.Close();
                     BR.Close();
                 }
@@ -1231,7 +1234,10 @@ namespace EvreTor
                     BinaryReader BR = new BinaryReader(File.Open(dir, FileMode.Open));
                     byte[] x = BR.ReadBytes((int)BR.BaseStream.Length);
                     ms = new MemoryStream(x);
-                    img = Image.FromStream(ms);
+                    using (Image read = Image.FromStream(ms))
+                    {
+                        img = new Bitmap(read);
+                    }
                     ms.Close();
                     BR.Close();
                 }
