@@ -115,10 +115,11 @@ namespace EvreTor
         {
             if (keyData == Keys.S)
             {
+                bool rec = select.rec;
                 select_function_enable = true;
                 select.rec = true;
                 f_Savebitmap();
-                select.rec = false;
+                select.rec = rec;
                 select_function_enable = false;
             }
             if (keyData == Keys.Delete)
@@ -1105,7 +1106,10 @@ namespace EvreTor
                     byte[] x = BR.ReadBytes((int)(index_1 - index));
 
                     ms = new MemoryStream(x);
-                    img = Image.FromStream(ms);
+                    using (Image read = Image.FromStream(ms))
+                    {
+                        img = new Bitmap(read);
+                    }
                     ms.Close();
                     BR.Close();
                 }
@@ -1230,7 +1234,10 @@ namespace EvreTor
                     BinaryReader BR = new BinaryReader(File.Open(dir, FileMode.Open));
                     byte[] x = BR.ReadBytes((int)BR.BaseStream.Length);
                     ms = new MemoryStream(x);
-                    img = Image.FromStream(ms);
+                    using (Image read = Image.FromStream(ms))
+                    {
+                        img = new Bitmap(read);
+                    }
                     ms.Close();
                     BR.Close();
                 }
@@ -3076,19 +3083,16 @@ namespace EvreTor
             if (Frm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
 
             {
-                if ((int)Frm.numericUpDown1.Value < MAX_Frame)
+                if (Frm.radioButton1.Checked)
                 {
-                    if (Frm.radioButton1.Checked)
-                    {
-                        select.color_mode = 0;
-                    }
-                    else
-                    {
-                        select.color_mode = 1;
-                    }
-                    UP_date_map_toolStrip3(select.map);
-                    Update_toolsprit4();
+                    select.color_mode = 0;
                 }
+                else
+                {
+                    select.color_mode = 1;
+                }
+                UP_date_map_toolStrip3(select.map);
+                Update_toolsprit4();
             }
             Frm.Dispose();
         }
@@ -3243,10 +3247,11 @@ namespace EvreTor
         /// </summary>
         private void toolStripButton26_Click(object sender, EventArgs e)
         {
+            bool rec = select.rec;
             select_function_enable = true;
             select.rec = true;
             f_Savebitmap();
-            select.rec = false;
+            select.rec = rec;
             select_function_enable = false;
         }
 
