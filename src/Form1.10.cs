@@ -92,7 +92,7 @@ namespace EvreTor
                                             // by Zoom. The rectangle is drawn 2 px narrower so
                                             // neighbouring clips stay apart.
                                             int loc = (MOV[f0, clm].stop - MOV[f0, clm].strat) / Zoom;    // اندازه بازه زمانی
-                                            int loc1 = (MOV[f0, clm].strat - MOV[f0, Move_w_h].strat -Show_h*pictureBox2.Width) / Zoom;
+                                            int loc1 = (MOV[f0, clm].strat - MOV[f0, Move_w_h].strat) / Zoom - Show_h*pictureBox2.Width;
                                             // With the whole program selected (M_Indx -1) every
                                             // clip in it is highlighted, otherwise only the clip
                                             // at M_Indx.

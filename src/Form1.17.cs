@@ -696,9 +696,9 @@ namespace EvreTor
                 int Zoom = Prj.Zoom_TimeLine + 1;
                 // Maps a click column to a frame. Integer division snaps the current frame down to
                 // the start of its page, and each pixel spans Zoom frames. With Zoom 2, width 800
-                // and Frame 2000: (2000 / 2) / 800 * 800 = 800, so a click at X 100 gives 100 * 2
-                // + 800 = 1000.
-                int Playhead = (e.X * Zoom) + ((Prj.Frame / Zoom) / pictureBox2.Width * pictureBox2.Width);
+                // and Frame 2000: (2000 / 2) / 800 * 800 = 800, so a click at X 100 gives (100 +
+                // 800) * 2 = 1800.
+                int Playhead = (e.X + ((Prj.Frame / Zoom) / pictureBox2.Width * pictureBox2.Width)) * Zoom;
 
 
                 // The start of the film in the scrollbar's slot is added, so the click is measured
@@ -743,8 +743,8 @@ namespace EvreTor
                 if (P_Indx > -1 && M_Indx > -1)
                 {
                     // Only slots holding a film with a positive real length can be selected. A
-                    // click on an empty box clears the selection.
-                    if (MOV[P_Indx, M_Indx].lenth_real > 0)
+                    // click on an empty box, or on a box past the last slot, clears the selection.
+                    if (M_Indx < Fixa && MOV[P_Indx, M_Indx].lenth_real > 0)
                     {
                         Prj.Frame = MOV[P_Indx, M_Indx].strat;
                         Play(Prj.Frame);

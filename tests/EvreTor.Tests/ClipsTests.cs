@@ -452,6 +452,45 @@ namespace EvreTor.Tests
             });
         }
 
+        /// <summary>
+        /// On a later page of a zoomed timeline a clip is drawn where the play line shows its
+        /// start, and a click on it picks it at the frame under the mouse; in grid view a click
+        /// past the last box picks nothing.
+        /// </summary>
+        [Fact]
+        public void TimelineDrawsAndPicksClipsOnALaterZoomedPage()
+        {
+            T.Run(() =>
+            {
+                Form1 f = StartWithClips(false);
+                int w = T.Get<PictureBox>(f, "pictureBox2").Width;
+                Array mov = (Array)T.Get(f, "MOV");
+                object b = mov.GetValue(0, 1);
+                b.GetType().GetField("strat").SetValue(b, 3 * w);
+                b.GetType().GetField("stop").SetValue(b, 3 * w + 200);
+                mov.SetValue(b, 0, 1);
+                T.Call(f, "Update_Prog_FramMax");
+                T.Call(f, "button4_Click");
+                // Two frames a pixel: frame 3w is on page 1 (frames 2w to 4w), at x = w / 2.
+                T.Get<TrackBar>(f, "trackBar1").Value = 3 * w;
+                T.Call(f, "trackBar1_Scroll");
+                Color clip = ((Bitmap)T.Get<PictureBox>(f, "pictureBox2").BackgroundImage).GetPixel(w / 2 + 4, 8);
+                Assert.Equal(128, clip.R);
+                Assert.Equal(0, clip.B);
+                T.Call(f, "pictureBox2_MouseClick", null, new MouseEventArgs(MouseButtons.Left, 1, w / 2 + 10, 5, 0));
+                Assert.Equal(1, T.Get<int>(f, "M_Indx"));
+                Assert.Equal((w / 2 + 10 + w) * 2, T.Get<int>(f, "Prj.Frame"));
+                // 33 boxes a row: the fourth row starts past slot 99.
+                T.Get<CheckBox>(f, "checkBox1").Checked = true;
+                int box = w / 33;
+                T.Call(f, "pictureBox2_MouseClick", null, new MouseEventArgs(MouseButtons.Left, 1, box + 1, 3 * (box / 2) + 1, 0));
+                Assert.Equal(-1, T.Get<int>(f, "M_Indx"));
+                T.Get<CheckBox>(f, "checkBox1").Checked = false;
+                f.Close();
+                f.Dispose();
+            });
+        }
+
         [Fact]
         public void RemoteNumberIsSetOnAProgramZeroClip()
         {
