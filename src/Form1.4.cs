@@ -13,6 +13,7 @@ namespace EvreTor
         {
             // Any exception drops the whole frame without a message. pictureBox1 then keeps the
             // last image it was given.
+            Image shown = pictureBox1.Image;
             try
             {
                 // A new back buffer is made only on frame 0; later frames reuse it. If the layout
@@ -20,6 +21,7 @@ namespace EvreTor
                 // the picture box size is used.
                 if (Frame == 0)      //سسشن جدید
                 {
+                    Bitmap bmOld = bmScreen;
                     if (Prj.Block_Loction_all.Width > pictureBox1.Width || Prj.Block_Loction_all.Height > pictureBox1.Height)
                     {
                         bmScreen = new Bitmap(Prj.Block_Loction_all.Width, Prj.Block_Loction_all.Height);
@@ -28,6 +30,7 @@ namespace EvreTor
                     {
                         bmScreen = new Bitmap(pictureBox1.Width, pictureBox1.Height);
                     }
+                    if (bmOld != null) bmOld.Dispose();
                 }
                 gScreen = Graphics.FromImage(bmScreen);
                 gScreen.Clear(Color.Black);
@@ -44,8 +47,9 @@ namespace EvreTor
                             // For example, strat = 10, strat_offset = 3, lenth_real = 20 and Frame
                             // = 25 give (15 + 3) % 20 = 18. A clip is drawn only while strat <=
                             // Frame < stop.
-                            bmbase = new Bitmap(QPFilm_Read(MOV[j, k].dir, ((Frame - MOV[j, k].strat) + MOV[j, k].strat_offset) % MOV[j, k].lenth_real));
-                            gScreen.DrawImage(bmbase, MOV[j, k].CadrDisp, MOV[j, k].CadrSource, GraphicsUnit.Pixel);
+                            using (Image read = QPFilm_Read(MOV[j, k].dir, ((Frame - MOV[j, k].strat) + MOV[j, k].strat_offset) % MOV[j, k].lenth_real))
+                            using (bmbase = new Bitmap(read))
+                                gScreen.DrawImage(bmbase, MOV[j, k].CadrDisp, MOV[j, k].CadrSource, GraphicsUnit.Pixel);
 
                             // Only the selected slot (P_Indx, M_Indx) copies its display rectangle
                             // into Prj.CadrDisp, and only on frames where that slot is active.
@@ -110,11 +114,13 @@ namespace EvreTor
                             // skipped.
                             if (sam_x >= 0 && sam_y >= 0)
                             {
-                                gScreen_zoom.FillEllipse(new SolidBrush(C), sam_x, sam_y, Prj.Zoom + 3 - 2, Prj.Zoom + 3 - 2);
+                                using (SolidBrush dot = new SolidBrush(C))
+                                    gScreen_zoom.FillEllipse(dot, sam_x, sam_y, Prj.Zoom + 3 - 2, Prj.Zoom + 3 - 2);
                                 // The grey outline is drawn only while timer1 is stopped.
                                 if (timer1.Enabled == false)
                                 {
-                                    gScreen_zoom.DrawEllipse(new Pen(new SolidBrush(Color.FromArgb(180, 180, 180))), sam_x, sam_y, Prj.Zoom + 3 - 2, Prj.Zoom + 3 - 2);
+                                    using (Pen rim = new Pen(Color.FromArgb(180, 180, 180)))
+                                        gScreen_zoom.DrawEllipse(rim, sam_x, sam_y, Prj.Zoom + 3 - 2, Prj.Zoom + 3 - 2);
                                 }
                             }
                         }
@@ -131,11 +137,13 @@ namespace EvreTor
                             sam_x = ((ScreenSampel[d].X + Offset_OLGO_device[listBox2.SelectedIndex].X) - hScrollBar1.Value + 2) * 2;
                             sam_y = ((ScreenSampel[d].Y + Offset_OLGO_device[listBox2.SelectedIndex].Y) - vScrollBar2.Value + 2) * 2;
 
-                            gScreen_zoom.FillEllipse(new SolidBrush(C), sam_x, sam_y, 2, 2);
+                            using (SolidBrush dot = new SolidBrush(C))
+                                gScreen_zoom.FillEllipse(dot, sam_x, sam_y, 2, 2);
                             if (timer1.Enabled == false)
                             {
                                 // At Zoom 0 the outline size Prj.Zoom + 1 works out to 1.
-                                gScreen_zoom.DrawEllipse(new Pen(new SolidBrush(Color.FromArgb(180, 180, 180))), sam_x, sam_y, Prj.Zoom + 3 - 2, Prj.Zoom + 3 - 2);
+                                using (Pen rim = new Pen(Color.FromArgb(180, 180, 180)))
+                                    gScreen_zoom.DrawEllipse(rim, sam_x, sam_y, Prj.Zoom + 3 - 2, Prj.Zoom + 3 - 2);
                             }
                         }
                     }
@@ -149,6 +157,15 @@ namespace EvreTor
             }
             catch
             {
+            }
+            finally
+            {
+                // What the frame drew with, and any image it replaced or did not show, is freed,
+                // also when the frame is dropped.
+                if (shown != null && shown != pictureBox1.Image) shown.Dispose();
+                if (bmScreen_zoom != null && bmScreen_zoom != pictureBox1.Image) bmScreen_zoom.Dispose();
+                if (gScreen != null) gScreen.Dispose();
+                if (gScreen_zoom != null) gScreen_zoom.Dispose();
             }
         }
         #endregion
@@ -167,12 +184,11 @@ namespace EvreTor
             string strRet = string.Empty;
             try
             {
-                // Copies all of strFileIn1, then all of strFileIn2, into strFileOut.
-                // File.OpenWrite does not truncate, so if the output file already exists and is
-                // longer, its remaining tail bytes stay after the merged data.
+                // Copies all of strFileIn1, then all of strFileIn2, into strFileOut. An existing
+                // output file is emptied first, so none of its old bytes stay after the merged data.
                 using (FileStream fsIn1 = File.OpenRead(strFileIn1))
                     using (FileStream fsIn2 = File.OpenRead(strFileIn2))
-                        using (FileStream fsOut = File.OpenWrite(strFileOut))
+                        using (FileStream fsOut = File.Create(strFileOut))
                         {
                             BinaryReader br1 = new BinaryReader(fsIn1);
                             BinaryWriter bw = new BinaryWriter(fsOut);
@@ -241,7 +257,7 @@ namespace EvreTor
                 BinaryReader bin = null;
                 try
                 {
-                    bin = new BinaryReader(File.Open(dir, FileMode.Open));
+                    bin = new BinaryReader(File.Open(dir, FileMode.Open, FileAccess.Read, FileShare.Read));
 
                     int Mode, Width, Height, S_Width, S_Height, lenth, start, stop;
                     long offset, poo_F;
@@ -268,7 +284,7 @@ namespace EvreTor
                     bin.BaseStream.Seek(stop * 8 + 32 + offset, SeekOrigin.Begin);
                     byte[] Iold = bin.ReadBytes((int)(poo_F - offset));
                     ms = new MemoryStream(Iold);
-                    tmp = Image.FromStream(ms);
+                    using (Image read = Image.FromStream(ms)) { tmp = new Bitmap(read); }
                     ms.Close();
                     bin.Close();
                 }
@@ -303,7 +319,7 @@ namespace EvreTor
                 BinaryReader bin = null;
                 try
                 {
-                    bin = new BinaryReader(File.Open(dir, FileMode.Open));
+                    bin = new BinaryReader(File.Open(dir, FileMode.Open, FileAccess.Read, FileShare.Read));
                     info[3] = bin.ReadInt32();
                     info[4] = bin.ReadInt32();
                     info[5] = bin.ReadInt32();
@@ -318,6 +334,7 @@ namespace EvreTor
                 catch (Exception ex)
                 {
                     toolStripStatusLabel1.Text = ex.Message;
+                    if (bin != null) bin.Close();
                 }
             }
 
