@@ -28,6 +28,7 @@ namespace EvreTor
                     Graphics g_out = Graphics.FromImage(bm_out);
                     Bitmap bm = new Bitmap(pictureBox2.Width, pictureBox2.Height);      // یک تصویر برای نمایش
                     Graphics g = Graphics.FromImage(bm);                                // مشخصات
+                    Image old_names = pictureBox4.Image, old_back = pictureBox2.BackgroundImage, old_line = pictureBox2.Image;
 
                     Color c0 = Color.FromArgb(128, 128, 128);
                     Color c1 = Color.FromArgb(255, 255, 100);
@@ -62,25 +63,25 @@ namespace EvreTor
                                     if (P_Indx == f0)
                                     {
                                         if (M_Indx < 0)
-                                            g.FillRectangle(new SolidBrush(c1), new Rectangle(0, (f0 - Move_h_v) * Lenth_Move_px, pictureBox4.Width, Lenth_Move_px - 3));
+                                            using (SolidBrush fill = new SolidBrush(c1)) g.FillRectangle(fill, new Rectangle(0, (f0 - Move_h_v) * Lenth_Move_px, pictureBox4.Width, Lenth_Move_px - 3));
                                         else
-                                            g.FillRectangle(new SolidBrush(Color.FromArgb(255, 128, 128)), new Rectangle(0, (f0 - Move_h_v)  * Lenth_Move_px, pictureBox4.Width, Lenth_Move_px-3));
+                                            using (SolidBrush fill = new SolidBrush(Color.FromArgb(255, 128, 128))) g.FillRectangle(fill, new Rectangle(0, (f0 - Move_h_v)  * Lenth_Move_px, pictureBox4.Width, Lenth_Move_px-3));
                                     }
                                     else
-                                        g.FillRectangle(new SolidBrush(Color.FromArgb(150, 150, 150)), new Rectangle(0, (f0 - Move_h_v)  * Lenth_Move_px, pictureBox4.Width, Lenth_Move_px - 3)); 
+                                        using (SolidBrush fill = new SolidBrush(Color.FromArgb(150, 150, 150))) g.FillRectangle(fill, new Rectangle(0, (f0 - Move_h_v)  * Lenth_Move_px, pictureBox4.Width, Lenth_Move_px - 3)); 
 
-                                    g.DrawImage(imageList1.Images[0], new Point(0, (f0 - Move_h_v) * Lenth_Move_px));
+                                    using (Image icon = imageList1.Images[0]) g.DrawImage(icon, new Point(0, (f0 - Move_h_v) * Lenth_Move_px));
                                     // Only Language 0 and 1 draw a label, and any other value
                                     // leaves the row unnamed.
                                     if(Prj.Language==0)
-                                        g.DrawString("برنامه" + f0.ToString(), new Font("tahoma", 8, FontStyle.Regular), Brushes.Black, new PointF(20, (f0 - Move_h_v) * Lenth_Move_px));       
+                                        using (Font font = new Font("tahoma", 8, FontStyle.Regular)) g.DrawString("برنامه" + f0.ToString(), font, Brushes.Black, new PointF(20, (f0 - Move_h_v) * Lenth_Move_px));       
                                     if (Prj.Language == 1)
-                                        g.DrawString("Prog" + f0.ToString(), new Font("tahoma", 8, FontStyle.Regular), Brushes.Black, new PointF(20, (f0 - Move_h_v) * Lenth_Move_px));       
+                                        using (Font font = new Font("tahoma", 8, FontStyle.Regular)) g.DrawString("Prog" + f0.ToString(), font, Brushes.Black, new PointF(20, (f0 - Move_h_v) * Lenth_Move_px));       
 
                                     // The separator goes on both bitmaps so it runs through the
                                     // name column and the clip area alike.
-                                    g.DrawLine(new Pen(Brushes.White, 1), new Point(0, (f0 - Move_h_v + 1) * Lenth_Move_px - 1), new Point(pictureBox2.Width, (f0 - Move_h_v + 1) * Lenth_Move_px - 1));
-                                    g_out.DrawLine(new Pen(Brushes.White, 1), new Point(0, (f0 - Move_h_v + 1) * Lenth_Move_px - 1), new Point(pictureBox2.Width, (f0 - Move_h_v + 1) * Lenth_Move_px - 1));
+                                    using (Pen line = new Pen(Brushes.White, 1)) g.DrawLine(line, new Point(0, (f0 - Move_h_v + 1) * Lenth_Move_px - 1), new Point(pictureBox2.Width, (f0 - Move_h_v + 1) * Lenth_Move_px - 1));
+                                    using (Pen line = new Pen(Brushes.White, 1)) g_out.DrawLine(line, new Point(0, (f0 - Move_h_v + 1) * Lenth_Move_px - 1), new Point(pictureBox2.Width, (f0 - Move_h_v + 1) * Lenth_Move_px - 1));
 
                                     // Horizontal scroll counts clips, not pixels. Columns before
                                     // Move_w_h are skipped and x is measured from the start of
@@ -98,18 +99,18 @@ namespace EvreTor
                                             // at M_Indx.
                                             if (P_Indx == f0&& M_Indx == -1)
                                             {
-                                                g_out.FillRectangle(new SolidBrush(c1), new Rectangle(loc1, (f0 - Move_h_v) * Lenth_Move_px, loc - 2, Lenth_Move_px - 3));
-                                                g_out.DrawImage(QPFilm_Read(MOV[f0, clm].dir, 5), new Rectangle(loc1, (f0 - Move_h_v) * Lenth_Move_px, (35) / Zoom, Lenth_Move_px-3));
+                                                using (SolidBrush fill = new SolidBrush(c1)) g_out.FillRectangle(fill, new Rectangle(loc1, (f0 - Move_h_v) * Lenth_Move_px, loc - 2, Lenth_Move_px - 3));
+                                                using (Image thumb = QPFilm_Read(MOV[f0, clm].dir, 5)) g_out.DrawImage(thumb, new Rectangle(loc1, (f0 - Move_h_v) * Lenth_Move_px, (35) / Zoom, Lenth_Move_px-3));
 
                                             }
                                             else
                                             {
                                                 if (P_Indx == f0 && M_Indx == clm)
-                                                    g_out.FillRectangle(new SolidBrush(c1), new Rectangle(loc1, (f0 - Move_h_v) * Lenth_Move_px, loc - 2, Lenth_Move_px - 3));
+                                                    using (SolidBrush fill = new SolidBrush(c1)) g_out.FillRectangle(fill, new Rectangle(loc1, (f0 - Move_h_v) * Lenth_Move_px, loc - 2, Lenth_Move_px - 3));
                                                 else
-                                                    g_out.FillRectangle(new SolidBrush(c0), new Rectangle(loc1, (f0 - Move_h_v) * Lenth_Move_px, loc - 2, Lenth_Move_px - 3));
+                                                    using (SolidBrush fill = new SolidBrush(c0)) g_out.FillRectangle(fill, new Rectangle(loc1, (f0 - Move_h_v) * Lenth_Move_px, loc - 2, Lenth_Move_px - 3));
 
-                                                g_out.DrawImage(QPFilm_Read(MOV[f0, clm].dir, MOV[f0, clm].lenth_real/2), new Rectangle(loc1, (f0 - Move_h_v) * Lenth_Move_px, (35) / Zoom, Lenth_Move_px - 3));
+                                                using (Image thumb = QPFilm_Read(MOV[f0, clm].dir, MOV[f0, clm].lenth_real/2)) g_out.DrawImage(thumb, new Rectangle(loc1, (f0 - Move_h_v) * Lenth_Move_px, (35) / Zoom, Lenth_Move_px - 3));
 
                                             }
                                         }
@@ -125,7 +126,7 @@ namespace EvreTor
                             // a fresh transparent bitmap set as Image over the cached
                             // BackgroundImage. With the numbers above it sits at x = 2300 / 2 - 2
                             // * 500 = 150.
-                            g_out.DrawLine(new Pen(Brushes.Red, 2), new Point(Prj.Frame / Zoom - Show_h* pictureBox2.Width, 0), new Point(Prj.Frame / Zoom - Show_h * pictureBox2.Width, pictureBox2.Height));
+                            using (Pen line = new Pen(Brushes.Red, 2)) g_out.DrawLine(line, new Point(Prj.Frame / Zoom - Show_h* pictureBox2.Width, 0), new Point(Prj.Frame / Zoom - Show_h * pictureBox2.Width, pictureBox2.Height));
                             pictureBox2.Image =bm_out;
                         } 
 
@@ -148,20 +149,20 @@ namespace EvreTor
                                         if (P_Indx == f0)
                                         {
                                             if (M_Indx < 0)
-                                                g.FillRectangle(new SolidBrush(c1), new Rectangle(0, (f0 - Move_h_v) * Lenth_Move_px, pictureBox4.Width, Lenth_Move_px - 3));
+                                                using (SolidBrush fill = new SolidBrush(c1)) g.FillRectangle(fill, new Rectangle(0, (f0 - Move_h_v) * Lenth_Move_px, pictureBox4.Width, Lenth_Move_px - 3));
                                             else
-                                                g.FillRectangle(new SolidBrush(Color.FromArgb(255, 128, 128)), new Rectangle(0, (f0 - Move_h_v) * Lenth_Move_px, pictureBox4.Width, Lenth_Move_px - 3));
+                                                using (SolidBrush fill = new SolidBrush(Color.FromArgb(255, 128, 128))) g.FillRectangle(fill, new Rectangle(0, (f0 - Move_h_v) * Lenth_Move_px, pictureBox4.Width, Lenth_Move_px - 3));
                                         }
                                         else
-                                            g.FillRectangle(new SolidBrush(Color.FromArgb(150, 150, 150)), new Rectangle(0, (f0 - Move_h_v) * Lenth_Move_px, pictureBox4.Width, Lenth_Move_px - 3));
+                                            using (SolidBrush fill = new SolidBrush(Color.FromArgb(150, 150, 150))) g.FillRectangle(fill, new Rectangle(0, (f0 - Move_h_v) * Lenth_Move_px, pictureBox4.Width, Lenth_Move_px - 3));
 
-                                        g.DrawImage(imageList1.Images[0], new Point(0, (f0 - Move_h_v) * Lenth_Move_px));
+                                        using (Image icon = imageList1.Images[0]) g.DrawImage(icon, new Point(0, (f0 - Move_h_v) * Lenth_Move_px));
                                         if (Prj.Language == 0)
-                                            g.DrawString("برنامه" + f0.ToString(), new Font("tahoma", 8, FontStyle.Regular), Brushes.Black, new PointF(20, (f0 - Move_h_v) * Lenth_Move_px));
+                                            using (Font font = new Font("tahoma", 8, FontStyle.Regular)) g.DrawString("برنامه" + f0.ToString(), font, Brushes.Black, new PointF(20, (f0 - Move_h_v) * Lenth_Move_px));
                                         if (Prj.Language == 1)
-                                            g.DrawString("Prog" + f0.ToString(), new Font("tahoma", 8, FontStyle.Regular), Brushes.Black, new PointF(20, (f0 - Move_h_v) * Lenth_Move_px));
+                                            using (Font font = new Font("tahoma", 8, FontStyle.Regular)) g.DrawString("Prog" + f0.ToString(), font, Brushes.Black, new PointF(20, (f0 - Move_h_v) * Lenth_Move_px));
 
-                                        g.DrawLine(new Pen(Brushes.White, 1), new Point(0, (f0 - Move_h_v + 1) * Lenth_Move_px - 1), new Point(pictureBox2.Width, (f0 - Move_h_v + 1) * Lenth_Move_px - 1));
+                                        using (Pen line = new Pen(Brushes.White, 1)) g.DrawLine(line, new Point(0, (f0 - Move_h_v + 1) * Lenth_Move_px - 1), new Point(pictureBox2.Width, (f0 - Move_h_v + 1) * Lenth_Move_px - 1));
                                     }
 
                                 // The block view lays out the clips of the selected program on a
@@ -176,9 +177,9 @@ namespace EvreTor
                                         {
                                             // A 3 px yellow bar under the cell marks the selected
                                             // clip.
-                                            g_out.FillRectangle(new SolidBrush(Color.Yellow), new Rectangle((clm % 33) * lenth, (clm / 33) * (lenth /2)+lenth/2-4, lenth-4, 3));
+                                            using (SolidBrush fill = new SolidBrush(Color.Yellow)) g_out.FillRectangle(fill, new Rectangle((clm % 33) * lenth, (clm / 33) * (lenth /2)+lenth/2-4, lenth-4, 3));
                                         }
-                                        g_out.DrawImage(QPFilm_Read(MOV[P_Indx, clm].dir, MOV[P_Indx, clm].lenth_real / 2), new Rectangle((clm % 33) * lenth, (clm / 33) * (lenth/2), lenth-5, lenth / 2 - 5));
+                                        using (Image thumb = QPFilm_Read(MOV[P_Indx, clm].dir, MOV[P_Indx, clm].lenth_real / 2)) g_out.DrawImage(thumb, new Rectangle((clm % 33) * lenth, (clm / 33) * (lenth/2), lenth-5, lenth / 2 - 5));
 
                                         // Only program 0 carries remote numbers. An unset one (0)
                                         // is filled with clm + 1 while drawing, so drawing this
@@ -189,7 +190,7 @@ namespace EvreTor
                                                 MOV[0, clm].Remoot = clm + 1;
 
                                             g_out.FillRectangle(Brushes.Black, new Rectangle((clm % 33) * lenth, (clm / 33) * (lenth / 2), lenth / 2-8, lenth / 4-3));
-                                            g_out.DrawString(MOV[0, clm].Remoot.ToString(), new Font("Tahoma", 12, FontStyle.Regular, GraphicsUnit.Pixel), Brushes.White, new PointF((clm % 33) * lenth, (clm / 33) * (lenth / 2) - 3));
+                                            using (Font font = new Font("Tahoma", 12, FontStyle.Regular, GraphicsUnit.Pixel)) g_out.DrawString(MOV[0, clm].Remoot.ToString(), font, Brushes.White, new PointF((clm % 33) * lenth, (clm / 33) * (lenth / 2) - 3));
 
                                         }
                                     }                              
@@ -216,6 +217,12 @@ namespace EvreTor
                             checkBox1.Checked = false;
                         }
                     }
+                    g_out.Dispose();
+                    g.Dispose();
+                    // The images no picture box holds any more, old ones replaced and new ones not
+                    // shown, are freed.
+                    foreach (Image old in new Image[] { old_names, old_back, old_line, bm, bm_out })
+                        if (old != null && old != pictureBox4.Image && old != pictureBox2.BackgroundImage && old != pictureBox2.Image) old.Dispose();
                 }
             }
         }
