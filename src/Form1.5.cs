@@ -345,14 +345,14 @@ namespace EvreTor
 					size = (float)Math.Round((double)((bytes + 512f) / 1000000f), 2);
 				}
 				// From here the size is in MB straight from the frame count, e.g. board 10 with
-				// 1000 frames gives 61.875 MB.
+				// 1000 frames gives 6.1875 MB.
 				if (Prj.MainBord == 10)
 				{
-					size = 6.1875f * (float)framMax / 100f;
+					size = 6.1875f * (float)framMax / 1000f;
 				}
 				if (Prj.MainBord == 11)
 				{
-					size = 12.375f * (float)framMax / 100f;
+					size = 12.375f * (float)framMax / 1000f;
 				}
 				if (Prj.MainBord == 12)
 				{
