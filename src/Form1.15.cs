@@ -285,7 +285,7 @@ namespace EvreTor
         
         /// <summary>
         /// Writes the frames of the selected film to Work\FMFH, reserves a free slot with a new
-        /// film path, and passes the light positions of all ten devices to the hand-drawing dialog.
+        /// film path, and passes the light positions of all twelve devices to the hand-drawing dialog.
         /// On OK the result is stored as an "H" segment. Returns 1 only when cancelled.
         /// </summary>
         private int EDIT_HandEffect()
@@ -362,9 +362,9 @@ namespace EvreTor
                         Exit.dir = MOV[P_Indx, M_Indx].dir;
                         // Upper bound for the collected points. The array is trimmed to the real
                         // count once all devices have been scanned.
-                        Exit.DAT = new Rectangle[10000 * 8 * 10];
+                        Exit.DAT = new Rectangle[10000 * 8 * 12];
                         fff = 0;
-                        // All ten device arrays are scanned the same way: device 0 first, then by
+                        // All twelve device arrays are scanned the same way: device 0 first, then by
                         // i, then by j. Only the first DAT point of a non-null entry is taken,
                         // shifted by that device's offset. For example, DAT[0] at (3,4) with
                         // offset (100,0) gives (103,4).
@@ -446,6 +446,22 @@ namespace EvreTor
                                 {
                                     Exit.DAT[fff].X = OLGO_device9[j, i].DAT[0].X + Offset_OLGO_device[9].X;
                                     Exit.DAT[fff].Y = OLGO_device9[j, i].DAT[0].Y + Offset_OLGO_device[9].Y;
+                                    fff++;
+                                }
+                        for (int i = 0; i < 10000; i++)
+                            for (int j = 0; j < 8; j++)
+                                if (OLGO_device10[j, i].DAT != null)
+                                {
+                                    Exit.DAT[fff].X = OLGO_device10[j, i].DAT[0].X + Offset_OLGO_device[10].X;
+                                    Exit.DAT[fff].Y = OLGO_device10[j, i].DAT[0].Y + Offset_OLGO_device[10].Y;
+                                    fff++;
+                                }
+                        for (int i = 0; i < 10000; i++)
+                            for (int j = 0; j < 8; j++)
+                                if (OLGO_device11[j, i].DAT != null)
+                                {
+                                    Exit.DAT[fff].X = OLGO_device11[j, i].DAT[0].X + Offset_OLGO_device[11].X;
+                                    Exit.DAT[fff].Y = OLGO_device11[j, i].DAT[0].Y + Offset_OLGO_device[11].Y;
                                     fff++;
                                 }
 

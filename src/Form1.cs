@@ -839,10 +839,12 @@ namespace EvreTor
                             }
                             Dlg.Calendar_data = Calendar_data;
                             Dlg.Data_year = Data_year;
-                            // The dialog result is not checked, so the summary below is shown
-                            // however the export dialog closes.
+                            // The summary below is shown only when the export dialog closes with
+                            // OK, not after it has reported a frame that failed.
+                            bool exported = false;
                             if (Dlg.ShowDialog() == DialogResult.OK)
                             {
+                                exported = true;
                             }
                             Dlg.Dispose();
                             string device = "";
@@ -961,7 +963,8 @@ namespace EvreTor
                             {
                                 protocol = "DMX512 - 650Kbps";
                             }
-                            MessageBox.Show("فایل شما ذخیره شد" + Environment.NewLine + "Device = " + device + Environment.NewLine + "Protocol = " + protocol + Environment.NewLine + "Maximum Frame =" + Prj.FramMax.ToString() + Environment.NewLine + Environment.NewLine + "Good luck" + Environment.NewLine + "Lumina Works  2007");
+                            if (exported)
+                                MessageBox.Show("فایل شما ذخیره شد" + Environment.NewLine + "Device = " + device + Environment.NewLine + "Protocol = " + protocol + Environment.NewLine + "Maximum Frame =" + Prj.FramMax.ToString() + Environment.NewLine + Environment.NewLine + "Good luck" + Environment.NewLine + "Lumina Works  2007");
                         }
                     }
                     else

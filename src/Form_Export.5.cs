@@ -107,7 +107,7 @@ namespace EvreTor
             {
                 MessageBox.Show("Export error" + Environment.NewLine + Export_Error);
             }
-            DialogResult = DialogResult.OK;
+            DialogResult = Export_Error == null ? DialogResult.OK : DialogResult.Abort;
         }
     }
 }

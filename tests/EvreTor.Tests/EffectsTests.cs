@@ -288,7 +288,7 @@ namespace EvreTor.Tests
         }
 
         /// <summary>
-        /// The hand-drawn film dialog gets every light of a plan of 120001 lights, both for a
+        /// The hand-drawn film dialog gets every light of a plan of 120002 lights, both for a
         /// new film and for the edit of a hand film.
         /// </summary>
         [Fact]
@@ -301,7 +301,7 @@ namespace EvreTor.Tests
                 TestSupport.Call(f, "toolStripButton26_Click");
                 var mov = TestSupport.Get<Form1.Mo[,]>(f, "MOV");
                 mov[0, 0].Mode = "H";
-                // Device 0 full (80000 lights) and 40001 lights in device 1.
+                // Device 0 full (80000 lights), 40001 lights in device 1 and one in device 10.
                 var one = new[] { new Point(1, 1) };
                 var device0 = TestSupport.Get<Form1.olgo_device0[,]>(f, "OLGO_device0");
                 var device1 = TestSupport.Get<Form1.olgo_device1[,]>(f, "OLGO_device1");
@@ -313,6 +313,7 @@ namespace EvreTor.Tests
                 {
                     device1[i % 8, i / 8].DAT = one;
                 }
+                TestSupport.Get<Form1.olgo_device10[,]>(f, "OLGO_device10")[0, 0].DAT = one;
 
                 int lights = 0;
                 TestSupport.Answer<Form_MakeFilm_Hand>(h =>
@@ -321,7 +322,7 @@ namespace EvreTor.Tests
                     return DialogResult.Cancel;
                 });
                 TestSupport.Call(f, "toolStripButton40_Click");
-                Assert.Equal(120001, lights);
+                Assert.Equal(120002, lights);
 
                 lights = 0;
                 TestSupport.Answer<Form_MakeFilm_Hand>(h =>
@@ -330,7 +331,7 @@ namespace EvreTor.Tests
                     return DialogResult.Cancel;
                 });
                 Edit(f, 0);
-                Assert.Equal(120001, lights);
+                Assert.Equal(120002, lights);
                 Close(f);
             });
         }

@@ -147,12 +147,14 @@ namespace EvreTor.Tests
                 Put((Array)TestSupport.Get(f, "MOV"), 0, 0, "lenth_real", 0);
                 Export(f, Path.Combine(dir, "compose.qpe"));
                 Assert.Contains(TestSupport.Messages, m => m.StartsWith("Export error"));
+                Assert.DoesNotContain(TestSupport.Messages, m => m.Contains("Maximum Frame"));
                 TestSupport.Messages.Clear();
                 Put((Array)TestSupport.Get(f, "MOV"), 0, 0, "lenth_real", 2);
                 // An LED mapped outside the exported screen: the packer cannot read its pixel.
                 Put((Array)TestSupport.Get(f, "OLGO_device0"), 0, 0, "DAT", new[] { new Point(30, 1) }, "RGB_Sequence", new[] { 0 });
                 Export(f, Path.Combine(dir, "packer.qpe"));
                 Assert.Contains(TestSupport.Messages, m => m.StartsWith("Export error"));
+                Assert.DoesNotContain(TestSupport.Messages, m => m.Contains("Maximum Frame"));
                 f.Close();
                 f.Dispose();
             });
