@@ -136,11 +136,10 @@ namespace EvreTor
                                         return;
                                     }
                                     Mo Slot_Old = MOV[P_Indx, M_Indx];
-                                    int[] info = QPFilm_Info(A.dirSelect);
                                     // Index 2 of the info array is used as the frame count.
                                     // Indexes 0 and 1 are used below as the source width and
                                     // height.
-                                    int framPic = (int)QPFilm_Info(A.dirSelect)[2];
+                                    int framPic = QPFilm_Info(A.dirSelect)[2];
                                     MOV[P_Indx, M_Indx].lenth_real = framPic;
                                     MOV[P_Indx, M_Indx].lenth = framPic;
                                     // A new clip starts untrimmed: it plays all of its frames, and
@@ -225,12 +224,8 @@ namespace EvreTor
             }
             else
             {
-                string text = "لطفا فولدر";
-                string text1 = " DAT_A ";
-                string text2 = "را از روی دی وی دی در محل نصب نرم افزار کپی کنید";
-                string text4 = Environment.NewLine + Environment.NewLine + "محل نصب نرم افزار :";
-                string text5 = Environment.NewLine + System.Windows.Forms.Application.StartupPath;
-                System.Windows.Forms.MessageBox.Show(text2 + text1 + text + text4 + text5);
+                System.Windows.Forms.MessageBox.Show("را از روی دی وی دی در محل نصب نرم افزار کپی کنید" + " DAT_A " + "لطفا فولدر" +
+                    Environment.NewLine + Environment.NewLine + "محل نصب نرم افزار :" + Environment.NewLine + System.Windows.Forms.Application.StartupPath);
             }
         }
         /// <summary>
