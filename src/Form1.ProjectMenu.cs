@@ -80,11 +80,11 @@ namespace EvreTor
 						form_Border.CadrDisp = new Rectangle(form_Border.Prj_Width, form_Border.Prj_Height, form_Border.Prj_Width, form_Border.Prj_Height);
 						form_Border.numericX.Value = 0m;
 						form_Border.numericY.Value = 0m;
-						if ((decimal)form_Border.Prj_Width > form_Border.numericWidth.Maximum)
+						if (form_Border.Prj_Width > form_Border.numericWidth.Maximum)
 						{
 							form_Border.numericWidth.Maximum = form_Border.Prj_Width;
 						}
-						if ((decimal)form_Border.Prj_Height > form_Border.numericHeight.Maximum)
+						if (form_Border.Prj_Height > form_Border.numericHeight.Maximum)
 						{
 							form_Border.numericHeight.Maximum = form_Border.Prj_Height;
 						}
@@ -307,7 +307,7 @@ namespace EvreTor
 					{
 						bytes = 6336 * framMax;
 					}
-					size = (float)Math.Round((double)((bytes + 512f) / 1000000f), 2);
+					size = (float)Math.Round((bytes + 512f) / 1000000f, 2);
 				}
 				// Boards 1, 4, 8 and 14 step every 176 points instead, so 500 points and 1000
 				// frames need 6336 * 1000 + 512 bytes, 6.34 MB.
@@ -337,46 +337,46 @@ namespace EvreTor
 					{
 						bytes = 12672 * framMax;
 					}
-					size = (float)Math.Round((double)((bytes + 512f) / 1000000f), 2);
+					size = (float)Math.Round((bytes + 512f) / 1000000f, 2);
 				}
 				if (Prj.MainBord == 2 || Prj.MainBord == 5 || Prj.MainBord == 9 || Prj.MainBord == 15)
 				{
 					bytes = 25344 * framMax;
-					size = (float)Math.Round((double)((bytes + 512f) / 1000000f), 2);
+					size = (float)Math.Round((bytes + 512f) / 1000000f, 2);
 				}
 				// From here the size is in MB straight from the frame count, e.g. board 10 with
 				// 1000 frames gives 6.1875 MB.
 				if (Prj.MainBord == 10)
 				{
-					size = 6.1875f * (float)framMax / 1000f;
+					size = 6.1875f * framMax / 1000f;
 				}
 				if (Prj.MainBord == 11)
 				{
-					size = 12.375f * (float)framMax / 1000f;
+					size = 12.375f * framMax / 1000f;
 				}
 				if (Prj.MainBord == 12)
 				{
-					size = 24.75f * (float)framMax / 1000f;
+					size = 24.75f * framMax / 1000f;
 				}
 				if (Prj.MainBord == 16)
 				{
-					size = 24.75f * (float)framMax / 1000f;
+					size = 24.75f * framMax / 1000f;
 				}
 				if (Prj.MainBord == 17)
 				{
-					size = 24.75f * (float)framMax / 1000f;
+					size = 24.75f * framMax / 1000f;
 				}
 				if (Prj.MainBord == 18)
 				{
-					size = 49.5f * (float)framMax / 1000f;
+					size = 49.5f * framMax / 1000f;
 				}
 				if (Prj.MainBord == 19)
 				{
-					size = 99f * (float)framMax / 1000f;
+					size = 99f * framMax / 1000f;
 				}
 				if (Prj.MainBord == 20)
 				{
-					size = 99f * (float)framMax / 1000f;
+					size = 99f * framMax / 1000f;
 				}
 				fileOUTToolStripMenuItem.Text = "ذخیره در فلش";
 				// Sizes over 1000 MB are shown in GB, and a warning appears above 4 GB.
@@ -765,10 +765,10 @@ namespace EvreTor
 					}
 					k++;
 				}
-				Bitmap bitmap2 = new Bitmap(pictureBox1.Width, pictureBox1.Height);
-				Graphics graphics2 = Graphics.FromImage(bitmap2);
-				graphics2.Clear(Color.Black);
-				pictureBox1.Image = bitmap2;
+				Bitmap bitmap = new Bitmap(pictureBox1.Width, pictureBox1.Height);
+				Graphics graphics = Graphics.FromImage(bitmap);
+				graphics.Clear(Color.Black);
+				pictureBox1.Image = bitmap;
 				// The open handler calls this with "open" to suppress the empty-project message.
 				if (code != "open")
 				{
@@ -797,20 +797,14 @@ namespace EvreTor
 					{
 						Prj.Dir_Save = saveFileDialog.FileName;
 						Project_Save_N70(Prj.Dir_Save);
-						string[] message = new string[7] { "N7", Environment.NewLine, "پروژه ذخیره شد", Environment.NewLine, "Save", Environment.NewLine, null };
-						object savePath = Prj.Dir_Save;
-						message[6] = ((savePath != null) ? savePath.ToString() : null);
-						MessageBox.Show(string.Concat(message));
+						MessageBox.Show("N7" + Environment.NewLine + "پروژه ذخیره شد" + Environment.NewLine + "Save" + Environment.NewLine + Prj.Dir_Save);
 						toolStripStatusLabel1.Text = Prj.Dir_Save;
 					}
 				}
 				else
 				{
 					Project_Save_N70(Prj.Dir_Save);
-					string[] message = new string[7] { "N7", Environment.NewLine, "پروژه ذخیره شد", Environment.NewLine, "Save", Environment.NewLine, null };
-					object savePath = Prj.Dir_Save;
-					message[6] = ((savePath != null) ? savePath.ToString() : null);
-					MessageBox.Show(string.Concat(message));
+					MessageBox.Show("N7" + Environment.NewLine + "پروژه ذخیره شد" + Environment.NewLine + "Save" + Environment.NewLine + Prj.Dir_Save);
 					toolStripStatusLabel1.Text = Prj.Dir_Save;
 				}
 			}
