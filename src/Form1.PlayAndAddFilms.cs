@@ -190,8 +190,6 @@ namespace EvreTor
                     using (FileStream fsIn2 = File.OpenRead(strFileIn2))
                         using (FileStream fsOut = File.Create(strFileOut))
                         {
-                            BinaryReader br1 = new BinaryReader(fsIn1);
-                            BinaryWriter bw = new BinaryWriter(fsOut);
                             byte[] byBuff = new byte[1024];
                             int nCurrRead;
                             while ((nCurrRead = fsIn1.Read(byBuff, 0, 1024)) > 0)
@@ -260,7 +258,7 @@ namespace EvreTor
                     bin = new BinaryReader(File.Open(dir, FileMode.Open, FileAccess.Read, FileShare.Read));
 
                     int Mode, Width, Height, S_Width, S_Height, lenth, start, stop;
-                    long offset, poo_F;
+                    long offset, frameEnd;
                     Mode = bin.ReadInt32();
                     Width = bin.ReadInt32();
                     Height = bin.ReadInt32();
@@ -278,20 +276,20 @@ namespace EvreTor
                         offset = bin.ReadInt64();
                     }
                     bin.BaseStream.Seek(f * 8 + 32, SeekOrigin.Begin);
-                    poo_F = bin.ReadInt64();
+                    frameEnd = bin.ReadInt64();
                     // Worked example: stop = 3 and entries 100, 250, 400. For f = 1, offset = 100
-                    // and poo_F = 250, so 150 bytes are read from 32 + 3 * 8 + 100 = 156.
+                    // and frameEnd = 250, so 150 bytes are read from 32 + 3 * 8 + 100 = 156.
                     bin.BaseStream.Seek(stop * 8 + 32 + offset, SeekOrigin.Begin);
-                    byte[] Iold = bin.ReadBytes((int)(poo_F - offset));
-                    ms = new MemoryStream(Iold);
+                    byte[] frameBytes = bin.ReadBytes((int)(frameEnd - offset));
+                    ms = new MemoryStream(frameBytes);
                     using (Image read = Image.FromStream(ms)) { tmp = new Bitmap(read); }
                     ms.Close();
                     bin.Close();
                 }
 
-                catch (Exception ex9)
+                catch (Exception ex)
                 {
-                    toolStripStatusLabel1.Text = ex9.Message + "Code1:" ;
+                    toolStripStatusLabel1.Text = ex.Message + "Code1:" ;
                 }
                 finally
                 {
