@@ -14,7 +14,6 @@ namespace EvreTor
         {
             long lastPosition = 0;
             long expectedEnd = 0;
-            long result = 0;
             // The file is read whole and closed at once, so a failure below leaves it unlocked.
             BinaryReader binaryReader = new BinaryReader(new MemoryStream(File.ReadAllBytes(dir)));
             expectedEnd = binaryReader.BaseStream.Length + ErrorOffset;
@@ -54,8 +53,7 @@ namespace EvreTor
                 this.Prj.Frame_Select[i] = binaryReader.ReadInt32();
             }
             present = binaryReader.ReadInt32();
-            bool hasBlockBitmap = present == 1;
-            if (hasBlockBitmap)
+            if (present == 1)
             {
                 this.Prj.Block_bm_all = new Bitmap(binaryReader.ReadInt32(), binaryReader.ReadInt32());
                 for (int i = 0; i < this.Prj.Block_bm_all.Width; i++)
@@ -69,8 +67,7 @@ namespace EvreTor
             this.Prj.Read_Color_MAX = binaryReader.ReadInt32();
             this.Prj.Green_Color_MAX = binaryReader.ReadInt32();
             this.Prj.Blue_Color_MAX = binaryReader.ReadInt32();
-            bool noColorLimits = this.Prj.Read_Color_MAX == 0 && this.Prj.Green_Color_MAX == 0 && this.Prj.Blue_Color_MAX == 0;
-            if (noColorLimits)
+            if (this.Prj.Read_Color_MAX == 0 && this.Prj.Green_Color_MAX == 0 && this.Prj.Blue_Color_MAX == 0)
             {
                 this.Prj.Read_Color_MAX = 255;
                 this.Prj.Green_Color_MAX = 255;
@@ -86,9 +83,8 @@ namespace EvreTor
             }
             this.Prj.Wireless = binaryReader.ReadInt32();
             this.Prj.Noise = binaryReader.ReadInt32();
-            long pgLength = (long)binaryReader.ReadInt32();
-            bool hasPg = pgLength > 0L;
-            if (hasPg)
+            long pgLength = binaryReader.ReadInt32();
+            if (pgLength > 0L)
             {
                 byte[] pgData = new byte[pgLength];
                 for (int i = 0; i < pgLength; i++)
@@ -107,12 +103,10 @@ namespace EvreTor
                 for (int j = 0; j < 8; j++)
                 {
                     present = binaryReader.ReadInt32();
-                    bool deviceUsed = present == 1;
-                    if (deviceUsed)
+                    if (present == 1)
                     {
                         int count = binaryReader.ReadInt32();
-                        bool hasPoints = count > 0;
-                        if (hasPoints)
+                        if (count > 0)
                         {
                             Array.Resize<Point>(ref this.OLGO_device0[j, i].DAT, count);
                             for (int k = 0; k < count; k++)
@@ -124,16 +118,14 @@ namespace EvreTor
                         this.OLGO_device0[j, i].Loction = new Point(binaryReader.ReadInt32(), binaryReader.ReadInt32());
                         char[] nameChars = new char[100];
                         int nameLength = binaryReader.ReadInt32();
-                        bool hasName = nameLength != 0;
-                        if (hasName)
+                        if (nameLength != 0)
                         {
                             nameChars = binaryReader.ReadChars(nameLength);
                             this.OLGO_device0[j, i].Name = new string(nameChars, 0, nameLength);
                         }
                         this.OLGO_device0[j, i].Wiring = binaryReader.ReadInt32();
                         count = binaryReader.ReadInt32();
-                        bool hasSequence = count > 0;
-                        if (hasSequence)
+                        if (count > 0)
                         {
                             this.OLGO_device0[j, i].RGB_Sequence = new int[count];
                             for (int k = 0; k < count; k++)
@@ -150,11 +142,9 @@ namespace EvreTor
                 this.Prj.Prog_Active[i] = binaryReader.ReadInt32();
                 this.Prj.Prog_FramMax[i] = binaryReader.ReadInt32();
                 this.Prj.Dir_Work = Application.StartupPath + "\\Work";
-                bool progUsed = this.Prj.Prog_Active[i] == 1 || this.Prj.Prog_FramMax[i] > 0;
-                if (progUsed)
+                if (this.Prj.Prog_Active[i] == 1 || this.Prj.Prog_FramMax[i] > 0)
                 {
-                    bool activeMissing = this.Prj.Prog_Active[i] == 0 && this.Prj.Prog_FramMax[i] > 0;
-                    if (activeMissing)
+                    if (this.Prj.Prog_Active[i] == 0 && this.Prj.Prog_FramMax[i] > 0)
                     {
                         this.Prj.Prog_Active[i] = 1;
                     }
@@ -171,8 +161,7 @@ namespace EvreTor
                 {
                     int progIndex = binaryReader.ReadInt32();
                     int movIndex = binaryReader.ReadInt32();
-                    bool validProg = progIndex > -1;
-                    if (validProg)
+                    if (progIndex > -1)
                     {
                         this.vScrollBar3.Maximum = progIndex + 9;
                     }
@@ -199,8 +188,7 @@ namespace EvreTor
                     this.MOV[progIndex, movIndex].B_SelectedIndex = binaryReader.ReadInt32();
                     this.MOV[progIndex, movIndex].SlowSpeed = binaryReader.ReadInt32();
                     length = binaryReader.ReadInt32();
-                    bool hasText = length != 0;
-                    if (hasText)
+                    if (length != 0)
                     {
                         chars = binaryReader.ReadChars(length);
                         this.MOV[progIndex, movIndex].T_Text = new string(chars, 0, length);
@@ -218,16 +206,14 @@ namespace EvreTor
                         this.MOV[progIndex, movIndex].Res2 = binaryReader.ReadInt32();
                     }
                     this.MOV[progIndex, movIndex].Res2 = binaryReader.ReadInt32();
-                    bool resetOffset = this.MOV[progIndex, movIndex].Res2 == 50;
-                    if (resetOffset)
+                    if (this.MOV[progIndex, movIndex].Res2 == 50)
                     {
                         this.MOV[progIndex, movIndex].strat_offset = 0;
                     }
                     this.Prj.Dir_Work = Application.StartupPath + "\\Work";
                     string baseDir = this.Prj.Dir_Work + "\\Prog" + progIndex.ToString();
                     this.MOV[progIndex, movIndex].BaseDir = baseDir;
-                    bool missingDir = !Directory.Exists(this.MOV[progIndex, movIndex].BaseDir);
-                    if (missingDir)
+                    if (!Directory.Exists(this.MOV[progIndex, movIndex].BaseDir))
                     {
                         Directory.CreateDirectory(this.MOV[progIndex, movIndex].BaseDir);
                     }
@@ -236,8 +222,7 @@ namespace EvreTor
                     bytes = binaryReader.ReadBytes(length);
                     File.WriteAllBytes(this.MOV[progIndex, movIndex].dir, bytes);
                     length = binaryReader.ReadInt32();
-                    bool hasMix = length > 0;
-                    if (hasMix)
+                    if (length > 0)
                     {
                         chars = binaryReader.ReadChars(length);
                         string savedPath = new string(chars, 0, length);
@@ -249,8 +234,7 @@ namespace EvreTor
                         File.WriteAllBytes(this.MOV[progIndex, movIndex].DIR_Mix, bytes);
                     }
                     length = binaryReader.ReadInt32();
-                    bool hasTextFile = length > 0;
-                    if (hasTextFile)
+                    if (length > 0)
                     {
                         chars = binaryReader.ReadChars(length);
                         string savedPath = new string(chars, 0, length);
@@ -262,8 +246,7 @@ namespace EvreTor
                         File.WriteAllBytes(this.MOV[progIndex, movIndex].DIR_text, bytes);
                     }
                     length = binaryReader.ReadInt32();
-                    bool hasFilm = length > 0;
-                    if (hasFilm)
+                    if (length > 0)
                     {
                         chars = binaryReader.ReadChars(length);
                         string savedPath = new string(chars, 0, length);
@@ -275,8 +258,7 @@ namespace EvreTor
                         File.WriteAllBytes(this.MOV[progIndex, movIndex].DIR_MakeFilm, bytes);
                     }
                     length = binaryReader.ReadInt32();
-                    bool hasReserv1 = length > 0;
-                    if (hasReserv1)
+                    if (length > 0)
                     {
                         chars = binaryReader.ReadChars(length);
                         string savedPath = new string(chars, 0, length);
@@ -288,8 +270,7 @@ namespace EvreTor
                         File.WriteAllBytes(this.MOV[progIndex, movIndex].DIR_reserv1, bytes);
                     }
                     length = binaryReader.ReadInt32();
-                    bool hasReserv2 = length > 0;
-                    if (hasReserv2)
+                    if (length > 0)
                     {
                         chars = binaryReader.ReadChars(length);
                         string savedPath = new string(chars, 0, length);
@@ -301,8 +282,7 @@ namespace EvreTor
                         File.WriteAllBytes(this.MOV[progIndex, movIndex].DIR_reserv2, bytes);
                     }
                     length = binaryReader.ReadInt32();
-                    bool hasReserv3 = length > 0;
-                    if (hasReserv3)
+                    if (length > 0)
                     {
                         chars = binaryReader.ReadChars(length);
                         string savedPath = new string(chars, 0, length);
@@ -314,8 +294,7 @@ namespace EvreTor
                         File.WriteAllBytes(this.MOV[progIndex, movIndex].DIR_reserv3, bytes);
                     }
                     lastPosition = binaryReader.BaseStream.Position;
-                    bool atEnd = binaryReader.BaseStream.Position == expectedEnd;
-                    if (atEnd)
+                    if (binaryReader.BaseStream.Position == expectedEnd)
                     {
                         i = this.Fixa;
                         break;
@@ -348,13 +327,12 @@ namespace EvreTor
             this.Update_PictureBox2("BackImage");
             this.UP_dateScreen_Show(this.listBox2.SelectedIndex);
             this.Play(0);
-            bool noWifi = this.Prj.WIFI_Name[0] == 0 || this.Prj.WIFI_Password[0] == 0;
-            if (noWifi)
+            if (this.Prj.WIFI_Name[0] == 0 || this.Prj.WIFI_Password[0] == 0)
             {
-                this.Prj.WIFI_Name = System.Text.Encoding.ASCII.GetBytes("Electronic").Select((byte x) => (int)x).ToArray<int>();
-                this.Prj.WIFI_Password = System.Text.Encoding.ASCII.GetBytes("0123456789").Select((byte x) => (int)x).ToArray<int>();
+                this.Prj.WIFI_Name = System.Text.Encoding.ASCII.GetBytes("Electronic").Select(x => (int)x).ToArray();
+                this.Prj.WIFI_Password = System.Text.Encoding.ASCII.GetBytes("0123456789").Select(x => (int)x).ToArray();
             }
-            return result = lastPosition - expectedEnd;
+            return lastPosition - expectedEnd;
         }
 
         private string InWorkFolder(string path)
