@@ -18,21 +18,19 @@ namespace EvreTor
         /// </summary>
         public long Project_Open_N40(string dir, long ErrorOffset)
         {
-            long ABS = 0;
-            long AAA = 0;
-            long RESULT;
+            long lastPosition = 0;
+            long expectedEnd = 0;
 
             // Read access is enough, so a read-only file opens. A locked file still throws here,
             // before the try, so the error box below is not shown for that case.
-            FileStream mflie = File.Open((dir), FileMode.Open, FileAccess.Read);
-            BinaryReader mybinaryreader = new BinaryReader(mflie);
+            BinaryReader mybinaryreader = new BinaryReader(File.Open(dir, FileMode.Open, FileAccess.Read));
 
 
             try
             {
                 // Expected end position. Example: a 5000-byte file with ErrorOffset -16 makes the
                 // timeline loop stop when a record ends at byte 4984.
-                AAA = (mybinaryreader.BaseStream.Length + ErrorOffset);
+                expectedEnd = (mybinaryreader.BaseStream.Length + ErrorOffset);
 
                 int Check_Form = mybinaryreader.ReadInt32();
                 Prj.FramMax = mybinaryreader.ReadInt32();
@@ -70,7 +68,7 @@ namespace EvreTor
                 Prj.Block_Line_NUM = mybinaryreader.ReadInt32();
                 // Reused below as the "record present" flag. Only the value 1 means data follows;
                 // any other value means nothing was written for that entry.
-                int Checkxx = 0;
+                int present = 0;
 
 
 
@@ -93,9 +91,9 @@ namespace EvreTor
 
 
 
-                Checkxx = mybinaryreader.ReadInt32();
+                present = mybinaryreader.ReadInt32();
                 //--------------------------------------start loading
-                if (Checkxx == 1)
+                if (present == 1)
                 {
                     // Width is read before height. A zero or negative size makes the Bitmap
                     // constructor throw, which ends the load in the catch.
@@ -156,16 +154,16 @@ namespace EvreTor
                 {
                     for (int J = 0; J < 8; J++)
                     {
-                        Checkxx = mybinaryreader.ReadInt32();
-                        if (Checkxx == 1)
+                        present = mybinaryreader.ReadInt32();
+                        if (present == 1)
                         {
                             // A count of zero or less reads no pairs and leaves DAT as it was.
                             // Array.Resize also creates the array when DAT is null.
-                            int LenthOLGO0 = mybinaryreader.ReadInt32();
-                            if (LenthOLGO0 > 0)
+                            int count = mybinaryreader.ReadInt32();
+                            if (count > 0)
                             {
-                                Array.Resize(ref OLGO_device0[J, I].DAT, LenthOLGO0);
-                                for (int K = 0; K < LenthOLGO0; K++)
+                                Array.Resize(ref OLGO_device0[J, I].DAT, count);
+                                for (int K = 0; K < count; K++)
                                 {
 
                                     OLGO_device0[J, I].DAT[K].X = mybinaryreader.ReadInt32();
@@ -183,31 +181,31 @@ namespace EvreTor
                             );
 
 
-                            char[] charr1 = new char[100];
+                            char[] nameChars = new char[100];
                             // The length is in characters, not bytes, because ReadChars decodes
                             // with the reader's encoding. A zero length leaves the previous Name
                             // in place.
-                            int kff = mybinaryreader.ReadInt32();
-                            if (kff != 0)
+                            int nameLength = mybinaryreader.ReadInt32();
+                            if (nameLength != 0)
                             {
 
                                 // ReadChars returns fewer characters at the end of the stream. The
-                                // string constructor below then throws because kff exceeds the
+                                // string constructor below then throws because nameLength exceeds the
                                 // array length.
-                                charr1 = mybinaryreader.ReadChars(kff);
+                                nameChars = mybinaryreader.ReadChars(nameLength);
 
-                                OLGO_device0[J, I].Name = new string(charr1, 0, kff);
+                                OLGO_device0[J, I].Name = new string(nameChars, 0, nameLength);
                             }
 
                             OLGO_device0[J, I].Wiring = mybinaryreader.ReadInt32();
 
-                            LenthOLGO0 = mybinaryreader.ReadInt32();
+                            count = mybinaryreader.ReadInt32();
                             // Unlike DAT, the sequence is replaced by a fresh array, and a count
                             // of zero or less keeps the old one.
-                            if (LenthOLGO0 > 0)
+                            if (count > 0)
                             {
-                                OLGO_device0[J, I].RGB_Sequence = new int[LenthOLGO0];
-                                for (int K = 0; K < LenthOLGO0; K++)
+                                OLGO_device0[J, I].RGB_Sequence = new int[count];
+                                for (int K = 0; K < count; K++)
                                 {
 
                                     OLGO_device0[J, I].RGB_Sequence[K] = mybinaryreader.ReadInt32();
@@ -232,14 +230,14 @@ namespace EvreTor
                     // bytes = 33792 bytes, so all ten cost 337920 bytes.
                     for (int J = 0; J < 8; J++)
                     {
-                        Checkxx = mybinaryreader.ReadInt32();
-                        if (Checkxx == 1)
+                        present = mybinaryreader.ReadInt32();
+                        if (present == 1)
                         {
-                            int LenthOLGO0 = mybinaryreader.ReadInt32();
-                            if (LenthOLGO0 > 0)
+                            int count = mybinaryreader.ReadInt32();
+                            if (count > 0)
                             {
-                                Array.Resize(ref OLGO_device1[J, I].DAT, LenthOLGO0);
-                                for (int K = 0; K < LenthOLGO0; K++)
+                                Array.Resize(ref OLGO_device1[J, I].DAT, count);
+                                for (int K = 0; K < count; K++)
                                 {
 
                                     OLGO_device1[J, I].DAT[K].X = mybinaryreader.ReadInt32();
@@ -257,23 +255,23 @@ namespace EvreTor
                             );
 
 
-                            char[] charr1 = new char[100];
-                            int kff = mybinaryreader.ReadInt32();
-                            if (kff != 0)
+                            char[] nameChars = new char[100];
+                            int nameLength = mybinaryreader.ReadInt32();
+                            if (nameLength != 0)
                             {
 
-                                charr1 = mybinaryreader.ReadChars(kff);
+                                nameChars = mybinaryreader.ReadChars(nameLength);
 
-                                OLGO_device1[J, I].Name = new string(charr1, 0, kff);
+                                OLGO_device1[J, I].Name = new string(nameChars, 0, nameLength);
                             }
 
                             OLGO_device1[J, I].Wiring = mybinaryreader.ReadInt32();
 
-                            LenthOLGO0 = mybinaryreader.ReadInt32();
-                            if (LenthOLGO0 > 0)
+                            count = mybinaryreader.ReadInt32();
+                            if (count > 0)
                             {
-                                OLGO_device1[J, I].RGB_Sequence = new int[LenthOLGO0];
-                                for (int K = 0; K < LenthOLGO0; K++)
+                                OLGO_device1[J, I].RGB_Sequence = new int[count];
+                                for (int K = 0; K < count; K++)
                                 {
 
                                     OLGO_device1[J, I].RGB_Sequence[K] = mybinaryreader.ReadInt32();
@@ -296,14 +294,14 @@ namespace EvreTor
                 {
                     for (int J = 0; J < 8; J++)
                     {
-                        Checkxx = mybinaryreader.ReadInt32();
-                        if (Checkxx == 1)
+                        present = mybinaryreader.ReadInt32();
+                        if (present == 1)
                         {
-                            int LenthOLGO0 = mybinaryreader.ReadInt32();
-                            if (LenthOLGO0 > 0)
+                            int count = mybinaryreader.ReadInt32();
+                            if (count > 0)
                             {
-                                Array.Resize(ref OLGO_device2[J, I].DAT, LenthOLGO0);
-                                for (int K = 0; K < LenthOLGO0; K++)
+                                Array.Resize(ref OLGO_device2[J, I].DAT, count);
+                                for (int K = 0; K < count; K++)
                                 {
 
                                     OLGO_device2[J, I].DAT[K].X = mybinaryreader.ReadInt32();
@@ -321,23 +319,23 @@ namespace EvreTor
                             );
 
 
-                            char[] charr1 = new char[100];
-                            int kff = mybinaryreader.ReadInt32();
-                            if (kff != 0)
+                            char[] nameChars = new char[100];
+                            int nameLength = mybinaryreader.ReadInt32();
+                            if (nameLength != 0)
                             {
 
-                                charr1 = mybinaryreader.ReadChars(kff);
+                                nameChars = mybinaryreader.ReadChars(nameLength);
 
-                                OLGO_device2[J, I].Name = new string(charr1, 0, kff);
+                                OLGO_device2[J, I].Name = new string(nameChars, 0, nameLength);
                             }
 
                             OLGO_device2[J, I].Wiring = mybinaryreader.ReadInt32();
 
-                            LenthOLGO0 = mybinaryreader.ReadInt32();
-                            if (LenthOLGO0 > 0)
+                            count = mybinaryreader.ReadInt32();
+                            if (count > 0)
                             {
-                                OLGO_device2[J, I].RGB_Sequence = new int[LenthOLGO0];
-                                for (int K = 0; K < LenthOLGO0; K++)
+                                OLGO_device2[J, I].RGB_Sequence = new int[count];
+                                for (int K = 0; K < count; K++)
                                 {
 
                                     OLGO_device2[J, I].RGB_Sequence[K] = mybinaryreader.ReadInt32();
@@ -360,14 +358,14 @@ namespace EvreTor
                 {
                     for (int J = 0; J < 8; J++)
                     {
-                        Checkxx = mybinaryreader.ReadInt32();
-                        if (Checkxx == 1)
+                        present = mybinaryreader.ReadInt32();
+                        if (present == 1)
                         {
-                            int LenthOLGO0 = mybinaryreader.ReadInt32();
-                            if (LenthOLGO0 > 0)
+                            int count = mybinaryreader.ReadInt32();
+                            if (count > 0)
                             {
-                                Array.Resize(ref OLGO_device3[J, I].DAT, LenthOLGO0);
-                                for (int K = 0; K < LenthOLGO0; K++)
+                                Array.Resize(ref OLGO_device3[J, I].DAT, count);
+                                for (int K = 0; K < count; K++)
                                 {
 
                                     OLGO_device3[J, I].DAT[K].X = mybinaryreader.ReadInt32();
@@ -385,23 +383,23 @@ namespace EvreTor
                             );
 
 
-                            char[] charr1 = new char[100];
-                            int kff = mybinaryreader.ReadInt32();
-                            if (kff != 0)
+                            char[] nameChars = new char[100];
+                            int nameLength = mybinaryreader.ReadInt32();
+                            if (nameLength != 0)
                             {
 
-                                charr1 = mybinaryreader.ReadChars(kff);
+                                nameChars = mybinaryreader.ReadChars(nameLength);
 
-                                OLGO_device3[J, I].Name = new string(charr1, 0, kff);
+                                OLGO_device3[J, I].Name = new string(nameChars, 0, nameLength);
                             }
 
                             OLGO_device3[J, I].Wiring = mybinaryreader.ReadInt32();
 
-                            LenthOLGO0 = mybinaryreader.ReadInt32();
-                            if (LenthOLGO0 > 0)
+                            count = mybinaryreader.ReadInt32();
+                            if (count > 0)
                             {
-                                OLGO_device3[J, I].RGB_Sequence = new int[LenthOLGO0];
-                                for (int K = 0; K < LenthOLGO0; K++)
+                                OLGO_device3[J, I].RGB_Sequence = new int[count];
+                                for (int K = 0; K < count; K++)
                                 {
 
                                     OLGO_device3[J, I].RGB_Sequence[K] = mybinaryreader.ReadInt32();
@@ -424,14 +422,14 @@ namespace EvreTor
                 {
                     for (int J = 0; J < 8; J++)
                     {
-                        Checkxx = mybinaryreader.ReadInt32();
-                        if (Checkxx == 1)
+                        present = mybinaryreader.ReadInt32();
+                        if (present == 1)
                         {
-                            int LenthOLGO0 = mybinaryreader.ReadInt32();
-                            if (LenthOLGO0 > 0)
+                            int count = mybinaryreader.ReadInt32();
+                            if (count > 0)
                             {
-                                Array.Resize(ref OLGO_device4[J, I].DAT, LenthOLGO0);
-                                for (int K = 0; K < LenthOLGO0; K++)
+                                Array.Resize(ref OLGO_device4[J, I].DAT, count);
+                                for (int K = 0; K < count; K++)
                                 {
 
                                     OLGO_device4[J, I].DAT[K].X = mybinaryreader.ReadInt32();
@@ -449,23 +447,23 @@ namespace EvreTor
                             );
 
 
-                            char[] charr1 = new char[100];
-                            int kff = mybinaryreader.ReadInt32();
-                            if (kff != 0)
+                            char[] nameChars = new char[100];
+                            int nameLength = mybinaryreader.ReadInt32();
+                            if (nameLength != 0)
                             {
 
-                                charr1 = mybinaryreader.ReadChars(kff);
+                                nameChars = mybinaryreader.ReadChars(nameLength);
 
-                                OLGO_device4[J, I].Name = new string(charr1, 0, kff);
+                                OLGO_device4[J, I].Name = new string(nameChars, 0, nameLength);
                             }
 
                             OLGO_device4[J, I].Wiring = mybinaryreader.ReadInt32();
 
-                            LenthOLGO0 = mybinaryreader.ReadInt32();
-                            if (LenthOLGO0 > 0)
+                            count = mybinaryreader.ReadInt32();
+                            if (count > 0)
                             {
-                                OLGO_device4[J, I].RGB_Sequence = new int[LenthOLGO0];
-                                for (int K = 0; K < LenthOLGO0; K++)
+                                OLGO_device4[J, I].RGB_Sequence = new int[count];
+                                for (int K = 0; K < count; K++)
                                 {
 
                                     OLGO_device4[J, I].RGB_Sequence[K] = mybinaryreader.ReadInt32();
@@ -488,14 +486,14 @@ namespace EvreTor
                 {
                     for (int J = 0; J < 8; J++)
                     {
-                        Checkxx = mybinaryreader.ReadInt32();
-                        if (Checkxx == 1)
+                        present = mybinaryreader.ReadInt32();
+                        if (present == 1)
                         {
-                            int LenthOLGO0 = mybinaryreader.ReadInt32();
-                            if (LenthOLGO0 > 0)
+                            int count = mybinaryreader.ReadInt32();
+                            if (count > 0)
                             {
-                                Array.Resize(ref OLGO_device5[J, I].DAT, LenthOLGO0);
-                                for (int K = 0; K < LenthOLGO0; K++)
+                                Array.Resize(ref OLGO_device5[J, I].DAT, count);
+                                for (int K = 0; K < count; K++)
                                 {
 
                                     OLGO_device5[J, I].DAT[K].X = mybinaryreader.ReadInt32();
@@ -513,23 +511,23 @@ namespace EvreTor
                             );
 
 
-                            char[] charr1 = new char[100];
-                            int kff = mybinaryreader.ReadInt32();
-                            if (kff != 0)
+                            char[] nameChars = new char[100];
+                            int nameLength = mybinaryreader.ReadInt32();
+                            if (nameLength != 0)
                             {
 
-                                charr1 = mybinaryreader.ReadChars(kff);
+                                nameChars = mybinaryreader.ReadChars(nameLength);
 
-                                OLGO_device5[J, I].Name = new string(charr1, 0, kff);
+                                OLGO_device5[J, I].Name = new string(nameChars, 0, nameLength);
                             }
 
                             OLGO_device5[J, I].Wiring = mybinaryreader.ReadInt32();
 
-                            LenthOLGO0 = mybinaryreader.ReadInt32();
-                            if (LenthOLGO0 > 0)
+                            count = mybinaryreader.ReadInt32();
+                            if (count > 0)
                             {
-                                OLGO_device5[J, I].RGB_Sequence = new int[LenthOLGO0];
-                                for (int K = 0; K < LenthOLGO0; K++)
+                                OLGO_device5[J, I].RGB_Sequence = new int[count];
+                                for (int K = 0; K < count; K++)
                                 {
 
                                     OLGO_device5[J, I].RGB_Sequence[K] = mybinaryreader.ReadInt32();
@@ -552,14 +550,14 @@ namespace EvreTor
                 {
                     for (int J = 0; J < 8; J++)
                     {
-                        Checkxx = mybinaryreader.ReadInt32();
-                        if (Checkxx == 1)
+                        present = mybinaryreader.ReadInt32();
+                        if (present == 1)
                         {
-                            int LenthOLGO0 = mybinaryreader.ReadInt32();
-                            if (LenthOLGO0 > 0)
+                            int count = mybinaryreader.ReadInt32();
+                            if (count > 0)
                             {
-                                Array.Resize(ref OLGO_device6[J, I].DAT, LenthOLGO0);
-                                for (int K = 0; K < LenthOLGO0; K++)
+                                Array.Resize(ref OLGO_device6[J, I].DAT, count);
+                                for (int K = 0; K < count; K++)
                                 {
 
                                     OLGO_device6[J, I].DAT[K].X = mybinaryreader.ReadInt32();
@@ -577,23 +575,23 @@ namespace EvreTor
                             );
 
 
-                            char[] charr1 = new char[100];
-                            int kff = mybinaryreader.ReadInt32();
-                            if (kff != 0)
+                            char[] nameChars = new char[100];
+                            int nameLength = mybinaryreader.ReadInt32();
+                            if (nameLength != 0)
                             {
 
-                                charr1 = mybinaryreader.ReadChars(kff);
+                                nameChars = mybinaryreader.ReadChars(nameLength);
 
-                                OLGO_device6[J, I].Name = new string(charr1, 0, kff);
+                                OLGO_device6[J, I].Name = new string(nameChars, 0, nameLength);
                             }
 
                             OLGO_device6[J, I].Wiring = mybinaryreader.ReadInt32();
 
-                            LenthOLGO0 = mybinaryreader.ReadInt32();
-                            if (LenthOLGO0 > 0)
+                            count = mybinaryreader.ReadInt32();
+                            if (count > 0)
                             {
-                                OLGO_device6[J, I].RGB_Sequence = new int[LenthOLGO0];
-                                for (int K = 0; K < LenthOLGO0; K++)
+                                OLGO_device6[J, I].RGB_Sequence = new int[count];
+                                for (int K = 0; K < count; K++)
                                 {
 
                                     OLGO_device6[J, I].RGB_Sequence[K] = mybinaryreader.ReadInt32();
@@ -616,14 +614,14 @@ namespace EvreTor
                 {
                     for (int J = 0; J < 8; J++)
                     {
-                        Checkxx = mybinaryreader.ReadInt32();
-                        if (Checkxx == 1)
+                        present = mybinaryreader.ReadInt32();
+                        if (present == 1)
                         {
-                            int LenthOLGO0 = mybinaryreader.ReadInt32();
-                            if (LenthOLGO0 > 0)
+                            int count = mybinaryreader.ReadInt32();
+                            if (count > 0)
                             {
-                                Array.Resize(ref OLGO_device7[J, I].DAT, LenthOLGO0);
-                                for (int K = 0; K < LenthOLGO0; K++)
+                                Array.Resize(ref OLGO_device7[J, I].DAT, count);
+                                for (int K = 0; K < count; K++)
                                 {
 
                                     OLGO_device7[J, I].DAT[K].X = mybinaryreader.ReadInt32();
@@ -641,23 +639,23 @@ namespace EvreTor
                             );
 
 
-                            char[] charr1 = new char[100];
-                            int kff = mybinaryreader.ReadInt32();
-                            if (kff != 0)
+                            char[] nameChars = new char[100];
+                            int nameLength = mybinaryreader.ReadInt32();
+                            if (nameLength != 0)
                             {
 
-                                charr1 = mybinaryreader.ReadChars(kff);
+                                nameChars = mybinaryreader.ReadChars(nameLength);
 
-                                OLGO_device7[J, I].Name = new string(charr1, 0, kff);
+                                OLGO_device7[J, I].Name = new string(nameChars, 0, nameLength);
                             }
 
                             OLGO_device7[J, I].Wiring = mybinaryreader.ReadInt32();
 
-                            LenthOLGO0 = mybinaryreader.ReadInt32();
-                            if (LenthOLGO0 > 0)
+                            count = mybinaryreader.ReadInt32();
+                            if (count > 0)
                             {
-                                OLGO_device7[J, I].RGB_Sequence = new int[LenthOLGO0];
-                                for (int K = 0; K < LenthOLGO0; K++)
+                                OLGO_device7[J, I].RGB_Sequence = new int[count];
+                                for (int K = 0; K < count; K++)
                                 {
 
                                     OLGO_device7[J, I].RGB_Sequence[K] = mybinaryreader.ReadInt32();
@@ -680,14 +678,14 @@ namespace EvreTor
                 {
                     for (int J = 0; J < 8; J++)
                     {
-                        Checkxx = mybinaryreader.ReadInt32();
-                        if (Checkxx == 1)
+                        present = mybinaryreader.ReadInt32();
+                        if (present == 1)
                         {
-                            int LenthOLGO0 = mybinaryreader.ReadInt32();
-                            if (LenthOLGO0 > 0)
+                            int count = mybinaryreader.ReadInt32();
+                            if (count > 0)
                             {
-                                Array.Resize(ref OLGO_device8[J, I].DAT, LenthOLGO0);
-                                for (int K = 0; K < LenthOLGO0; K++)
+                                Array.Resize(ref OLGO_device8[J, I].DAT, count);
+                                for (int K = 0; K < count; K++)
                                 {
 
                                     OLGO_device8[J, I].DAT[K].X = mybinaryreader.ReadInt32();
@@ -705,23 +703,23 @@ namespace EvreTor
                             );
 
 
-                            char[] charr1 = new char[100];
-                            int kff = mybinaryreader.ReadInt32();
-                            if (kff != 0)
+                            char[] nameChars = new char[100];
+                            int nameLength = mybinaryreader.ReadInt32();
+                            if (nameLength != 0)
                             {
 
-                                charr1 = mybinaryreader.ReadChars(kff);
+                                nameChars = mybinaryreader.ReadChars(nameLength);
 
-                                OLGO_device8[J, I].Name = new string(charr1, 0, kff);
+                                OLGO_device8[J, I].Name = new string(nameChars, 0, nameLength);
                             }
 
                             OLGO_device8[J, I].Wiring = mybinaryreader.ReadInt32();
 
-                            LenthOLGO0 = mybinaryreader.ReadInt32();
-                            if (LenthOLGO0 > 0)
+                            count = mybinaryreader.ReadInt32();
+                            if (count > 0)
                             {
-                                OLGO_device8[J, I].RGB_Sequence = new int[LenthOLGO0];
-                                for (int K = 0; K < LenthOLGO0; K++)
+                                OLGO_device8[J, I].RGB_Sequence = new int[count];
+                                for (int K = 0; K < count; K++)
                                 {
 
                                     OLGO_device8[J, I].RGB_Sequence[K] = mybinaryreader.ReadInt32();
@@ -744,14 +742,14 @@ namespace EvreTor
                 {
                     for (int J = 0; J < 8; J++)
                     {
-                        Checkxx = mybinaryreader.ReadInt32();
-                        if (Checkxx == 1)
+                        present = mybinaryreader.ReadInt32();
+                        if (present == 1)
                         {
-                            int LenthOLGO0 = mybinaryreader.ReadInt32();
-                            if (LenthOLGO0 > 0)
+                            int count = mybinaryreader.ReadInt32();
+                            if (count > 0)
                             {
-                                Array.Resize(ref OLGO_device9[J, I].DAT, LenthOLGO0);
-                                for (int K = 0; K < LenthOLGO0; K++)
+                                Array.Resize(ref OLGO_device9[J, I].DAT, count);
+                                for (int K = 0; K < count; K++)
                                 {
 
                                     OLGO_device9[J, I].DAT[K].X = mybinaryreader.ReadInt32();
@@ -769,23 +767,23 @@ namespace EvreTor
                             );
 
 
-                            char[] charr1 = new char[100];
-                            int kff = mybinaryreader.ReadInt32();
-                            if (kff != 0)
+                            char[] nameChars = new char[100];
+                            int nameLength = mybinaryreader.ReadInt32();
+                            if (nameLength != 0)
                             {
 
-                                charr1 = mybinaryreader.ReadChars(kff);
+                                nameChars = mybinaryreader.ReadChars(nameLength);
 
-                                OLGO_device9[J, I].Name = new string(charr1, 0, kff);
+                                OLGO_device9[J, I].Name = new string(nameChars, 0, nameLength);
                             }
 
                             OLGO_device9[J, I].Wiring = mybinaryreader.ReadInt32();
 
-                            LenthOLGO0 = mybinaryreader.ReadInt32();
-                            if (LenthOLGO0 > 0)
+                            count = mybinaryreader.ReadInt32();
+                            if (count > 0)
                             {
-                                OLGO_device9[J, I].RGB_Sequence = new int[LenthOLGO0];
-                                for (int K = 0; K < LenthOLGO0; K++)
+                                OLGO_device9[J, I].RGB_Sequence = new int[count];
+                                for (int K = 0; K < count; K++)
                                 {
 
                                     OLGO_device9[J, I].RGB_Sequence[K] = mybinaryreader.ReadInt32();
@@ -858,16 +856,16 @@ namespace EvreTor
                         // Only active programmes get a folder. Media for a programme is written
                         // into this folder below, and File.WriteAllBytes throws if it does not
                         // exist.
-                        string ssdir = Prj.Dir_Work + "\\Prog" + i;
-                        System.IO.Directory.CreateDirectory(ssdir);
+                        string progDir = Prj.Dir_Work + "\\Prog" + i;
+                        System.IO.Directory.CreateDirectory(progDir);
 
                     }
 
                 }
 
-                char[] charr = new char[100];
-                int dddd = 0;
-                byte[] yarey1 = new byte[100];
+                char[] chars = new char[100];
+                int length = 0;
+                byte[] bytes = new byte[100];
                 // Up to Fixa × Fixa timeline records. Each one carries its own row and column, so
                 // file order need not follow i and j. The loop also stops as soon as a record ends
                 // exactly at the expected end.
@@ -877,101 +875,101 @@ namespace EvreTor
                     {
 
                         // Row is stored before column.
-                        int yy1 = mybinaryreader.ReadInt32();
-                        int xx1 = mybinaryreader.ReadInt32();
+                        int progIndex = mybinaryreader.ReadInt32();
+                        int movIndex = mybinaryreader.ReadInt32();
 
-                        if (yy1 > -1)
+                        if (progIndex > -1)
                         {
                             // Every record with a row of zero or more overwrites the maximum, so
                             // the last such record decides it, not the largest row.
-                            vScrollBar3.Maximum = yy1 + 9;
+                            vScrollBar3.Maximum = progIndex + 9;
 
                         }
 
 
 
-                        MOV[yy1, xx1].CadrDisp.X = mybinaryreader.ReadInt32();
-                        MOV[yy1, xx1].CadrDisp.Y = mybinaryreader.ReadInt32();
-                        MOV[yy1, xx1].CadrDisp.Width = mybinaryreader.ReadInt32();
-                        MOV[yy1, xx1].CadrDisp.Height = mybinaryreader.ReadInt32();
+                        MOV[progIndex, movIndex].CadrDisp.X = mybinaryreader.ReadInt32();
+                        MOV[progIndex, movIndex].CadrDisp.Y = mybinaryreader.ReadInt32();
+                        MOV[progIndex, movIndex].CadrDisp.Width = mybinaryreader.ReadInt32();
+                        MOV[progIndex, movIndex].CadrDisp.Height = mybinaryreader.ReadInt32();
 
 
-                        MOV[yy1, xx1].CadrSource.X = mybinaryreader.ReadInt32();
-                        MOV[yy1, xx1].CadrSource.Y = mybinaryreader.ReadInt32();
-                        MOV[yy1, xx1].CadrSource.Width = mybinaryreader.ReadInt32();
-                        MOV[yy1, xx1].CadrSource.Height = mybinaryreader.ReadInt32();
+                        MOV[progIndex, movIndex].CadrSource.X = mybinaryreader.ReadInt32();
+                        MOV[progIndex, movIndex].CadrSource.Y = mybinaryreader.ReadInt32();
+                        MOV[progIndex, movIndex].CadrSource.Width = mybinaryreader.ReadInt32();
+                        MOV[progIndex, movIndex].CadrSource.Height = mybinaryreader.ReadInt32();
 
 
-                        MOV[yy1, xx1].lenth = mybinaryreader.ReadInt32();
-                        MOV[yy1, xx1].lenth_real = mybinaryreader.ReadInt32();
+                        MOV[progIndex, movIndex].lenth = mybinaryreader.ReadInt32();
+                        MOV[progIndex, movIndex].lenth_real = mybinaryreader.ReadInt32();
 
 
-                        MOV[yy1, xx1].Offset_text.X = mybinaryreader.ReadInt32();
-                        MOV[yy1, xx1].Offset_text.Y = mybinaryreader.ReadInt32();
+                        MOV[progIndex, movIndex].Offset_text.X = mybinaryreader.ReadInt32();
+                        MOV[progIndex, movIndex].Offset_text.Y = mybinaryreader.ReadInt32();
 
 
-                        MOV[yy1, xx1].stop = mybinaryreader.ReadInt32();
-                        MOV[yy1, xx1].strat = mybinaryreader.ReadInt32();
+                        MOV[progIndex, movIndex].stop = mybinaryreader.ReadInt32();
+                        MOV[progIndex, movIndex].strat = mybinaryreader.ReadInt32();
 
 
 
-                        MOV[yy1, xx1].B_Gam_A = mybinaryreader.ReadInt32();
+                        MOV[progIndex, movIndex].B_Gam_A = mybinaryreader.ReadInt32();
 
-                        MOV[yy1, xx1].B_Gam_B = mybinaryreader.ReadInt32();
+                        MOV[progIndex, movIndex].B_Gam_B = mybinaryreader.ReadInt32();
 
-                        MOV[yy1, xx1].B_Gam_C = mybinaryreader.ReadInt32();
+                        MOV[progIndex, movIndex].B_Gam_C = mybinaryreader.ReadInt32();
 
-                        MOV[yy1, xx1].B_Gam_D = mybinaryreader.ReadInt32();
+                        MOV[progIndex, movIndex].B_Gam_D = mybinaryreader.ReadInt32();
 
 
-                        MOV[yy1, xx1].B_Repeat_B = mybinaryreader.ReadInt32();
-                        MOV[yy1, xx1].B_CadrSelect = mybinaryreader.ReadInt32();
-                        MOV[yy1, xx1].B_SelectedIndex = mybinaryreader.ReadInt32();
-                        MOV[yy1, xx1].SlowSpeed = mybinaryreader.ReadInt32();
+                        MOV[progIndex, movIndex].B_Repeat_B = mybinaryreader.ReadInt32();
+                        MOV[progIndex, movIndex].B_CadrSelect = mybinaryreader.ReadInt32();
+                        MOV[progIndex, movIndex].B_SelectedIndex = mybinaryreader.ReadInt32();
+                        MOV[progIndex, movIndex].SlowSpeed = mybinaryreader.ReadInt32();
 
 
 
                         // Text is read only when its length is non-zero. Otherwise the previous
                         // T_Text stays.
-                        dddd = mybinaryreader.ReadInt32();
+                        length = mybinaryreader.ReadInt32();
 
-                        if (dddd != 0)
+                        if (length != 0)
                         {
 
-                            charr = mybinaryreader.ReadChars(dddd);
+                            chars = mybinaryreader.ReadChars(length);
 
-                            MOV[yy1, xx1].T_Text = new string(charr, 0, dddd);
+                            MOV[progIndex, movIndex].T_Text = new string(chars, 0, length);
                         }
 
 
                         // Mode and Name are always read. ReadChars(0) gives an empty array, so a
                         // zero length yields an empty string.
-                        dddd = mybinaryreader.ReadInt32();
-                        charr = mybinaryreader.ReadChars(dddd);
-                        MOV[yy1, xx1].Mode = new string(charr, 0, dddd);
+                        length = mybinaryreader.ReadInt32();
+                        chars = mybinaryreader.ReadChars(length);
+                        MOV[progIndex, movIndex].Mode = new string(chars, 0, length);
 
 
 
-                        dddd = mybinaryreader.ReadInt32();
-                        charr = mybinaryreader.ReadChars(dddd);
-                        MOV[yy1, xx1].Name = new string(charr, 0, dddd);
+                        length = mybinaryreader.ReadInt32();
+                        chars = mybinaryreader.ReadChars(length);
+                        MOV[progIndex, movIndex].Name = new string(chars, 0, length);
 
 
 
-                        MOV[yy1, xx1].Remoot = mybinaryreader.ReadInt32();
+                        MOV[progIndex, movIndex].Remoot = mybinaryreader.ReadInt32();
 
 
                         // 127 reserved ints (508 bytes) are consumed, and each overwrites the
                         // previous one in the same field.
                         for (int u = 0; u < 127; u++)
                         {
-                            MOV[yy1, xx1].Res2 = mybinaryreader.ReadInt32();
+                            MOV[progIndex, movIndex].Res2 = mybinaryreader.ReadInt32();
                         }
 
 
                         Prj.Dir_Work = Application.StartupPath + "\\Work";
-                        string ss = Prj.Dir_Work + "\\Prog" + yy1;
-                        MOV[yy1, xx1].BaseDir = ss;
+                        string baseDir = Prj.Dir_Work + "\\Prog" + progIndex;
+                        MOV[progIndex, movIndex].BaseDir = baseDir;
 
 
 
@@ -979,117 +977,116 @@ namespace EvreTor
                         // Only the file-name part of Name is used, plus ".qpf", so a stored full
                         // path still lands in the programme folder. An empty Name gives a file
                         // called ".qpf".
-                        MOV[yy1, xx1].dir = ss + "\\" + Path.GetFileName(MOV[yy1, xx1].Name) + ".qpf";
+                        MOV[progIndex, movIndex].dir = baseDir + "\\" + Path.GetFileName(MOV[progIndex, movIndex].Name) + ".qpf";
 
                         //----------طول فایل----------------------
-                        dddd = mybinaryreader.ReadInt32();
+                        length = mybinaryreader.ReadInt32();
                         // The programme data length is always present, and a zero length writes an
                         // empty file. ReadBytes returns fewer bytes at the end of the stream
                         // without throwing, so a cut-off file writes a shortened copy. A negative
                         // length throws.
-                        yarey1 = mybinaryreader.ReadBytes(dddd);
+                        bytes = mybinaryreader.ReadBytes(length);
                         // WriteAllBytes replaces any existing file of the same name.
-                        File.WriteAllBytes(MOV[yy1, xx1].dir, yarey1);
+                        File.WriteAllBytes(MOV[progIndex, movIndex].dir, bytes);
                         //---------------------------------------
                         //--عنوان متن صوت
-                        dddd = mybinaryreader.ReadInt32();
+                        length = mybinaryreader.ReadInt32();
                         // Six optional media entries follow in fixed order: audio, text, mixed
                         // image, then three reserved. Each is a name length and, only when that is
                         // above zero, the name, a data length and the data.
-                        if (dddd > 0)
+                        if (length > 0)
                         {
-                            charr = mybinaryreader.ReadChars(dddd);
+                            chars = mybinaryreader.ReadChars(length);
                             // Only the file name is kept, so the media is always unpacked into
                             // this programme's folder.
-                            string qqqff = Path.GetFileName(new string(charr, 0, dddd)); //استخراج اسم فایل در صورت فل بودن مسیر فایل صدا
-                            MOV[yy1, xx1].DIR_Mix = ss + "\\" + qqqff;
+                            string fileName = Path.GetFileName(new string(chars, 0, length)); //استخراج اسم فایل در صورت فل بودن مسیر فایل صدا
+                            MOV[progIndex, movIndex].DIR_Mix = baseDir + "\\" + fileName;
                             //---------طول فایل----------------------
-                            dddd = mybinaryreader.ReadInt32();
-                            yarey1 = mybinaryreader.ReadBytes(dddd);
-                            File.WriteAllBytes(MOV[yy1, xx1].DIR_Mix, yarey1);
+                            length = mybinaryreader.ReadInt32();
+                            bytes = mybinaryreader.ReadBytes(length);
+                            File.WriteAllBytes(MOV[progIndex, movIndex].DIR_Mix, bytes);
                             //---------------------------------------
                         }
 
 
 
                         //--عنوان صفحه متن
-                        dddd = mybinaryreader.ReadInt32();
-                        if (dddd > 0)
+                        length = mybinaryreader.ReadInt32();
+                        if (length > 0)
                         {
-                            charr = mybinaryreader.ReadChars(dddd);
-                            string qqqff = Path.GetFileName(new string(charr, 0, dddd)); //استخراج اسم فایل در صورت فل بودن مسیر فایل
-                            MOV[yy1, xx1].DIR_text = ss + "\\" + qqqff;
+                            chars = mybinaryreader.ReadChars(length);
+                            string fileName = Path.GetFileName(new string(chars, 0, length)); //استخراج اسم فایل در صورت فل بودن مسیر فایل
+                            MOV[progIndex, movIndex].DIR_text = baseDir + "\\" + fileName;
                             //---------طول فایل----------------------
-                            dddd = mybinaryreader.ReadInt32();
-                            yarey1 = mybinaryreader.ReadBytes(dddd);
-                            File.WriteAllBytes(MOV[yy1, xx1].DIR_text, yarey1);
+                            length = mybinaryreader.ReadInt32();
+                            bytes = mybinaryreader.ReadBytes(length);
+                            File.WriteAllBytes(MOV[progIndex, movIndex].DIR_text, bytes);
                             //---------------------------------------
                         }
 
                         //--عنوان تصویر ترکیبی
-                        dddd = mybinaryreader.ReadInt32();
-                        if (dddd > 0)
+                        length = mybinaryreader.ReadInt32();
+                        if (length > 0)
                         {
-                            charr = mybinaryreader.ReadChars(dddd);
-                            string qqqff = Path.GetFileName(new string(charr, 0, dddd)); //استخراج اسم فایل در صورت فل بودن مسیر فایل
-                            MOV[yy1, xx1].DIR_MakeFilm = ss + "\\" + qqqff;
+                            chars = mybinaryreader.ReadChars(length);
+                            string fileName = Path.GetFileName(new string(chars, 0, length)); //استخراج اسم فایل در صورت فل بودن مسیر فایل
+                            MOV[progIndex, movIndex].DIR_MakeFilm = baseDir + "\\" + fileName;
                             //---------طول فایل----------------------
-                            dddd = mybinaryreader.ReadInt32();
-                            yarey1 = mybinaryreader.ReadBytes(dddd);
-                            File.WriteAllBytes(MOV[yy1, xx1].DIR_MakeFilm, yarey1);
+                            length = mybinaryreader.ReadInt32();
+                            bytes = mybinaryreader.ReadBytes(length);
+                            File.WriteAllBytes(MOV[progIndex, movIndex].DIR_MakeFilm, bytes);
                             //---------------------------------------
                         }
 
 
                         //--عنوان رزرو1
-                        dddd = mybinaryreader.ReadInt32();
-                        if (dddd > 0)
+                        length = mybinaryreader.ReadInt32();
+                        if (length > 0)
                         {
-                            charr = mybinaryreader.ReadChars(dddd);
-                            string qqqff = Path.GetFileName(new string(charr, 0, dddd)); //استخراج اسم فایل در صورت فل بودن مسیر فایل
-                            MOV[yy1, xx1].DIR_reserv1 = ss + "\\" + qqqff;
+                            chars = mybinaryreader.ReadChars(length);
+                            string fileName = Path.GetFileName(new string(chars, 0, length)); //استخراج اسم فایل در صورت فل بودن مسیر فایل
+                            MOV[progIndex, movIndex].DIR_reserv1 = baseDir + "\\" + fileName;
                             //---------طول فایل----------------------
-                            dddd = mybinaryreader.ReadInt32();
-                            yarey1 = mybinaryreader.ReadBytes(dddd);
-                            File.WriteAllBytes(MOV[yy1, xx1].DIR_reserv1, yarey1);
+                            length = mybinaryreader.ReadInt32();
+                            bytes = mybinaryreader.ReadBytes(length);
+                            File.WriteAllBytes(MOV[progIndex, movIndex].DIR_reserv1, bytes);
                             //---------------------------------------
                         }
 
                         //--عنوان رزرو2
-                        dddd = mybinaryreader.ReadInt32();
-                        if (dddd > 0)
+                        length = mybinaryreader.ReadInt32();
+                        if (length > 0)
                         {
-                            charr = mybinaryreader.ReadChars(dddd);
-                            string qqqff = Path.GetFileName(new string(charr, 0, dddd)); //استخراج اسم فایل در صورت فل بودن مسیر فایل
-                            MOV[yy1, xx1].DIR_reserv2 = ss + "\\" + qqqff;
+                            chars = mybinaryreader.ReadChars(length);
+                            string fileName = Path.GetFileName(new string(chars, 0, length)); //استخراج اسم فایل در صورت فل بودن مسیر فایل
+                            MOV[progIndex, movIndex].DIR_reserv2 = baseDir + "\\" + fileName;
                             //---------طول فایل----------------------
-                            dddd = mybinaryreader.ReadInt32();
-                            yarey1 = mybinaryreader.ReadBytes(dddd);
-                            File.WriteAllBytes(MOV[yy1, xx1].DIR_reserv2, yarey1);
+                            length = mybinaryreader.ReadInt32();
+                            bytes = mybinaryreader.ReadBytes(length);
+                            File.WriteAllBytes(MOV[progIndex, movIndex].DIR_reserv2, bytes);
                             //---------------------------------------
                         }
                         //--عنوان رزرو3
-                        dddd = mybinaryreader.ReadInt32();
-                        if (dddd > 0)
+                        length = mybinaryreader.ReadInt32();
+                        if (length > 0)
                         {
-                            charr = mybinaryreader.ReadChars(dddd);
-                            string qqqff = Path.GetFileName(new string(charr, 0, dddd)); //استخراج اسم فایل در صورت فل بودن مسیر فایل
-                            MOV[yy1, xx1].DIR_reserv3 = ss + "\\" + qqqff;
+                            chars = mybinaryreader.ReadChars(length);
+                            string fileName = Path.GetFileName(new string(chars, 0, length)); //استخراج اسم فایل در صورت فل بودن مسیر فایل
+                            MOV[progIndex, movIndex].DIR_reserv3 = baseDir + "\\" + fileName;
                             //---------طول فایل----------------------
-                            dddd = mybinaryreader.ReadInt32();
-                            yarey1 = mybinaryreader.ReadBytes(dddd);
-                            File.WriteAllBytes(MOV[yy1, xx1].DIR_reserv3, yarey1);
+                            length = mybinaryreader.ReadInt32();
+                            bytes = mybinaryreader.ReadBytes(length);
+                            File.WriteAllBytes(MOV[progIndex, movIndex].DIR_reserv3, bytes);
                             //---------------------------------------
                         }
 
 
-                        long JJJ = mybinaryreader.BaseStream.Position;
                         // Marks the end of the last fully read record. The error message and the
                         // return value both measure from here.
-                        ABS = mybinaryreader.BaseStream.Position;
+                        lastPosition = mybinaryreader.BaseStream.Position;
                         // Only an exact match stops early. Bytes beyond the expected end are read
                         // as another record, until Fixa × Fixa records or an exception.
-                        if (mybinaryreader.BaseStream.Position == AAA)
+                        if (mybinaryreader.BaseStream.Position == expectedEnd)
                         {
                             // Setting i to Fixa together with break ends both loops.
                             i = Fixa; break;
@@ -1139,14 +1136,12 @@ namespace EvreTor
                 // An empty working folder marks the load as failed for later code.
                 Prj.Dir_Work = "";
                 // Example: expected end 5000 and last complete record ending at 4800 gives "-200".
-                // A failure before the first timeline record gives "-5000", because ABS is still
+                // A failure before the first timeline record gives "-5000", because lastPosition is still
                 // 0.
-                string Eroffset = (ABS - AAA).ToString();
+                string Eroffset = (lastPosition - expectedEnd).ToString();
 
-                string r44 = "خطا 1 = پروژه را از روی دی وی دی باز نکنید ";
-                string r55 = "خطا 2 = ممکن است فایل ورژن قدیم باشد ";
-
-                MessageBox.Show("خطا" + Environment.NewLine + ex.Message + Environment.NewLine + r44 + Environment.NewLine + r55 + Environment.NewLine + Eroffset);
+                MessageBox.Show("خطا" + Environment.NewLine + ex.Message + Environment.NewLine + "خطا 1 = پروژه را از روی دی وی دی باز نکنید " + Environment.NewLine +
+                    "خطا 2 = ممکن است فایل ورژن قدیم باشد " + Environment.NewLine + Eroffset);
 
             }
 
@@ -1165,8 +1160,7 @@ namespace EvreTor
 
             // This is the same value shown in the error box. On failure it is negative or 0,
             // depending on where reading stopped.
-            RESULT = ABS - AAA;
-            return RESULT;
+            return lastPosition - expectedEnd;
         }
     }
 }
