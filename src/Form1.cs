@@ -532,10 +532,10 @@ namespace EvreTor
         private void fileOUTToolStripMenuItem_Click(object sender, EventArgs e)
         {
             timer1.Stop();
-            int Po_Calendar = 0;
-            int hohh;
+            int deviceIndex = 0;
+            int deviceCount;
             string farin = "OK";
-            int Po_Calendar_1 = 1;
+            int ssidDeviceNumber = 1;
             if (Prj.FramMax > 0)
             {
                 Form_All Dlg = new Form_All();
@@ -543,18 +543,18 @@ namespace EvreTor
                 Str_disp = new string[12];
                 // The return value is the number of devices. With more than one, the user picks
                 // one, and that index selects device_OK, the offsets and the passwords below.
-                hohh = Update_Olgo_Device_Disp(Prj.MainBord);
+                deviceCount = Update_Olgo_Device_Disp(Prj.MainBord);
                 for (int i = 0; i < Str_disp.Length; i++)
                 {
                     Dlg.listBox1.Items.Add(Str_disp[i]);
                 }
-                if (hohh > 1)
+                if (deviceCount > 1)
                 {
                     Dlg.listBox1.SelectedIndex = 0;
                     Dlg.Size = new Size(300, 300);
                     if (Dlg.ShowDialog() == DialogResult.OK)
                     {
-                        Po_Calendar = Dlg.listBox1.SelectedIndex;
+                        deviceIndex = Dlg.listBox1.SelectedIndex;
                     }
                     else
                     {
@@ -566,14 +566,14 @@ namespace EvreTor
                 }
                 // A single-device calendar project on board 10 asks for the number used for the
                 // wireless name. Otherwise the default of 1 is kept.
-                if (hohh == 1 && Prj.MainBord == 10 && Prj.Calendar == 1)
+                if (deviceCount == 1 && Prj.MainBord == 10 && Prj.Calendar == 1)
                 {
                     Form_Effect_MaxFrame Dlg1 = new Form_Effect_MaxFrame();
                     Dlg1.ControlBox = false;
                     Dlg1.tabControl1.SelectedIndex = 5;
                     if (Dlg1.ShowDialog() == DialogResult.OK)
                     {
-                        Po_Calendar_1 = (int)Dlg1.numericUpDown7.Value;
+                        ssidDeviceNumber = (int)Dlg1.numericUpDown7.Value;
                     }
                 }
                 toolStripButton17.Image = Properties.Resources.Play_icon;
@@ -581,13 +581,13 @@ namespace EvreTor
             }
             // device_OK is indexed by the chosen device, so its index must be valid for every
             // count the device list can return.
-            if (Prj.FramMax > 0 && device_OK[Po_Calendar] == 0 && farin == "OK")
+            if (Prj.FramMax > 0 && device_OK[deviceIndex] == 0 && farin == "OK")
             {
                 if (Update_Remmoote_Check() == 0)
                 {
                     // Saving the device layout comes before the rectangle check, which reads the
                     // OLGO slots it works on.
-                    Update_Olgo_Device_Save(Prj.MainBord, Po_Calendar);
+                    Update_Olgo_Device_Save(Prj.MainBord, deviceIndex);
                     if (Update_Analiz_Sound_Effect(Prj.MainBord) == 0)
                     {
                         SaveFileDialog saveFileDialog1 = new SaveFileDialog();
@@ -609,17 +609,17 @@ namespace EvreTor
                             // board 19 uses entries 6, 7 and 8.
                             if (Prj.MainBord >= 0 && Prj.MainBord <= 15)
                             {
-                                Dlg.Prj.Offset_OLGO = Offset_OLGO_device[Po_Calendar];
+                                Dlg.Prj.Offset_OLGO = Offset_OLGO_device[deviceIndex];
                             }
                             if (Prj.MainBord == 16)
                             {
-                                Dlg.Prj.Offset_OLGO = Offset_OLGO_device[Po_Calendar * 2];
-                                Dlg.Prj.Offset_OLGO_ = Offset_OLGO_device[Po_Calendar * 2 + 1];
+                                Dlg.Prj.Offset_OLGO = Offset_OLGO_device[deviceIndex * 2];
+                                Dlg.Prj.Offset_OLGO_ = Offset_OLGO_device[deviceIndex * 2 + 1];
                             }
                             Dlg.QPro_Mater_Slave = false;
                             // Only the device whose index equals QPro_Master_Slave is exported as
                             // master.
-                            if (Po_Calendar == Prj.QPro_Master_Slave)
+                            if (deviceIndex == Prj.QPro_Master_Slave)
                             {
                                 Dlg.QPro_Mater_Slave = true;
                             }
@@ -627,9 +627,9 @@ namespace EvreTor
                             {
                                 // Passwords are stored three per device, so device 2 reads entries
                                 // 6, 7 and 8.
-                                Dlg.Pass_QPro1 = Prj.Pass_QPro[Po_Calendar * 3];
-                                Dlg.Pass_QPro2 = Prj.Pass_QPro[1 + Po_Calendar * 3];
-                                Dlg.Pass_QPro3 = Prj.Pass_QPro[2 + Po_Calendar * 3];
+                                Dlg.Pass_QPro1 = Prj.Pass_QPro[deviceIndex * 3];
+                                Dlg.Pass_QPro2 = Prj.Pass_QPro[1 + deviceIndex * 3];
+                                Dlg.Pass_QPro3 = Prj.Pass_QPro[2 + deviceIndex * 3];
                             }
                             if (Prj.MainBord == 17)
                             {
@@ -637,21 +637,21 @@ namespace EvreTor
                             }
                             if (Prj.MainBord == 18)
                             {
-                                Dlg.Prj.Offset_OLGO = Offset_OLGO_device[Po_Calendar * 2];
-                                Dlg.Prj.Offset_OLGO_ = Offset_OLGO_device[Po_Calendar * 2 + 1];
+                                Dlg.Prj.Offset_OLGO = Offset_OLGO_device[deviceIndex * 2];
+                                Dlg.Prj.Offset_OLGO_ = Offset_OLGO_device[deviceIndex * 2 + 1];
                             }
                             if (Prj.MainBord == 19)
                             {
-                                Dlg.Prj.Offset_OLGO = Offset_OLGO_device[Po_Calendar * 3];
-                                Dlg.Prj.Offset_OLGO_ = Offset_OLGO_device[Po_Calendar * 3 + 1];
-                                Dlg.Prj.Offset_OLGO_1 = Offset_OLGO_device[Po_Calendar * 3 + 2];
+                                Dlg.Prj.Offset_OLGO = Offset_OLGO_device[deviceIndex * 3];
+                                Dlg.Prj.Offset_OLGO_ = Offset_OLGO_device[deviceIndex * 3 + 1];
+                                Dlg.Prj.Offset_OLGO_1 = Offset_OLGO_device[deviceIndex * 3 + 2];
                             }
                             if (Prj.MainBord == 20)
                             {
-                                Dlg.Prj.Offset_OLGO = Offset_OLGO_device[Po_Calendar * 4];
-                                Dlg.Prj.Offset_OLGO_ = Offset_OLGO_device[Po_Calendar * 4 + 1];
-                                Dlg.Prj.Offset_OLGO_1 = Offset_OLGO_device[Po_Calendar * 4 + 2];
-                                Dlg.Prj.Offset_OLGO_2 = Offset_OLGO_device[Po_Calendar * 4 + 3];
+                                Dlg.Prj.Offset_OLGO = Offset_OLGO_device[deviceIndex * 4];
+                                Dlg.Prj.Offset_OLGO_ = Offset_OLGO_device[deviceIndex * 4 + 1];
+                                Dlg.Prj.Offset_OLGO_1 = Offset_OLGO_device[deviceIndex * 4 + 2];
+                                Dlg.Prj.Offset_OLGO_2 = Offset_OLGO_device[deviceIndex * 4 + 3];
                             }
                             // The project size is rebuilt from the layout bounds plus the chosen
                             // device's first offset (set above) plus a margin of 10. A block width
@@ -806,7 +806,7 @@ namespace EvreTor
                                 Dlg.Prj_WIFI_Name[i3] = (byte)Prj.WIFI_Name[i3];
                                 Dlg.Prj_WIFI_Password[i3] = (byte)Prj.WIFI_Password[i3];
                             }
-                            Dlg.Number_device_WIFI_SSID = Po_Calendar_1;
+                            Dlg.Number_device_WIFI_SSID = ssidDeviceNumber;
                             Dlg.Prj_Dir_Save = Prj.Dir_Save;
                             // Only the low two bits of Wireless are exported, so a value of 6 is
                             // sent as 2.
