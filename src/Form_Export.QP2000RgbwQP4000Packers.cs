@@ -70,7 +70,7 @@ namespace EvreTor
                     //Trim 
                     col1 = bm.GetPixel(x, y);
                     // The limit tables are indexed by the byte value, so each needs 256 entries.
-                    col1 = Color.FromArgb(r_lim[(int)col1.R], g_lim[(int)col1.G], b_lim[(int)col1.B]);
+                    col1 = Color.FromArgb(r_lim[col1.R], g_lim[col1.G], b_lim[col1.B]);
 
                     //Noise
                     if (col1.R < Prj.Noise && col1.G < Prj.Noise && col1.B < Prj.Noise)
@@ -133,7 +133,7 @@ namespace EvreTor
                     y2 = OLGO[1].DAT[point].Y + Prj.Offset_OLGO.Y;
                     //Trim 
                     col2 = bm.GetPixel(x2, y2);
-                    col2 = Color.FromArgb(r_lim[(int)col2.R], g_lim[(int)col2.G], b_lim[(int)col2.B]);
+                    col2 = Color.FromArgb(r_lim[col2.R], g_lim[col2.G], b_lim[col2.B]);
 
 
                     //Noise
@@ -254,7 +254,7 @@ namespace EvreTor
 
 
             int board, set, bit_set, data_set, point;
-            int point1, point2, point3, point4;
+            int x1, x2, x3, x4;
             int y1, y2, y3, y4;
             Color col1, col2, col3, col4;
             col1 = Color.Black;
@@ -268,10 +268,10 @@ namespace EvreTor
             data_set = 0;
             point = 0;
 
-            point1 = 0;
-            point2 = 0;
-            point3 = 0;
-            point4 = 0;
+            x1 = 0;
+            x2 = 0;
+            x3 = 0;
+            x4 = 0;
 
             // Must start zero-filled, because the packing below only ORs bits in.
             dat = new byte[2112 * Prj.GapSector];
@@ -285,14 +285,14 @@ namespace EvreTor
                 // line packs black but still takes its bits in the slot.
                 if (chekbit[0, point] == true)
                 {
-                    point1 = OLGO[0].DAT[point].X + Prj.Offset_OLGO.X;
+                    x1 = OLGO[0].DAT[point].X + Prj.Offset_OLGO.X;
                     y1 = OLGO[0].DAT[point].Y + Prj.Offset_OLGO.Y;
 
                     //Trim
-                    col1 = bm.GetPixel(point1, y1);
+                    col1 = bm.GetPixel(x1, y1);
                     // The limit tables need 256 entries each. The noise and colour-order rules are
                     // the same as in the RGBW export.
-                    col1 = Color.FromArgb(r_lim[(int)col1.R], g_lim[(int)col1.G], b_lim[(int)col1.B]);
+                    col1 = Color.FromArgb(r_lim[col1.R], g_lim[col1.G], b_lim[col1.B]);
 
                     //Noise
                     if (col1.R < Prj.Noise && col1.G < Prj.Noise && col1.B < Prj.Noise)
@@ -331,12 +331,12 @@ namespace EvreTor
                 col2 = Color.FromArgb(0, 0, 0);
                 if (chekbit[1, point] == true)
                 {
-                    point2 = OLGO[1].DAT[point].X + Prj.Offset_OLGO.X;
+                    x2 = OLGO[1].DAT[point].X + Prj.Offset_OLGO.X;
                     y2 = OLGO[1].DAT[point].Y + Prj.Offset_OLGO.Y;
 
                     //Trim
-                    col2 = bm.GetPixel(point2, y2);
-                    col2 = Color.FromArgb(r_lim[(int)col2.R], g_lim[(int)col2.G], b_lim[(int)col2.B]);
+                    col2 = bm.GetPixel(x2, y2);
+                    col2 = Color.FromArgb(r_lim[col2.R], g_lim[col2.G], b_lim[col2.B]);
 
                     //Noise
                     if (col2.R < Prj.Noise && col2.G < Prj.Noise && col2.B < Prj.Noise)
@@ -376,12 +376,12 @@ namespace EvreTor
                 if (chekbit[2, point] == true)
                 {
 
-                    point3 = OLGO[2].DAT[point].X + Prj.Offset_OLGO.X;
+                    x3 = OLGO[2].DAT[point].X + Prj.Offset_OLGO.X;
                     y3 = OLGO[2].DAT[point].Y + Prj.Offset_OLGO.Y;
 
                     //Trim
-                    col3 = bm.GetPixel(point3, y3);
-                    col3 = Color.FromArgb(r_lim[(int)col3.R], g_lim[(int)col3.G], b_lim[(int)col3.B]);
+                    col3 = bm.GetPixel(x3, y3);
+                    col3 = Color.FromArgb(r_lim[col3.R], g_lim[col3.G], b_lim[col3.B]);
 
                     //Noise
                     if (col3.R < Prj.Noise && col3.G < Prj.Noise && col3.B < Prj.Noise)
@@ -421,12 +421,12 @@ namespace EvreTor
                 if (chekbit[3, point] == true)
                 {
 
-                    point4 = OLGO[3].DAT[point].X + Prj.Offset_OLGO.X;
+                    x4 = OLGO[3].DAT[point].X + Prj.Offset_OLGO.X;
                     y4 = OLGO[3].DAT[point].Y + Prj.Offset_OLGO.Y;
 
                     //Trim
-                    col4 = bm.GetPixel(point4, y4);
-                    col4 = Color.FromArgb(r_lim[(int)col4.R], g_lim[(int)col4.G], b_lim[(int)col4.B]);
+                    col4 = bm.GetPixel(x4, y4);
+                    col4 = Color.FromArgb(r_lim[col4.R], g_lim[col4.G], b_lim[col4.B]);
 
                     //Noise
                     if (col4.R < Prj.Noise && col4.G < Prj.Noise && col4.B < Prj.Noise)
@@ -547,7 +547,7 @@ namespace EvreTor
 
 
             int board, set, bit_set, data_set, point;
-            int point1, point2, point3, point4;
+            int x1, x2, x3, x4;
             int y1, y2, y3, y4;
             Color col1, col2, col3, col4;
             col1 = Color.Black;
@@ -561,10 +561,10 @@ namespace EvreTor
             data_set = 0;
             point = 0;
 
-            point1 = 0;
-            point2 = 0;
-            point3 = 0;
-            point4 = 0;
+            x1 = 0;
+            x2 = 0;
+            x3 = 0;
+            x4 = 0;
 
             // Must start zero-filled, because the packing below only ORs bits in.
             dat = new byte[2112 * Prj.GapSector];
@@ -577,12 +577,12 @@ namespace EvreTor
                 // point. When it is false, the line packs black.
                 if (chekbit[0, point] == true)
                 {
-                    point1 = OLGO[0].DAT[point].X + Prj.Offset_OLGO.X;
+                    x1 = OLGO[0].DAT[point].X + Prj.Offset_OLGO.X;
                     y1 = OLGO[0].DAT[point].Y + Prj.Offset_OLGO.Y;
 
                     //Trim
-                    col1 = bm.GetPixel(point1, y1);
-                    col1 = Color.FromArgb(r_lim[(int)col1.R], g_lim[(int)col1.G], b_lim[(int)col1.B]);
+                    col1 = bm.GetPixel(x1, y1);
+                    col1 = Color.FromArgb(r_lim[col1.R], g_lim[col1.G], b_lim[col1.B]);
 
                     //Noise
                     if (col1.R < Prj.Noise && col1.G < Prj.Noise && col1.B < Prj.Noise)
@@ -621,12 +621,12 @@ namespace EvreTor
                 col2 = Color.FromArgb(0, 0, 0);
                 if (chekbit[1, point] == true)
                 {
-                    point2 = OLGO[1].DAT[point].X + Prj.Offset_OLGO.X;
+                    x2 = OLGO[1].DAT[point].X + Prj.Offset_OLGO.X;
                     y2 = OLGO[1].DAT[point].Y + Prj.Offset_OLGO.Y;
 
                     //Trim
-                    col2 = bm.GetPixel(point2, y2);
-                    col2 = Color.FromArgb(r_lim[(int)col2.R], g_lim[(int)col2.G], b_lim[(int)col2.B]);
+                    col2 = bm.GetPixel(x2, y2);
+                    col2 = Color.FromArgb(r_lim[col2.R], g_lim[col2.G], b_lim[col2.B]);
 
                     //Noise
                     if (col2.R < Prj.Noise && col2.G < Prj.Noise && col2.B < Prj.Noise)
@@ -666,12 +666,12 @@ namespace EvreTor
                 if (chekbit[2, point] == true)
                 {
 
-                    point3 = OLGO[2].DAT[point].X + Prj.Offset_OLGO.X;
+                    x3 = OLGO[2].DAT[point].X + Prj.Offset_OLGO.X;
                     y3 = OLGO[2].DAT[point].Y + Prj.Offset_OLGO.Y;
 
                     //Trim
-                    col3 = bm.GetPixel(point3, y3);
-                    col3 = Color.FromArgb(r_lim[(int)col3.R], g_lim[(int)col3.G], b_lim[(int)col3.B]);
+                    col3 = bm.GetPixel(x3, y3);
+                    col3 = Color.FromArgb(r_lim[col3.R], g_lim[col3.G], b_lim[col3.B]);
 
                     //Noise
                     if (col3.R < Prj.Noise && col3.G < Prj.Noise && col3.B < Prj.Noise)
@@ -711,12 +711,12 @@ namespace EvreTor
                 if (chekbit[3, point] == true)
                 {
 
-                    point4 = OLGO[3].DAT[point].X + Prj.Offset_OLGO.X;
+                    x4 = OLGO[3].DAT[point].X + Prj.Offset_OLGO.X;
                     y4 = OLGO[3].DAT[point].Y + Prj.Offset_OLGO.Y;
 
                     //Trim
-                    col4 = bm.GetPixel(point4, y4);
-                    col4 = Color.FromArgb(r_lim[(int)col4.R], g_lim[(int)col4.G], b_lim[(int)col4.B]);
+                    col4 = bm.GetPixel(x4, y4);
+                    col4 = Color.FromArgb(r_lim[col4.R], g_lim[col4.G], b_lim[col4.B]);
 
                     //Noise
                     if (col4.R < Prj.Noise && col4.G < Prj.Noise && col4.B < Prj.Noise)
