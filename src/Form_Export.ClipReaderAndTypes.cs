@@ -61,15 +61,14 @@ namespace EvreTor
                 {
                     br = new BinaryReader(File.Open(dir, FileMode.Open, FileAccess.Read, FileShare.Read));
                     // Read frame and point size of frame
-                    Int32 temp = 0;
-                    temp = br.ReadInt32();//+4 every time
+                    br.ReadInt32();//+4 every time
 
-                    temp = br.ReadInt32();
-                    temp = br.ReadInt32();
-                    temp = br.ReadInt32();
-                    temp = br.ReadInt32();
+                    br.ReadInt32();
+                    br.ReadInt32();
+                    br.ReadInt32();
+                    br.ReadInt32();
 
-                    // The five Int32 values read into temp are discarded. They only move the
+                    // The five Int32 values read above are discarded. They only move the
                     // reader to byte 20, where the frame count and the point values begin.
                     Int32 Fram_count = br.ReadInt32();
                     Int32 Fram_point = br.ReadInt32();
