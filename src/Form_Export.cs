@@ -8,10 +8,10 @@ namespace EvreTor
     public partial class Form_Export : Form
     {
         /// <summary>
-        /// Writes one frame to Binary_Save and shows it in the preview. p is handed to the packers.
+        /// Writes one frame to Binary_Save and shows it in the preview. prog is handed to the packers.
         /// Exceptions are caught at both try levels; the first is kept in Export_Error.
         /// </summary>
-        private void Play(int Frm, int p)
+        private void Play(int Frm, int prog)
         {
             try
             {
@@ -215,14 +215,14 @@ namespace EvreTor
                                 // strat_offset 5, lenth_real 20 and Frm 30 read clip frame (30 -
                                 // 10 + 5) % 20 = 5.
                                 Image read = QPFilm_Read(MOV[P_Indx, M_Indx].dir, (Frm - MOV[P_Indx, M_Indx].strat + MOV[P_Indx, M_Indx].strat_offset) % MOV[P_Indx, M_Indx].lenth_real);
-                                Bitmap fff = new Bitmap(read);
+                                Bitmap clipFrame = new Bitmap(read);
                                 read.Dispose();
-                                gScreen.DrawImage(fff, MOV[P_Indx, M_Indx].CadrDisp, MOV[P_Indx, M_Indx].CadrSource, GraphicsUnit.Pixel);
+                                gScreen.DrawImage(clipFrame, MOV[P_Indx, M_Indx].CadrDisp, MOV[P_Indx, M_Indx].CadrSource, GraphicsUnit.Pixel);
                                 // Keeps the raw frame of the last active clip in grid order. The
                                 // calendar export packs this instead of the composed screen.
                                 if (bmbCalendar != null) bmbCalendar.Dispose();
-                                bmbCalendar = new Bitmap(fff);
-                                fff.Dispose();
+                                bmbCalendar = new Bitmap(clipFrame);
+                                clipFrame.Dispose();
                             }
                         }
                     }
@@ -250,23 +250,23 @@ namespace EvreTor
                 }
                 // If no branch below matches, for example board 17 or an RGBW_Mode outside 0 to 2,
                 // these 100 zero bytes are written as the frame data.
-                byte[] b2 = new byte[100];
-                // The board numbers in these tests are disjoint, so at most one branch assigns b2.
+                byte[] frameData = new byte[100];
+                // The board numbers in these tests are disjoint, so at most one branch assigns frameData.
                 if (Prj.MainBord == 0 || Prj.MainBord == 3 || Prj.MainBord == 7 || Prj.MainBord == 6 || Prj.MainBord == 13)
                 {
                     if (Prj.RGBW_Mode == 0)
                     {
-                        b2 = Export_QP2000(bmScreen, p);
+                        frameData = Export_QP2000(bmScreen, prog);
                     }
 
                     if (Prj.RGBW_Mode == 1)
                     {
-                        b2 = Export_QP2000_W(bmScreen, p);
+                        frameData = Export_QP2000_W(bmScreen, prog);
                     }
 
                     if (Prj.RGBW_Mode == 2)
                     {
-                        b2 = Export_QP2000_RGBW(bmScreen, p);
+                        frameData = Export_QP2000_RGBW(bmScreen, prog);
                     }
 
                 }
@@ -274,17 +274,17 @@ namespace EvreTor
                 {
                     if (Prj.RGBW_Mode == 0)
                     {
-                        b2 = Export_QP4000(bmScreen, p);
+                        frameData = Export_QP4000(bmScreen, prog);
                     }
 
                     if (Prj.RGBW_Mode == 1)
                     {
-                        b2 = Export_QP4000_W(bmScreen, p);
+                        frameData = Export_QP4000_W(bmScreen, prog);
                     }
 
                     if (Prj.RGBW_Mode == 2)
                     {
-                        b2 = Export_QP4000_RGBW(bmScreen, p);
+                        frameData = Export_QP4000_RGBW(bmScreen, prog);
                     }
 
                 }
@@ -292,17 +292,17 @@ namespace EvreTor
                 {
                     if (Prj.RGBW_Mode == 0)
                     {
-                        b2 = Export_QP8000(bmScreen, p);
+                        frameData = Export_QP8000(bmScreen, prog);
                     }
 
                     if (Prj.RGBW_Mode == 1)
                     {
-                        b2 = Export_QP8000_W(bmScreen, p);
+                        frameData = Export_QP8000_W(bmScreen, prog);
                     }
 
                     if (Prj.RGBW_Mode == 2)
                     {
-                        b2 = Export_QP8000_RGBW(bmScreen, p);
+                        frameData = Export_QP8000_RGBW(bmScreen, prog);
                     }
 
                 }
@@ -311,24 +311,24 @@ namespace EvreTor
                     // Calendar export ignores RGBW_Mode.
                     if (File_Export_32_Calendar > 0)
                     {
-                        b2 = Export_QP8000_4000_2000_P32_P64_File_Export_32_calendar(bmbCalendar, p);
+                        frameData = Export_QP8000_4000_2000_P32_P64_File_Export_32_calendar(bmbCalendar, prog);
                     }
                     else
                     {
 
                         if (Prj.RGBW_Mode == 0)
                         {
-                            b2 = Export_QP8000_4000_2000_P32_P64(bmScreen, p);
+                            frameData = Export_QP8000_4000_2000_P32_P64(bmScreen, prog);
                         }
 
                         if (Prj.RGBW_Mode == 1)
                         {
-                            b2 = Export_QP8000_4000_2000_P32_P64_W(bmScreen, p);
+                            frameData = Export_QP8000_4000_2000_P32_P64_W(bmScreen, prog);
                         }
 
                         if (Prj.RGBW_Mode == 2)
                         {
-                            b2 = Export_QP8000_4000_2000_P32_P64_RGBW(bmScreen, p);
+                            frameData = Export_QP8000_4000_2000_P32_P64_RGBW(bmScreen, prog);
                         }
                     }
                 }
@@ -340,34 +340,34 @@ namespace EvreTor
                 {
                     if (Prj.RGBW_Mode == 0)
                     {
-                        b2 = Export_QPro16000(bmScreen, p);
+                        frameData = Export_QPro16000(bmScreen, prog);
                     }
 
                     if (Prj.RGBW_Mode == 1)
                     {
-                        b2 = Export_QPro16000_W(bmScreen, p);
+                        frameData = Export_QPro16000_W(bmScreen, prog);
                     }
 
                     if (Prj.RGBW_Mode == 2)
                     {
-                        b2 = Export_QPro16000_RGBW(bmScreen, p);
+                        frameData = Export_QPro16000_RGBW(bmScreen, prog);
                     }
                 }
                 if (Prj.MainBord == 19)
                 {
                     if (Prj.RGBW_Mode == 0)
                     {
-                        b2 = Export_QPro32000(bmScreen, p);
+                        frameData = Export_QPro32000(bmScreen, prog);
                     }
 
                     if (Prj.RGBW_Mode == 1)
                     {
-                        b2 = Export_QPro32000_W(bmScreen, p);
+                        frameData = Export_QPro32000_W(bmScreen, prog);
                     }
 
                     if (Prj.RGBW_Mode == 2)
                     {
-                        b2 = Export_QPro32000_RGBW(bmScreen, p);
+                        frameData = Export_QPro32000_RGBW(bmScreen, prog);
                     }
                 }
                 // Board 20 uses the same packers as board 19.
@@ -375,17 +375,17 @@ namespace EvreTor
                 {
                     if (Prj.RGBW_Mode == 0)
                     {
-                        b2 = Export_QPro32000(bmScreen, p);
+                        frameData = Export_QPro32000(bmScreen, prog);
                     }
 
                     if (Prj.RGBW_Mode == 1)
                     {
-                        b2 = Export_QPro32000_W(bmScreen, p);
+                        frameData = Export_QPro32000_W(bmScreen, prog);
                     }
 
                     if (Prj.RGBW_Mode == 2)
                     {
-                        b2 = Export_QPro32000_RGBW(bmScreen, p);
+                        frameData = Export_QPro32000_RGBW(bmScreen, prog);
                     }
                 }
                 // Boards 17 to 20 prefix every frame with BufDMX, even board 17, which packs no
@@ -410,7 +410,7 @@ namespace EvreTor
 
                 // Each frame is written as the header (first frame only), then the BufDMX block,
                 // then the pixel data, and the file layout depends on this order.
-                Binary_Save.Write(b2);
+                Binary_Save.Write(frameData);
 
                 //***************************
                 //OLGO ON
