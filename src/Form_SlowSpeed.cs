@@ -12,7 +12,7 @@ namespace EvreTor
         public ImageFormat Format;
         private ProgressBar progressBar1;
         private Timer timer1;
-        public int MaxFrame = 0x3e8;
+        public int MaxFrame = 1000;
         public int SlowSpeed_New = 0;
         public int SlowSpeed_OLD = 0;
         public bool MonoColor = false;
@@ -44,20 +44,20 @@ namespace EvreTor
             this.timer1.Stop();
             // Entries 0–3 (2 to 5) are used to drop frames and entries 5–14 (2 to 11) to repeat
             // them. Entry 4 (1) writes each frame once.
-            int[] numArray = new int[] { 2, 3, 4, 5, 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11 };
-            int num2 = numArray[this.SlowSpeed_New];
+            int[] factors = new int[] { 2, 3, 4, 5, 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11 };
+            int factor = factors[this.SlowSpeed_New];
             if (this.SlowSpeed_New < 4)
             {
-                int num3 = this.MaxFrame - (this.MaxFrame / num2);
-                this.hed = new long[num3];
+                int keptCount = this.MaxFrame - (this.MaxFrame / factor);
+                this.hed = new long[keptCount];
                 this.CountFrame = 0;
-                this.progressBar1.Maximum = num3;
+                this.progressBar1.Maximum = keptCount;
                 this.progressBar1.Value = 0;
                 this.CountFrame = 0;
                 for (int i = 0; i < this.MaxFrame; i++)
                 {
-                    // Drops every num2-th frame, frame 0 included.
-                    if ((i % num2) != 0)
+                    // Drops every factor-th frame, frame 0 included.
+                    if ((i % factor) != 0)
                     {
                         this.bmn = new System.Drawing.Bitmap(this.QPFilm_Read(this.dir_Read, i));
                         this.image = this.bmn;
@@ -70,15 +70,14 @@ namespace EvreTor
                         this.progressBar1.Value = this.CountFrame;
                     }
                 }
-                // The estimate can be one too high. With MaxFrame 1000 and num2 3 it is 1000 - 333
+                // The estimate can be one too high. With MaxFrame 1000 and factor 3 it is 1000 - 333
                 // = 667, but 334 multiples of 3 are dropped and 666 kept, so the array is trimmed
                 // to make the count in the header match.
                 System.Array.Resize<long>(ref this.hed, this.CountFrame);
-                int num4 = 0;
-                this.FileSave.Write(num4);
-                this.FileSave.Write(num4);
-                this.FileSave.Write(num4);
-                this.FileSave.Write(num4);
+                this.FileSave.Write(0);
+                this.FileSave.Write(0);
+                this.FileSave.Write(0);
+                this.FileSave.Write(0);
                 this.FileSave.Write(this.SlowSpeed_New);
                 // Width and height are taken from the last frame saved.
                 this.FileSave.Write(this.image.Width);
@@ -88,23 +87,22 @@ namespace EvreTor
                 {
                     this.FileSave.Write(this.hed[j]);
                 }
-                byte[] buffer = this.ms.ToArray();
-                this.FileSave.Write(buffer);
+                this.FileSave.Write(this.ms.ToArray());
                 this.FileSave.Close();
             }
             if (this.SlowSpeed_New >= 4)
             {
-                int num5 = this.MaxFrame * num2;
-                this.hed = new long[num5];
+                int outputCount = this.MaxFrame * factor;
+                this.hed = new long[outputCount];
                 this.CountFrame = 0;
-                this.progressBar1.Maximum = num5;
+                this.progressBar1.Maximum = outputCount;
                 this.progressBar1.Value = 0;
                 this.CountFrame = 0;
-                for (int k = 0; k < num5; k++)
+                for (int k = 0; k < outputCount; k++)
                 {
-                    // Each source frame is written num2 times; with num2 2, outputs 0 and 1 both
+                    // Each source frame is written factor times; with factor 2, outputs 0 and 1 both
                     // come from source frame 0.
-                    this.bmn = new System.Drawing.Bitmap(this.QPFilm_Read(this.dir_Read, k / num2));
+                    this.bmn = new System.Drawing.Bitmap(this.QPFilm_Read(this.dir_Read, k / factor));
                     this.image = this.bmn;
                     this.image.Save(this.ms, this.Format);
                     this.hed[this.CountFrame] = this.ms.Length;
@@ -112,11 +110,10 @@ namespace EvreTor
                     this.progressBar1.Increment(1);
                     this.progressBar1.Value = this.CountFrame;
                 }
-                int num7 = 0;
-                this.FileSave.Write(num7);
-                this.FileSave.Write(num7);
-                this.FileSave.Write(num7);
-                this.FileSave.Write(num7);
+                this.FileSave.Write(0);
+                this.FileSave.Write(0);
+                this.FileSave.Write(0);
+                this.FileSave.Write(0);
                 this.FileSave.Write(this.SlowSpeed_New);
                 this.FileSave.Write(this.image.Width);
                 this.FileSave.Write(this.image.Height);
@@ -125,8 +122,7 @@ namespace EvreTor
                 {
                     this.FileSave.Write(this.hed[m]);
                 }
-                byte[] buffer2 = this.ms.ToArray();
-                this.FileSave.Write(buffer2);
+                this.FileSave.Write(this.ms.ToArray());
                 this.FileSave.Close();
             }
             base.Close();
@@ -145,29 +141,27 @@ namespace EvreTor
                 try
                 {
                     reader = new BinaryReader(File.Open(dir, FileMode.Open));
-                    int num = 0;
-                    num = reader.ReadInt32();
-                    num = reader.ReadInt32();
-                    num = reader.ReadInt32();
-                    num = reader.ReadInt32();
-                    num = reader.ReadInt32();
-                    int num3 = reader.ReadInt32();
-                    int num4 = reader.ReadInt32();
-                    int num5 = reader.ReadInt32();
-                    long num6 = 0L;
+                    reader.ReadInt32();
+                    reader.ReadInt32();
+                    reader.ReadInt32();
+                    reader.ReadInt32();
+                    reader.ReadInt32();
+                    reader.ReadInt32();
+                    reader.ReadInt32();
+                    int frameCount = reader.ReadInt32();
+                    long start = 0L;
                     if (f != 0)
                     {
                         // Frame f starts where frame f-1 ends; frame 0 starts at offset 0.
-                        reader.BaseStream.Seek((long) (((f - 1) * 8) + 0x20), SeekOrigin.Begin);
-                        num6 = reader.ReadInt64();
+                        reader.BaseStream.Seek(((f - 1) * 8) + 32, SeekOrigin.Begin);
+                        start = reader.ReadInt64();
                     }
-                    reader.BaseStream.Seek((long) ((f * 8) + 0x20), SeekOrigin.Begin);
-                    long num7 = reader.ReadInt64();
+                    reader.BaseStream.Seek((f * 8) + 32, SeekOrigin.Begin);
+                    long end = reader.ReadInt64();
                     // Frame data follows the 32-byte header and 8 bytes per index entry. With 500
                     // entries it starts at 4032.
-                    reader.BaseStream.Seek(((num5 * 8) + 0x20) + num6, SeekOrigin.Begin);
-                    byte[] buffer = reader.ReadBytes((int) (num7 - num6));
-                    MemoryStream stream = new MemoryStream(buffer);
+                    reader.BaseStream.Seek(((frameCount * 8) + 32) + start, SeekOrigin.Begin);
+                    MemoryStream stream = new MemoryStream(reader.ReadBytes((int) (end - start)));
                     using (System.Drawing.Image read = System.Drawing.Image.FromStream(stream))
                     {
                         image = new System.Drawing.Bitmap(read);
@@ -192,29 +186,28 @@ namespace EvreTor
         /// </summary>
         public int QPFilm_Info_SlowSpeed(string dir)
         {
-            int num = 0;
-            int num2 = 0;
+            int slowSpeed = 0;
             if (File.Exists(dir))
             {
                 BinaryReader reader = null;
                 try
                 {
                     reader = new BinaryReader(File.Open(dir, FileMode.Open));
-                    num = reader.ReadInt32();
-                    num = reader.ReadInt32();
-                    num = reader.ReadInt32();
-                    num = reader.ReadInt32();
-                    num2 = reader.ReadInt32();
-                    num = reader.ReadInt32();
-                    num = reader.ReadInt32();
-                    num = reader.ReadInt32();
+                    reader.ReadInt32();
+                    reader.ReadInt32();
+                    reader.ReadInt32();
+                    reader.ReadInt32();
+                    slowSpeed = reader.ReadInt32();
+                    reader.ReadInt32();
+                    reader.ReadInt32();
+                    reader.ReadInt32();
                     reader.Close();
                 }
                 catch (System.Exception)
                 {
                 }
             }
-            return num2;
+            return slowSpeed;
         }
 
         protected override void Dispose(bool disposing)
@@ -234,16 +227,16 @@ namespace EvreTor
             base.SuspendLayout();
             this.progressBar1.Location = new System.Drawing.Point(1, 1);
             this.progressBar1.Name = "progressBar1";
-            this.progressBar1.Size = new System.Drawing.Size(0x2a5, 0x11);
+            this.progressBar1.Size = new System.Drawing.Size(677, 17);
             this.progressBar1.TabIndex = 0;
             this.timer1.Interval = 5;
             this.timer1.Tick += new System.EventHandler(this.timer1_Tick);
             base.AutoScaleDimensions = new System.Drawing.SizeF(7f, 16f);
             base.AutoScaleMode = AutoScaleMode.Font;
-            base.ClientSize = new System.Drawing.Size(0x2a9, 0x12);
+            base.ClientSize = new System.Drawing.Size(681, 18);
             base.ControlBox = false;
             base.Controls.Add(this.progressBar1);
-            this.Font = new System.Drawing.Font("Tahoma", 7.8f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0xb2);
+            this.Font = new System.Drawing.Font("Tahoma", 7.8f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 178);
             base.Name = "Form_SlowSpeed";
             base.StartPosition = FormStartPosition.CenterParent;
             this.Text = "Form_SlowSpeed";
