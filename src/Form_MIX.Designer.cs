@@ -1010,7 +1010,7 @@ namespace EvreTor
         {
             Form_Effect_MaxFrame form = new Form_Effect_MaxFrame();
             form.tabControl1.SelectedIndex = 0;
-            form.numericUpDown1.Value = (decimal)(MAX_Frame);
+            form.numericUpDown1.Value = MAX_Frame;
             if (form.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
                 MAX_Frame = (int)(form.numericUpDown1.Value);

@@ -3216,7 +3216,7 @@ namespace EvreTor
             Form_Effect_MaxFrame Frm = new Form_Effect_MaxFrame();
             Frm.tabControl1.SelectedIndex = 0;
             Frm.label1.Text = "Colorتعداد فریم ذخیره سازی ";
-            Frm.numericUpDown1.Value = (int)select.number_frame_save;
+            Frm.numericUpDown1.Value = select.number_frame_save;
             if (Frm.ShowDialog() == DialogResult.OK)
             {
                 select.number_frame_save = (int)Frm.numericUpDown1.Value;
@@ -3272,12 +3272,12 @@ namespace EvreTor
             if (select.rec)
             {
                 select.rec = false;
-                Config[16] = (byte)0;
+                Config[16] = 0;
             }
             else
             {
                 select.rec = true;
-                Config[16] = (byte)1;
+                Config[16] = 1;
             }
             Update_toolsprit4();
             Update_select_rec();
