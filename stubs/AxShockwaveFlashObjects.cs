@@ -1,7 +1,6 @@
 // Stand-in for AxShockwaveFlashObjects, the ActiveX wrapper of the Flash player, a renderer that no package
-// registry serves. The first commit names the namespace (a using line) and Form_Converter_SWF plays a movie in
-// AxShockwaveFlash. This stand-in holds only the members that dialog calls: it reads the frame count from the
-// .swf header and draws every frame as a blank (black) movie.
+// registry serves. Form_Converter_SWF plays a movie in AxShockwaveFlash; this stand-in has only the members that
+// dialog uses: it reads the frame count from the .swf header and draws every frame as a blank (black) movie.
 using System;
 using System.Drawing;
 using System.IO;

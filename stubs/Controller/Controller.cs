@@ -1,6 +1,6 @@
-// Stand-in for the Wi-Fi lighting controller that the program's Wi-Fi panel talks to (the device is
-// not on these machines). It listens on TCP port 8888, takes one message per connection (the program
-// writes it and closes), applies it to its own state and prints that state on one line.
+// Stand-in for the Wi-Fi lighting controller, the device that the program's Wi-Fi panel talks to.
+// It listens on TCP port 8888, takes one message per connection (the program writes it and closes),
+// applies it to its own state and prints that state on one line.
 // Build: mcs -out:Controller.exe stubs/Controller/Controller.cs   Run: mono Controller.exe [address] [port]
 // Switch names live only in the program's pg.txt: no message carries them.
 using System;
