@@ -51,7 +51,7 @@ namespace EvreTor
         /// <summary>
         /// Pixels per line of each plan [plan, line]; the export takes its point count from it.
         /// </summary>
-        public int[,] max_device = new int[12, 0x20];
+        public int[,] max_device = new int[12, 32];
         public uint[] Pass_QPro;
 
         // The caller copies back lines of 1056 cells.
@@ -78,7 +78,7 @@ namespace EvreTor
             OLGO_device9 = new olgo_device[8, 10000];
             OLGO_device10 = new olgo_device[8, 10000];
             OLGO_device11 = new olgo_device[8, 10000];
-            Prj.max = new int[0x20];
+            Prj.max = new int[32];
         }
 
         private olgo_device[,] Device(int k)
