@@ -338,12 +338,12 @@ namespace EvreTor
             }
             using (BinaryWriter BW = new BinaryWriter(File.Open(dir_save, FileMode.Create)))
             {
-                int jh = 0;
-                BW.Write(jh);
-                BW.Write(jh);
-                BW.Write(jh);
-                BW.Write(jh);
-                BW.Write(jh);
+                int iZero = 0;
+                BW.Write(iZero);
+                BW.Write(iZero);
+                BW.Write(iZero);
+                BW.Write(iZero);
+                BW.Write(iZero);
                 BW.Write(Crop.Width);
                 BW.Write(Crop.Height);
                 BW.Write(DIR.Length);
