@@ -46,10 +46,10 @@ namespace EvreTor
                 listBox1.Items.Add(n.ToString());
             }
             int select = 0;
-            int num;
-            if (int.TryParse(Path.GetFileNameWithoutExtension(dirSelect), out num) && Films.Contains(num))
+            int film;
+            if (int.TryParse(Path.GetFileNameWithoutExtension(dirSelect), out film) && Films.Contains(film))
             {
-                select = Films.IndexOf(num);
+                select = Films.IndexOf(film);
             }
             if (Films.Count > 0)
             {
