@@ -42,9 +42,9 @@ namespace EvreTor
             progressBar1.Maximum = MaxFrame;
             progressBar1.Value = 0;
 
-            int[] k = QPFilm_Info(dir_Read);
-            P_Width = k[0];
-            P_Height = k[1];
+            int[] info = QPFilm_Info(dir_Read);
+            P_Width = info[0];
+            P_Height = info[1];
             // Started last because each tick uses P_Width, P_Height and hed.
             timer1.Start();
         }
@@ -56,19 +56,19 @@ namespace EvreTor
         {
             BinaryReader FileRead = new BinaryReader(File.Open(dir, FileMode.Open));
 
-            int[] g = new int[8];
+            int[] info = new int[8];
 
-            g[3] = FileRead.ReadInt32();
-            g[4] = FileRead.ReadInt32();
-            g[5] = FileRead.ReadInt32();
-            g[6] = FileRead.ReadInt32();
-            g[7] = FileRead.ReadInt32();
-            g[0] = FileRead.ReadInt32();
-            g[1] = FileRead.ReadInt32();
-            g[2] = FileRead.ReadInt32();
+            info[3] = FileRead.ReadInt32();
+            info[4] = FileRead.ReadInt32();
+            info[5] = FileRead.ReadInt32();
+            info[6] = FileRead.ReadInt32();
+            info[7] = FileRead.ReadInt32();
+            info[0] = FileRead.ReadInt32();
+            info[1] = FileRead.ReadInt32();
+            info[2] = FileRead.ReadInt32();
 
             FileRead.Close();
-            return g;
+            return info;
         }
 
         private void timer1_Tick(object sender, EventArgs e)
@@ -140,7 +140,6 @@ namespace EvreTor
             int dWidth = FileRead.ReadInt32();
             int dHeight = FileRead.ReadInt32();
             int dF = FileRead.ReadInt32();
-            Image im = new Bitmap(10, 10);
 
             // 指定するフレームの場所
             long FrameStart = 0;
@@ -164,7 +163,6 @@ namespace EvreTor
             byte[] b = FileRead.ReadBytes((int)(FrameEnd - FrameStart));
 
             MemoryStream mem = new MemoryStream(b);
-            im = Image.FromStream(mem);
 
             // ■ ファイルを閉じる ■
             FileRead.Close();
