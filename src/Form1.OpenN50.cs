@@ -23,9 +23,9 @@ namespace EvreTor
     /// </summary>
     public long Project_Open_N50(string dir, long ErrorOffset)
     {
-      long num13 = 0L;
+      long recordEnd = 0L;
       long length = 0L;
-      BinaryReader file = new BinaryReader((Stream) File.Open(dir, FileMode.Open, FileAccess.Read));
+      BinaryReader file = new BinaryReader(File.Open(dir, FileMode.Open, FileAccess.Read));
       try
       {
         // ErrorOffset shifts the end marker that the media loop compares against, and it also
@@ -33,7 +33,7 @@ namespace EvreTor
         // soon as Position reaches 5000.
         length = file.BaseStream.Length + ErrorOffset;
         // The first field is consumed only so that the reads after it line up.
-        int num6 = file.ReadInt32();
+        file.ReadInt32();
         this.Prj.FramMax = file.ReadInt32();
         this.Prj.Width = file.ReadInt32();
         this.Prj.Height = file.ReadInt32();
@@ -66,8 +66,8 @@ namespace EvreTor
         this.Prj.Block_Loction_all = new Rectangle(file.ReadInt32(), file.ReadInt32(), file.ReadInt32(), file.ReadInt32());
         for (int index = 0; index < 128; ++index)
           this.Prj.Frame_Select[index] = file.ReadInt32();
-        int num9 = file.ReadInt32();
-        if (num9 == 1)
+        int hasBitmap = file.ReadInt32();
+        if (hasBitmap == 1)
         {
           // The bitmap is stored column by column, x outer and y inner, with three ints per pixel.
           // Alpha is fixed at 220, so the image is drawn partly transparent whatever the file
@@ -86,9 +86,9 @@ namespace EvreTor
         // is used instead. A single 0 channel is kept as it is.
         if (this.Prj.Read_Color_MAX == 0 && this.Prj.Green_Color_MAX == 0 && this.Prj.Blue_Color_MAX == 0)
         {
-          this.Prj.Read_Color_MAX = (int) byte.MaxValue;
-          this.Prj.Green_Color_MAX = (int) byte.MaxValue;
-          this.Prj.Blue_Color_MAX = (int) byte.MaxValue;
+          this.Prj.Read_Color_MAX = 255;
+          this.Prj.Green_Color_MAX = 255;
+          this.Prj.Blue_Color_MAX = 255;
         }
         for (int index = 0; index < 10; ++index)
           this.Prj.WIFI_Name[index] = file.ReadInt32();
@@ -104,13 +104,13 @@ namespace EvreTor
           // length-prefixed texts. A zero length keeps the earlier text.
           this.Calendar_data = file.ReadBytes(25344);
           this.Data_year = file.ReadBytes(73200);
-          for (int index1 = 0; index1 < 64; ++index1)
+          for (int index = 0; index < 64; ++index)
           {
             int count = file.ReadInt32();
             if (count > 0)
             {
-              char[] chars2 = file.ReadChars(count);
-              this.Calendar_text_[index1] = new string(chars2, 0, count);
+              char[] chars = file.ReadChars(count);
+              this.Calendar_text_[index] = new string(chars, 0, count);
             }
           }
         }
@@ -130,371 +130,371 @@ namespace EvreTor
         // First of ten controller tables with the same layout. Each one is 1056 × 8 slots, read
         // slot-major, with the inner index stored first in the array. A slot is followed by a
         // record only when its flag is 1. Other slots keep whatever they held before this call.
-        for (int index1 = 0; index1 < 1056; ++index1)
+        for (int row = 0; row < 1056; ++row)
         {
-          for (int index2 = 0; index2 < 8; ++index2)
+          for (int column = 0; column < 8; ++column)
           {
             // One record holds: point count and points, location, name length and chars, wiring,
             // sequence count and values, lock. Counts of 0 or less skip their data and leave the
             // previous DAT or RGB_Sequence in place.
-            int num15 = file.ReadInt32();
-            if (num15 == 1)
+            int used = file.ReadInt32();
+            if (used == 1)
             {
-              int num16 = file.ReadInt32();
-              if (num16 > 0)
+              int pointCount = file.ReadInt32();
+              if (pointCount > 0)
               {
                 // Array.Resize keeps existing points up to the new length and overwrites them with
-                // the file's values. The array ends up exactly num16 long.
-                Array.Resize<Point>(ref this.OLGO_device0[index2, index1].DAT, num16);
-                for (int index3 = 0; index3 < num16; ++index3)
+                // the file's values. The array ends up exactly pointCount long.
+                Array.Resize<Point>(ref this.OLGO_device0[column, row].DAT, pointCount);
+                for (int i = 0; i < pointCount; ++i)
                 {
-                  this.OLGO_device0[index2, index1].DAT[index3].X = file.ReadInt32();
-                  this.OLGO_device0[index2, index1].DAT[index3].Y = file.ReadInt32();
+                  this.OLGO_device0[column, row].DAT[i].X = file.ReadInt32();
+                  this.OLGO_device0[column, row].DAT[i].Y = file.ReadInt32();
                 }
               }
-              this.OLGO_device0[index2, index1].Loction = new Point(file.ReadInt32(), file.ReadInt32());
+              this.OLGO_device0[column, row].Loction = new Point(file.ReadInt32(), file.ReadInt32());
               int count = file.ReadInt32();
               if (count != 0)
               {
                 // The count is in characters, not bytes. ReadChars decodes with the reader's
                 // encoding, which is UTF-8 here because none was given. A zero count leaves the
                 // earlier Name in place.
-                char[] chars2 = file.ReadChars(count);
-                this.OLGO_device0[index2, index1].Name = new string(chars2, 0, count);
+                char[] chars = file.ReadChars(count);
+                this.OLGO_device0[column, row].Name = new string(chars, 0, count);
               }
-              this.OLGO_device0[index2, index1].Wiring = file.ReadInt32();
-              int num17 = file.ReadInt32();
-              if (num17 > 0)
+              this.OLGO_device0[column, row].Wiring = file.ReadInt32();
+              int sequenceCount = file.ReadInt32();
+              if (sequenceCount > 0)
               {
-                this.OLGO_device0[index2, index1].RGB_Sequence = new int[num17];
-                for (int index3 = 0; index3 < num17; ++index3)
-                  this.OLGO_device0[index2, index1].RGB_Sequence[index3] = file.ReadInt32();
+                this.OLGO_device0[column, row].RGB_Sequence = new int[sequenceCount];
+                for (int i = 0; i < sequenceCount; ++i)
+                  this.OLGO_device0[column, row].RGB_Sequence[i] = file.ReadInt32();
               }
-              this.OLGO_device0[index2, index1].Lock = file.ReadInt32();
+              this.OLGO_device0[column, row].Lock = file.ReadInt32();
             }
           }
         }
-        for (int index1 = 0; index1 < 1056; ++index1)
+        for (int row = 0; row < 1056; ++row)
         {
-          for (int index2 = 0; index2 < 8; ++index2)
+          for (int column = 0; column < 8; ++column)
           {
-            int num18 = file.ReadInt32();
-            if (num18 == 1)
+            int used = file.ReadInt32();
+            if (used == 1)
             {
-              int num19 = file.ReadInt32();
-              if (num19 > 0)
+              int pointCount = file.ReadInt32();
+              if (pointCount > 0)
               {
-                Array.Resize<Point>(ref this.OLGO_device1[index2, index1].DAT, num19);
-                for (int index3 = 0; index3 < num19; ++index3)
+                Array.Resize<Point>(ref this.OLGO_device1[column, row].DAT, pointCount);
+                for (int i = 0; i < pointCount; ++i)
                 {
-                  this.OLGO_device1[index2, index1].DAT[index3].X = file.ReadInt32();
-                  this.OLGO_device1[index2, index1].DAT[index3].Y = file.ReadInt32();
+                  this.OLGO_device1[column, row].DAT[i].X = file.ReadInt32();
+                  this.OLGO_device1[column, row].DAT[i].Y = file.ReadInt32();
                 }
               }
-              this.OLGO_device1[index2, index1].Loction = new Point(file.ReadInt32(), file.ReadInt32());
+              this.OLGO_device1[column, row].Loction = new Point(file.ReadInt32(), file.ReadInt32());
               int count = file.ReadInt32();
               if (count != 0)
               {
-                char[] chars2 = file.ReadChars(count);
-                this.OLGO_device1[index2, index1].Name = new string(chars2, 0, count);
+                char[] chars = file.ReadChars(count);
+                this.OLGO_device1[column, row].Name = new string(chars, 0, count);
               }
-              this.OLGO_device1[index2, index1].Wiring = file.ReadInt32();
-              int num20 = file.ReadInt32();
-              if (num20 > 0)
+              this.OLGO_device1[column, row].Wiring = file.ReadInt32();
+              int sequenceCount = file.ReadInt32();
+              if (sequenceCount > 0)
               {
-                this.OLGO_device1[index2, index1].RGB_Sequence = new int[num20];
-                for (int index3 = 0; index3 < num20; ++index3)
-                  this.OLGO_device1[index2, index1].RGB_Sequence[index3] = file.ReadInt32();
+                this.OLGO_device1[column, row].RGB_Sequence = new int[sequenceCount];
+                for (int i = 0; i < sequenceCount; ++i)
+                  this.OLGO_device1[column, row].RGB_Sequence[i] = file.ReadInt32();
               }
-              this.OLGO_device1[index2, index1].Lock = file.ReadInt32();
+              this.OLGO_device1[column, row].Lock = file.ReadInt32();
             }
           }
         }
-        for (int index1 = 0; index1 < 1056; ++index1)
+        for (int row = 0; row < 1056; ++row)
         {
-          for (int index2 = 0; index2 < 8; ++index2)
+          for (int column = 0; column < 8; ++column)
           {
-            int num21 = file.ReadInt32();
-            if (num21 == 1)
+            int used = file.ReadInt32();
+            if (used == 1)
             {
-              int num22 = file.ReadInt32();
-              if (num22 > 0)
+              int pointCount = file.ReadInt32();
+              if (pointCount > 0)
               {
-                Array.Resize<Point>(ref this.OLGO_device2[index2, index1].DAT, num22);
-                for (int index3 = 0; index3 < num22; ++index3)
+                Array.Resize<Point>(ref this.OLGO_device2[column, row].DAT, pointCount);
+                for (int i = 0; i < pointCount; ++i)
                 {
-                  this.OLGO_device2[index2, index1].DAT[index3].X = file.ReadInt32();
-                  this.OLGO_device2[index2, index1].DAT[index3].Y = file.ReadInt32();
+                  this.OLGO_device2[column, row].DAT[i].X = file.ReadInt32();
+                  this.OLGO_device2[column, row].DAT[i].Y = file.ReadInt32();
                 }
               }
-              this.OLGO_device2[index2, index1].Loction = new Point(file.ReadInt32(), file.ReadInt32());
+              this.OLGO_device2[column, row].Loction = new Point(file.ReadInt32(), file.ReadInt32());
               int count = file.ReadInt32();
               if (count != 0)
               {
-                char[] chars2 = file.ReadChars(count);
-                this.OLGO_device2[index2, index1].Name = new string(chars2, 0, count);
+                char[] chars = file.ReadChars(count);
+                this.OLGO_device2[column, row].Name = new string(chars, 0, count);
               }
-              this.OLGO_device2[index2, index1].Wiring = file.ReadInt32();
-              int num23 = file.ReadInt32();
-              if (num23 > 0)
+              this.OLGO_device2[column, row].Wiring = file.ReadInt32();
+              int sequenceCount = file.ReadInt32();
+              if (sequenceCount > 0)
               {
-                this.OLGO_device2[index2, index1].RGB_Sequence = new int[num23];
-                for (int index3 = 0; index3 < num23; ++index3)
-                  this.OLGO_device2[index2, index1].RGB_Sequence[index3] = file.ReadInt32();
+                this.OLGO_device2[column, row].RGB_Sequence = new int[sequenceCount];
+                for (int i = 0; i < sequenceCount; ++i)
+                  this.OLGO_device2[column, row].RGB_Sequence[i] = file.ReadInt32();
               }
-              this.OLGO_device2[index2, index1].Lock = file.ReadInt32();
+              this.OLGO_device2[column, row].Lock = file.ReadInt32();
             }
           }
         }
-        for (int index1 = 0; index1 < 1056; ++index1)
+        for (int row = 0; row < 1056; ++row)
         {
-          for (int index2 = 0; index2 < 8; ++index2)
+          for (int column = 0; column < 8; ++column)
           {
-            int num24 = file.ReadInt32();
-            if (num24 == 1)
+            int used = file.ReadInt32();
+            if (used == 1)
             {
-              int num25 = file.ReadInt32();
-              if (num25 > 0)
+              int pointCount = file.ReadInt32();
+              if (pointCount > 0)
               {
-                Array.Resize<Point>(ref this.OLGO_device3[index2, index1].DAT, num25);
-                for (int index3 = 0; index3 < num25; ++index3)
+                Array.Resize<Point>(ref this.OLGO_device3[column, row].DAT, pointCount);
+                for (int i = 0; i < pointCount; ++i)
                 {
-                  this.OLGO_device3[index2, index1].DAT[index3].X = file.ReadInt32();
-                  this.OLGO_device3[index2, index1].DAT[index3].Y = file.ReadInt32();
+                  this.OLGO_device3[column, row].DAT[i].X = file.ReadInt32();
+                  this.OLGO_device3[column, row].DAT[i].Y = file.ReadInt32();
                 }
               }
-              this.OLGO_device3[index2, index1].Loction = new Point(file.ReadInt32(), file.ReadInt32());
+              this.OLGO_device3[column, row].Loction = new Point(file.ReadInt32(), file.ReadInt32());
               int count = file.ReadInt32();
               if (count != 0)
               {
-                char[] chars2 = file.ReadChars(count);
-                this.OLGO_device3[index2, index1].Name = new string(chars2, 0, count);
+                char[] chars = file.ReadChars(count);
+                this.OLGO_device3[column, row].Name = new string(chars, 0, count);
               }
-              this.OLGO_device3[index2, index1].Wiring = file.ReadInt32();
-              int num26 = file.ReadInt32();
-              if (num26 > 0)
+              this.OLGO_device3[column, row].Wiring = file.ReadInt32();
+              int sequenceCount = file.ReadInt32();
+              if (sequenceCount > 0)
               {
-                this.OLGO_device3[index2, index1].RGB_Sequence = new int[num26];
-                for (int index3 = 0; index3 < num26; ++index3)
-                  this.OLGO_device3[index2, index1].RGB_Sequence[index3] = file.ReadInt32();
+                this.OLGO_device3[column, row].RGB_Sequence = new int[sequenceCount];
+                for (int i = 0; i < sequenceCount; ++i)
+                  this.OLGO_device3[column, row].RGB_Sequence[i] = file.ReadInt32();
               }
-              this.OLGO_device3[index2, index1].Lock = file.ReadInt32();
+              this.OLGO_device3[column, row].Lock = file.ReadInt32();
             }
           }
         }
-        for (int index1 = 0; index1 < 1056; ++index1)
+        for (int row = 0; row < 1056; ++row)
         {
-          for (int index2 = 0; index2 < 8; ++index2)
+          for (int column = 0; column < 8; ++column)
           {
-            int num27 = file.ReadInt32();
-            if (num27 == 1)
+            int used = file.ReadInt32();
+            if (used == 1)
             {
-              int num28 = file.ReadInt32();
-              if (num28 > 0)
+              int pointCount = file.ReadInt32();
+              if (pointCount > 0)
               {
-                Array.Resize<Point>(ref this.OLGO_device4[index2, index1].DAT, num28);
-                for (int index3 = 0; index3 < num28; ++index3)
+                Array.Resize<Point>(ref this.OLGO_device4[column, row].DAT, pointCount);
+                for (int i = 0; i < pointCount; ++i)
                 {
-                  this.OLGO_device4[index2, index1].DAT[index3].X = file.ReadInt32();
-                  this.OLGO_device4[index2, index1].DAT[index3].Y = file.ReadInt32();
+                  this.OLGO_device4[column, row].DAT[i].X = file.ReadInt32();
+                  this.OLGO_device4[column, row].DAT[i].Y = file.ReadInt32();
                 }
               }
-              this.OLGO_device4[index2, index1].Loction = new Point(file.ReadInt32(), file.ReadInt32());
+              this.OLGO_device4[column, row].Loction = new Point(file.ReadInt32(), file.ReadInt32());
               int count = file.ReadInt32();
               if (count != 0)
               {
-                char[] chars2 = file.ReadChars(count);
-                this.OLGO_device4[index2, index1].Name = new string(chars2, 0, count);
+                char[] chars = file.ReadChars(count);
+                this.OLGO_device4[column, row].Name = new string(chars, 0, count);
               }
-              this.OLGO_device4[index2, index1].Wiring = file.ReadInt32();
-              int num29 = file.ReadInt32();
-              if (num29 > 0)
+              this.OLGO_device4[column, row].Wiring = file.ReadInt32();
+              int sequenceCount = file.ReadInt32();
+              if (sequenceCount > 0)
               {
-                this.OLGO_device4[index2, index1].RGB_Sequence = new int[num29];
-                for (int index3 = 0; index3 < num29; ++index3)
-                  this.OLGO_device4[index2, index1].RGB_Sequence[index3] = file.ReadInt32();
+                this.OLGO_device4[column, row].RGB_Sequence = new int[sequenceCount];
+                for (int i = 0; i < sequenceCount; ++i)
+                  this.OLGO_device4[column, row].RGB_Sequence[i] = file.ReadInt32();
               }
-              this.OLGO_device4[index2, index1].Lock = file.ReadInt32();
+              this.OLGO_device4[column, row].Lock = file.ReadInt32();
             }
           }
         }
-        for (int index1 = 0; index1 < 1056; ++index1)
+        for (int row = 0; row < 1056; ++row)
         {
-          for (int index2 = 0; index2 < 8; ++index2)
+          for (int column = 0; column < 8; ++column)
           {
-            int num30 = file.ReadInt32();
-            if (num30 == 1)
+            int used = file.ReadInt32();
+            if (used == 1)
             {
-              int num31 = file.ReadInt32();
-              if (num31 > 0)
+              int pointCount = file.ReadInt32();
+              if (pointCount > 0)
               {
-                Array.Resize<Point>(ref this.OLGO_device5[index2, index1].DAT, num31);
-                for (int index3 = 0; index3 < num31; ++index3)
+                Array.Resize<Point>(ref this.OLGO_device5[column, row].DAT, pointCount);
+                for (int i = 0; i < pointCount; ++i)
                 {
-                  this.OLGO_device5[index2, index1].DAT[index3].X = file.ReadInt32();
-                  this.OLGO_device5[index2, index1].DAT[index3].Y = file.ReadInt32();
+                  this.OLGO_device5[column, row].DAT[i].X = file.ReadInt32();
+                  this.OLGO_device5[column, row].DAT[i].Y = file.ReadInt32();
                 }
               }
-              this.OLGO_device5[index2, index1].Loction = new Point(file.ReadInt32(), file.ReadInt32());
+              this.OLGO_device5[column, row].Loction = new Point(file.ReadInt32(), file.ReadInt32());
               int count = file.ReadInt32();
               if (count != 0)
               {
-                char[] chars2 = file.ReadChars(count);
-                this.OLGO_device5[index2, index1].Name = new string(chars2, 0, count);
+                char[] chars = file.ReadChars(count);
+                this.OLGO_device5[column, row].Name = new string(chars, 0, count);
               }
-              this.OLGO_device5[index2, index1].Wiring = file.ReadInt32();
-              int num32 = file.ReadInt32();
-              if (num32 > 0)
+              this.OLGO_device5[column, row].Wiring = file.ReadInt32();
+              int sequenceCount = file.ReadInt32();
+              if (sequenceCount > 0)
               {
-                this.OLGO_device5[index2, index1].RGB_Sequence = new int[num32];
-                for (int index3 = 0; index3 < num32; ++index3)
-                  this.OLGO_device5[index2, index1].RGB_Sequence[index3] = file.ReadInt32();
+                this.OLGO_device5[column, row].RGB_Sequence = new int[sequenceCount];
+                for (int i = 0; i < sequenceCount; ++i)
+                  this.OLGO_device5[column, row].RGB_Sequence[i] = file.ReadInt32();
               }
-              this.OLGO_device5[index2, index1].Lock = file.ReadInt32();
+              this.OLGO_device5[column, row].Lock = file.ReadInt32();
             }
           }
         }
-        for (int index1 = 0; index1 < 1056; ++index1)
+        for (int row = 0; row < 1056; ++row)
         {
-          for (int index2 = 0; index2 < 8; ++index2)
+          for (int column = 0; column < 8; ++column)
           {
-            int num33 = file.ReadInt32();
-            if (num33 == 1)
+            int used = file.ReadInt32();
+            if (used == 1)
             {
-              int num34 = file.ReadInt32();
-              if (num34 > 0)
+              int pointCount = file.ReadInt32();
+              if (pointCount > 0)
               {
-                Array.Resize<Point>(ref this.OLGO_device6[index2, index1].DAT, num34);
-                for (int index3 = 0; index3 < num34; ++index3)
+                Array.Resize<Point>(ref this.OLGO_device6[column, row].DAT, pointCount);
+                for (int i = 0; i < pointCount; ++i)
                 {
-                  this.OLGO_device6[index2, index1].DAT[index3].X = file.ReadInt32();
-                  this.OLGO_device6[index2, index1].DAT[index3].Y = file.ReadInt32();
+                  this.OLGO_device6[column, row].DAT[i].X = file.ReadInt32();
+                  this.OLGO_device6[column, row].DAT[i].Y = file.ReadInt32();
                 }
               }
-              this.OLGO_device6[index2, index1].Loction = new Point(file.ReadInt32(), file.ReadInt32());
+              this.OLGO_device6[column, row].Loction = new Point(file.ReadInt32(), file.ReadInt32());
               int count = file.ReadInt32();
               if (count != 0)
               {
-                char[] chars2 = file.ReadChars(count);
-                this.OLGO_device6[index2, index1].Name = new string(chars2, 0, count);
+                char[] chars = file.ReadChars(count);
+                this.OLGO_device6[column, row].Name = new string(chars, 0, count);
               }
-              this.OLGO_device6[index2, index1].Wiring = file.ReadInt32();
-              int num35 = file.ReadInt32();
-              if (num35 > 0)
+              this.OLGO_device6[column, row].Wiring = file.ReadInt32();
+              int sequenceCount = file.ReadInt32();
+              if (sequenceCount > 0)
               {
-                this.OLGO_device6[index2, index1].RGB_Sequence = new int[num35];
-                for (int index3 = 0; index3 < num35; ++index3)
-                  this.OLGO_device6[index2, index1].RGB_Sequence[index3] = file.ReadInt32();
+                this.OLGO_device6[column, row].RGB_Sequence = new int[sequenceCount];
+                for (int i = 0; i < sequenceCount; ++i)
+                  this.OLGO_device6[column, row].RGB_Sequence[i] = file.ReadInt32();
               }
-              this.OLGO_device6[index2, index1].Lock = file.ReadInt32();
+              this.OLGO_device6[column, row].Lock = file.ReadInt32();
             }
           }
         }
-        for (int index1 = 0; index1 < 1056; ++index1)
+        for (int row = 0; row < 1056; ++row)
         {
-          for (int index2 = 0; index2 < 8; ++index2)
+          for (int column = 0; column < 8; ++column)
           {
-            int num36 = file.ReadInt32();
-            if (num36 == 1)
+            int used = file.ReadInt32();
+            if (used == 1)
             {
-              int num37 = file.ReadInt32();
-              if (num37 > 0)
+              int pointCount = file.ReadInt32();
+              if (pointCount > 0)
               {
-                Array.Resize<Point>(ref this.OLGO_device7[index2, index1].DAT, num37);
-                for (int index3 = 0; index3 < num37; ++index3)
+                Array.Resize<Point>(ref this.OLGO_device7[column, row].DAT, pointCount);
+                for (int i = 0; i < pointCount; ++i)
                 {
-                  this.OLGO_device7[index2, index1].DAT[index3].X = file.ReadInt32();
-                  this.OLGO_device7[index2, index1].DAT[index3].Y = file.ReadInt32();
+                  this.OLGO_device7[column, row].DAT[i].X = file.ReadInt32();
+                  this.OLGO_device7[column, row].DAT[i].Y = file.ReadInt32();
                 }
               }
-              this.OLGO_device7[index2, index1].Loction = new Point(file.ReadInt32(), file.ReadInt32());
+              this.OLGO_device7[column, row].Loction = new Point(file.ReadInt32(), file.ReadInt32());
               int count = file.ReadInt32();
               if (count != 0)
               {
-                char[] chars2 = file.ReadChars(count);
-                this.OLGO_device7[index2, index1].Name = new string(chars2, 0, count);
+                char[] chars = file.ReadChars(count);
+                this.OLGO_device7[column, row].Name = new string(chars, 0, count);
               }
-              this.OLGO_device7[index2, index1].Wiring = file.ReadInt32();
-              int num38 = file.ReadInt32();
-              if (num38 > 0)
+              this.OLGO_device7[column, row].Wiring = file.ReadInt32();
+              int sequenceCount = file.ReadInt32();
+              if (sequenceCount > 0)
               {
-                this.OLGO_device7[index2, index1].RGB_Sequence = new int[num38];
-                for (int index3 = 0; index3 < num38; ++index3)
-                  this.OLGO_device7[index2, index1].RGB_Sequence[index3] = file.ReadInt32();
+                this.OLGO_device7[column, row].RGB_Sequence = new int[sequenceCount];
+                for (int i = 0; i < sequenceCount; ++i)
+                  this.OLGO_device7[column, row].RGB_Sequence[i] = file.ReadInt32();
               }
-              this.OLGO_device7[index2, index1].Lock = file.ReadInt32();
+              this.OLGO_device7[column, row].Lock = file.ReadInt32();
             }
           }
         }
-        for (int index1 = 0; index1 < 1056; ++index1)
+        for (int row = 0; row < 1056; ++row)
         {
-          for (int index2 = 0; index2 < 8; ++index2)
+          for (int column = 0; column < 8; ++column)
           {
-            int num39 = file.ReadInt32();
-            if (num39 == 1)
+            int used = file.ReadInt32();
+            if (used == 1)
             {
-              int num40 = file.ReadInt32();
-              if (num40 > 0)
+              int pointCount = file.ReadInt32();
+              if (pointCount > 0)
               {
-                Array.Resize<Point>(ref this.OLGO_device8[index2, index1].DAT, num40);
-                for (int index3 = 0; index3 < num40; ++index3)
+                Array.Resize<Point>(ref this.OLGO_device8[column, row].DAT, pointCount);
+                for (int i = 0; i < pointCount; ++i)
                 {
-                  this.OLGO_device8[index2, index1].DAT[index3].X = file.ReadInt32();
-                  this.OLGO_device8[index2, index1].DAT[index3].Y = file.ReadInt32();
+                  this.OLGO_device8[column, row].DAT[i].X = file.ReadInt32();
+                  this.OLGO_device8[column, row].DAT[i].Y = file.ReadInt32();
                 }
               }
-              this.OLGO_device8[index2, index1].Loction = new Point(file.ReadInt32(), file.ReadInt32());
+              this.OLGO_device8[column, row].Loction = new Point(file.ReadInt32(), file.ReadInt32());
               int count = file.ReadInt32();
               if (count != 0)
               {
-                char[] chars2 = file.ReadChars(count);
-                this.OLGO_device8[index2, index1].Name = new string(chars2, 0, count);
+                char[] chars = file.ReadChars(count);
+                this.OLGO_device8[column, row].Name = new string(chars, 0, count);
               }
-              this.OLGO_device8[index2, index1].Wiring = file.ReadInt32();
-              int num41 = file.ReadInt32();
-              if (num41 > 0)
+              this.OLGO_device8[column, row].Wiring = file.ReadInt32();
+              int sequenceCount = file.ReadInt32();
+              if (sequenceCount > 0)
               {
-                this.OLGO_device8[index2, index1].RGB_Sequence = new int[num41];
-                for (int index3 = 0; index3 < num41; ++index3)
-                  this.OLGO_device8[index2, index1].RGB_Sequence[index3] = file.ReadInt32();
+                this.OLGO_device8[column, row].RGB_Sequence = new int[sequenceCount];
+                for (int i = 0; i < sequenceCount; ++i)
+                  this.OLGO_device8[column, row].RGB_Sequence[i] = file.ReadInt32();
               }
-              this.OLGO_device8[index2, index1].Lock = file.ReadInt32();
+              this.OLGO_device8[column, row].Lock = file.ReadInt32();
             }
           }
         }
-        for (int index1 = 0; index1 < 1056; ++index1)
+        for (int row = 0; row < 1056; ++row)
         {
-          for (int index2 = 0; index2 < 8; ++index2)
+          for (int column = 0; column < 8; ++column)
           {
-            int num42 = file.ReadInt32();
-            if (num42 == 1)
+            int used = file.ReadInt32();
+            if (used == 1)
             {
-              int num43 = file.ReadInt32();
-              if (num43 > 0)
+              int pointCount = file.ReadInt32();
+              if (pointCount > 0)
               {
-                Array.Resize<Point>(ref this.OLGO_device9[index2, index1].DAT, num43);
-                for (int index3 = 0; index3 < num43; ++index3)
+                Array.Resize<Point>(ref this.OLGO_device9[column, row].DAT, pointCount);
+                for (int i = 0; i < pointCount; ++i)
                 {
-                  this.OLGO_device9[index2, index1].DAT[index3].X = file.ReadInt32();
-                  this.OLGO_device9[index2, index1].DAT[index3].Y = file.ReadInt32();
+                  this.OLGO_device9[column, row].DAT[i].X = file.ReadInt32();
+                  this.OLGO_device9[column, row].DAT[i].Y = file.ReadInt32();
                 }
               }
-              this.OLGO_device9[index2, index1].Loction = new Point(file.ReadInt32(), file.ReadInt32());
+              this.OLGO_device9[column, row].Loction = new Point(file.ReadInt32(), file.ReadInt32());
               int count = file.ReadInt32();
               if (count != 0)
               {
-                char[] chars2 = file.ReadChars(count);
-                this.OLGO_device9[index2, index1].Name = new string(chars2, 0, count);
+                char[] chars = file.ReadChars(count);
+                this.OLGO_device9[column, row].Name = new string(chars, 0, count);
               }
-              this.OLGO_device9[index2, index1].Wiring = file.ReadInt32();
-              int num44 = file.ReadInt32();
-              if (num44 > 0)
+              this.OLGO_device9[column, row].Wiring = file.ReadInt32();
+              int sequenceCount = file.ReadInt32();
+              if (sequenceCount > 0)
               {
-                this.OLGO_device9[index2, index1].RGB_Sequence = new int[num44];
-                for (int index3 = 0; index3 < num44; ++index3)
-                  this.OLGO_device9[index2, index1].RGB_Sequence[index3] = file.ReadInt32();
+                this.OLGO_device9[column, row].RGB_Sequence = new int[sequenceCount];
+                for (int i = 0; i < sequenceCount; ++i)
+                  this.OLGO_device9[column, row].RGB_Sequence[i] = file.ReadInt32();
               }
-              this.OLGO_device9[index2, index1].Lock = file.ReadInt32();
+              this.OLGO_device9[column, row].Lock = file.ReadInt32();
             }
           }
         }
@@ -510,10 +510,10 @@ namespace EvreTor
           this.Offset_OLGO_device[index].Y = file.ReadInt32();
         }
         // Read 10 × 8, controller first.
-        for (int index1 = 0; index1 < 10; ++index1)
+        for (int device = 0; device < 10; ++device)
         {
-          for (int index2 = 0; index2 < 8; ++index2)
-            this.max_device[index1, index2] = file.ReadInt32();
+          for (int column = 0; column < 8; ++column)
+            this.max_device[device, column] = file.ReadInt32();
         }
         // Per-program flags and frame counts. A folder is made only for programs flagged 1, before
         // the media files are unpacked into it.
@@ -524,151 +524,150 @@ namespace EvreTor
           this.Prj.Dir_Work = Application.StartupPath + "\\Work";
           if (this.Prj.Prog_Active[index] == 1)
           {
-            string path2 = this.Prj.Dir_Work + "\\Prog" + index.ToString();
-            Directory.CreateDirectory(path2);
+            Directory.CreateDirectory(this.Prj.Dir_Work + "\\Prog" + index.ToString());
           }
         }
-        char[] chars3 = new char[100];
+        char[] textChars = new char[100];
         byte[] MOV_data = new byte[100];
-        for (int index7 = 0; index7 < this.Fixa; ++index7)
+        for (int i = 0; i < this.Fixa; ++i)
         {
-          for (int index8 = 0; index8 < this.Fixa; ++index8)
+          for (int j = 0; j < this.Fixa; ++j)
           {
-            int num45 = file.ReadInt32();
+            int prog = file.ReadInt32();
             int Prog_Frame = file.ReadInt32();
             // The scroll bar range follows the program index of the last record read, with 9 rows
-            // added. For example, num45 = 3 gives Maximum 12.
-            if (num45 > -1)
-              this.vScrollBar3.Maximum = num45 + 9;
-            this.MOV[num45, Prog_Frame].CadrDisp.X = file.ReadInt32();
-            this.MOV[num45, Prog_Frame].CadrDisp.Y = file.ReadInt32();
-            this.MOV[num45, Prog_Frame].CadrDisp.Width = file.ReadInt32();
-            this.MOV[num45, Prog_Frame].CadrDisp.Height = file.ReadInt32();
-            this.MOV[num45, Prog_Frame].CadrSource.X = file.ReadInt32();
-            this.MOV[num45, Prog_Frame].CadrSource.Y = file.ReadInt32();
-            this.MOV[num45, Prog_Frame].CadrSource.Width = file.ReadInt32();
-            this.MOV[num45, Prog_Frame].CadrSource.Height = file.ReadInt32();
-            this.MOV[num45, Prog_Frame].lenth = file.ReadInt32();
-            this.MOV[num45, Prog_Frame].lenth_real = file.ReadInt32();
-            this.MOV[num45, Prog_Frame].Offset_text.X = file.ReadInt32();
-            this.MOV[num45, Prog_Frame].Offset_text.Y = file.ReadInt32();
-            this.MOV[num45, Prog_Frame].stop = file.ReadInt32();
-            this.MOV[num45, Prog_Frame].strat = file.ReadInt32();
-            this.MOV[num45, Prog_Frame].B_Gam_A = file.ReadInt32();
-            this.MOV[num45, Prog_Frame].B_Gam_B = file.ReadInt32();
-            this.MOV[num45, Prog_Frame].B_Gam_C = file.ReadInt32();
-            this.MOV[num45, Prog_Frame].B_Gam_D = file.ReadInt32();
-            this.MOV[num45, Prog_Frame].B_Repeat_B = file.ReadInt32();
-            this.MOV[num45, Prog_Frame].B_CadrSelect = file.ReadInt32();
-            this.MOV[num45, Prog_Frame].B_SelectedIndex = file.ReadInt32();
-            this.MOV[num45, Prog_Frame].SlowSpeed = file.ReadInt32();
+            // added. For example, prog = 3 gives Maximum 12.
+            if (prog > -1)
+              this.vScrollBar3.Maximum = prog + 9;
+            this.MOV[prog, Prog_Frame].CadrDisp.X = file.ReadInt32();
+            this.MOV[prog, Prog_Frame].CadrDisp.Y = file.ReadInt32();
+            this.MOV[prog, Prog_Frame].CadrDisp.Width = file.ReadInt32();
+            this.MOV[prog, Prog_Frame].CadrDisp.Height = file.ReadInt32();
+            this.MOV[prog, Prog_Frame].CadrSource.X = file.ReadInt32();
+            this.MOV[prog, Prog_Frame].CadrSource.Y = file.ReadInt32();
+            this.MOV[prog, Prog_Frame].CadrSource.Width = file.ReadInt32();
+            this.MOV[prog, Prog_Frame].CadrSource.Height = file.ReadInt32();
+            this.MOV[prog, Prog_Frame].lenth = file.ReadInt32();
+            this.MOV[prog, Prog_Frame].lenth_real = file.ReadInt32();
+            this.MOV[prog, Prog_Frame].Offset_text.X = file.ReadInt32();
+            this.MOV[prog, Prog_Frame].Offset_text.Y = file.ReadInt32();
+            this.MOV[prog, Prog_Frame].stop = file.ReadInt32();
+            this.MOV[prog, Prog_Frame].strat = file.ReadInt32();
+            this.MOV[prog, Prog_Frame].B_Gam_A = file.ReadInt32();
+            this.MOV[prog, Prog_Frame].B_Gam_B = file.ReadInt32();
+            this.MOV[prog, Prog_Frame].B_Gam_C = file.ReadInt32();
+            this.MOV[prog, Prog_Frame].B_Gam_D = file.ReadInt32();
+            this.MOV[prog, Prog_Frame].B_Repeat_B = file.ReadInt32();
+            this.MOV[prog, Prog_Frame].B_CadrSelect = file.ReadInt32();
+            this.MOV[prog, Prog_Frame].B_SelectedIndex = file.ReadInt32();
+            this.MOV[prog, Prog_Frame].SlowSpeed = file.ReadInt32();
             // T_Text is set only for a non-zero length. Mode and Name below are always replaced,
             // even by an empty string.
             int Text_Length = file.ReadInt32();
             if (Text_Length != 0)
             {
-              chars3 = file.ReadChars(Text_Length);
-              this.MOV[num45, Prog_Frame].T_Text = new string(chars3, 0, Text_Length);
+              textChars = file.ReadChars(Text_Length);
+              this.MOV[prog, Prog_Frame].T_Text = new string(textChars, 0, Text_Length);
             }
-            int Text_Length1 = file.ReadInt32();
-            chars3 = file.ReadChars(Text_Length1);
-            this.MOV[num45, Prog_Frame].Mode = new string(chars3, 0, Text_Length1);
-            int Text_Length2 = file.ReadInt32();
-            chars3 = file.ReadChars(Text_Length2);
-            this.MOV[num45, Prog_Frame].Name = new string(chars3, 0, Text_Length2);
-            this.MOV[num45, Prog_Frame].Remoot = file.ReadInt32();
-            this.MOV[num45, Prog_Frame].strat_offset = file.ReadInt32();
+            int Mode_Length = file.ReadInt32();
+            textChars = file.ReadChars(Mode_Length);
+            this.MOV[prog, Prog_Frame].Mode = new string(textChars, 0, Mode_Length);
+            int Name_Length = file.ReadInt32();
+            textChars = file.ReadChars(Name_Length);
+            this.MOV[prog, Prog_Frame].Name = new string(textChars, 0, Name_Length);
+            this.MOV[prog, Prog_Frame].Remoot = file.ReadInt32();
+            this.MOV[prog, Prog_Frame].strat_offset = file.ReadInt32();
             // 126 ints (504 bytes) must be consumed to stay aligned. Res2 keeps only the last of
             // them.
-            for (int index9 = 0; index9 < 126; ++index9)
-              this.MOV[num45, Prog_Frame].Res2 = file.ReadInt32();
+            for (int n = 0; n < 126; ++n)
+              this.MOV[prog, Prog_Frame].Res2 = file.ReadInt32();
             this.Prj.Dir_Work = Application.StartupPath + "\\Work";
-            // The folder comes from the record's own program index, num45, not from the loop
+            // The folder comes from the record's own program index, prog, not from the loop
             // counters. It matches the folders created above only when the program is marked
             // active.
-            string str10 = this.Prj.Dir_Work + "\\Prog" + num45.ToString();
-            this.MOV[num45, Prog_Frame].BaseDir = str10;
+            string progDir = this.Prj.Dir_Work + "\\Prog" + prog.ToString();
+            this.MOV[prog, Prog_Frame].BaseDir = progDir;
             // Path.GetFileName keeps only the file name, so every media file is written inside
             // this Prog folder whatever path was stored. Existing files with the same name are
             // overwritten.
-            this.MOV[num45, Prog_Frame].dir = str10 + "\\" + Path.GetFileName(this.MOV[num45, Prog_Frame].Name) + ".qpf";
+            this.MOV[prog, Prog_Frame].dir = progDir + "\\" + Path.GetFileName(this.MOV[prog, Prog_Frame].Name) + ".qpf";
             // Each attached file is a byte count followed by its bytes, written straight to disk.
-            int num46 = file.ReadInt32();
-            MOV_data = file.ReadBytes(num46);
-            System.IO.File.WriteAllBytes(this.MOV[num45, Prog_Frame].dir, MOV_data);
+            int fileLength = file.ReadInt32();
+            MOV_data = file.ReadBytes(fileLength);
+            System.IO.File.WriteAllBytes(this.MOV[prog, Prog_Frame].dir, MOV_data);
             // The five optional attachments below share one pattern. A name length greater than 0
             // is followed by the name and then by a byte count with its data. A length of 0 means
             // the attachment is absent and nothing else is read for it.
-            int num47 = file.ReadInt32();
-            if (num47 > 0)
+            int mixNameLength = file.ReadInt32();
+            if (mixNameLength > 0)
             {
-              char[] chars2 = file.ReadChars(num47);
-              string fileName = Path.GetFileName(new string(chars2, 0, num47));
-              this.MOV[num45, Prog_Frame].DIR_Mix = str10 + "\\" + fileName;
-              int num48 = file.ReadInt32();
-              MOV_data = file.ReadBytes(num48);
-              System.IO.File.WriteAllBytes(this.MOV[num45, Prog_Frame].DIR_Mix, MOV_data);
+              char[] chars = file.ReadChars(mixNameLength);
+              string fileName = Path.GetFileName(new string(chars, 0, mixNameLength));
+              this.MOV[prog, Prog_Frame].DIR_Mix = progDir + "\\" + fileName;
+              int mixLength = file.ReadInt32();
+              MOV_data = file.ReadBytes(mixLength);
+              System.IO.File.WriteAllBytes(this.MOV[prog, Prog_Frame].DIR_Mix, MOV_data);
             }
-            int num49 = file.ReadInt32();
-            if (num49 > 0)
+            int textNameLength = file.ReadInt32();
+            if (textNameLength > 0)
             {
-              char[] chars2 = file.ReadChars(num49);
-              string fileName = Path.GetFileName(new string(chars2, 0, num49));
-              this.MOV[num45, Prog_Frame].DIR_text = str10 + "\\" + fileName;
-              int num50 = file.ReadInt32();
-              MOV_data = file.ReadBytes(num50);
-              System.IO.File.WriteAllBytes(this.MOV[num45, Prog_Frame].DIR_text, MOV_data);
+              char[] chars = file.ReadChars(textNameLength);
+              string fileName = Path.GetFileName(new string(chars, 0, textNameLength));
+              this.MOV[prog, Prog_Frame].DIR_text = progDir + "\\" + fileName;
+              int textLength = file.ReadInt32();
+              MOV_data = file.ReadBytes(textLength);
+              System.IO.File.WriteAllBytes(this.MOV[prog, Prog_Frame].DIR_text, MOV_data);
             }
-            int num51 = file.ReadInt32();
-            if (num51 > 0)
+            int makeFilmNameLength = file.ReadInt32();
+            if (makeFilmNameLength > 0)
             {
-              char[] chars2 = file.ReadChars(num51);
-              string fileName = Path.GetFileName(new string(chars2, 0, num51));
-              this.MOV[num45, Prog_Frame].DIR_MakeFilm = str10 + "\\" + fileName;
-              int num52 = file.ReadInt32();
-              MOV_data = file.ReadBytes(num52);
-              System.IO.File.WriteAllBytes(this.MOV[num45, Prog_Frame].DIR_MakeFilm, MOV_data);
+              char[] chars = file.ReadChars(makeFilmNameLength);
+              string fileName = Path.GetFileName(new string(chars, 0, makeFilmNameLength));
+              this.MOV[prog, Prog_Frame].DIR_MakeFilm = progDir + "\\" + fileName;
+              int makeFilmLength = file.ReadInt32();
+              MOV_data = file.ReadBytes(makeFilmLength);
+              System.IO.File.WriteAllBytes(this.MOV[prog, Prog_Frame].DIR_MakeFilm, MOV_data);
             }
-            int num53 = file.ReadInt32();
-            if (num53 > 0)
+            int reserv1NameLength = file.ReadInt32();
+            if (reserv1NameLength > 0)
             {
-              char[] chars2 = file.ReadChars(num53);
-              string fileName = Path.GetFileName(new string(chars2, 0, num53));
-              this.MOV[num45, Prog_Frame].DIR_reserv1 = str10 + "\\" + fileName;
-              int num54 = file.ReadInt32();
-              MOV_data = file.ReadBytes(num54);
-              System.IO.File.WriteAllBytes(this.MOV[num45, Prog_Frame].DIR_reserv1, MOV_data);
+              char[] chars = file.ReadChars(reserv1NameLength);
+              string fileName = Path.GetFileName(new string(chars, 0, reserv1NameLength));
+              this.MOV[prog, Prog_Frame].DIR_reserv1 = progDir + "\\" + fileName;
+              int reserv1Length = file.ReadInt32();
+              MOV_data = file.ReadBytes(reserv1Length);
+              System.IO.File.WriteAllBytes(this.MOV[prog, Prog_Frame].DIR_reserv1, MOV_data);
             }
-            int num55 = file.ReadInt32();
-            if (num55 > 0)
+            int reserv2NameLength = file.ReadInt32();
+            if (reserv2NameLength > 0)
             {
-              char[] chars2 = file.ReadChars(num55);
-              string fileName = Path.GetFileName(new string(chars2, 0, num55));
-              this.MOV[num45, Prog_Frame].DIR_reserv2 = str10 + "\\" + fileName;
-              int num56 = file.ReadInt32();
-              MOV_data = file.ReadBytes(num56);
-              System.IO.File.WriteAllBytes(this.MOV[num45, Prog_Frame].DIR_reserv2, MOV_data);
+              char[] chars = file.ReadChars(reserv2NameLength);
+              string fileName = Path.GetFileName(new string(chars, 0, reserv2NameLength));
+              this.MOV[prog, Prog_Frame].DIR_reserv2 = progDir + "\\" + fileName;
+              int reserv2Length = file.ReadInt32();
+              MOV_data = file.ReadBytes(reserv2Length);
+              System.IO.File.WriteAllBytes(this.MOV[prog, Prog_Frame].DIR_reserv2, MOV_data);
             }
-            int num57 = file.ReadInt32();
-            if (num57 > 0)
+            int reserv3NameLength = file.ReadInt32();
+            if (reserv3NameLength > 0)
             {
-              char[] chars2 = file.ReadChars(num57);
-              string fileName = Path.GetFileName(new string(chars2, 0, num57));
-              this.MOV[num45, Prog_Frame].DIR_reserv3 = str10 + "\\" + fileName;
-              int num58 = file.ReadInt32();
-              MOV_data = file.ReadBytes(num58);
-              System.IO.File.WriteAllBytes(this.MOV[num45, Prog_Frame].DIR_reserv3, MOV_data);
+              char[] chars = file.ReadChars(reserv3NameLength);
+              string fileName = Path.GetFileName(new string(chars, 0, reserv3NameLength));
+              this.MOV[prog, Prog_Frame].DIR_reserv3 = progDir + "\\" + fileName;
+              int reserv3Length = file.ReadInt32();
+              MOV_data = file.ReadBytes(reserv3Length);
+              System.IO.File.WriteAllBytes(this.MOV[prog, Prog_Frame].DIR_reserv3, MOV_data);
             }
-            // num13 only moves forward after a whole media record is read. The returned number and
-            // the error text therefore measure from the last complete record, not from where a
+            // recordEnd only moves forward after a whole media record is read. The returned number
+            // and the error text therefore measure from the last complete record, not from where a
             // read failed.
-            num13 = file.BaseStream.Position;
+            recordEnd = file.BaseStream.Position;
             // Leaving early here is what stops a file with fewer than Fixa*Fixa media records from
-            // reading past its end. Both loops are exited, because index7 is forced to Fixa before
+            // reading past its end. Both loops are exited, because i is forced to Fixa before
             // the break.
             if (file.BaseStream.Position == length)
             {
-              index7 = this.Fixa;
+              i = this.Fixa;
               break;
             }
           }
@@ -709,24 +708,23 @@ namespace EvreTor
       {
         // Clearing Dir_Work marks that no project is loaded. The message gives the exception text,
         // two possible causes (opening from a DVD, or an older file version) and the byte distance
-        // num13 - length.
+        // recordEnd - length.
         file.Close();
         this.Prj.Dir_Work = "";
-        string str1 = (num13 - length).ToString();
-        string str2 = "خطا 1 = پروژه را از روی دی وی دی باز نکنید ";
-        string str3 = "خطا 2 = ممکن است فایل ورژن قدیم باشد ";
-        int num59 = (int) MessageBox.Show("خطا" + Environment.NewLine + ex.Message + Environment.NewLine + str2 + Environment.NewLine + str3 + Environment.NewLine + str1);
+        string distance = (recordEnd - length).ToString();
+        string cause1 = "خطا 1 = پروژه را از روی دی وی دی باز نکنید ";
+        string cause2 = "خطا 2 = ممکن است فایل ورژن قدیم باشد ";
+        MessageBox.Show("خطا" + Environment.NewLine + ex.Message + Environment.NewLine + cause1 + Environment.NewLine + cause2 + Environment.NewLine + distance);
       }
       // This also runs after a failed load. A missing first character in either the name or the
       // password replaces both with ASCII defaults. Both default strings are 10 characters, so the
       // 10-element layout read above is kept.
       if (this.Prj.WIFI_Name[0] == 0 || this.Prj.WIFI_Password[0] == 0)
       {
-        this.Prj.WIFI_Name = ((IEnumerable<byte>) Encoding.ASCII.GetBytes("Electronic")).Select<byte, int>((Func<byte, int>) (x => (int) x)).ToArray<int>();
-        this.Prj.WIFI_Password = ((IEnumerable<byte>) Encoding.ASCII.GetBytes("0123456789")).Select<byte, int>((Func<byte, int>) (x => (int) x)).ToArray<int>();
+        this.Prj.WIFI_Name = Encoding.ASCII.GetBytes("Electronic").Select(x => (int) x).ToArray();
+        this.Prj.WIFI_Password = Encoding.ASCII.GetBytes("0123456789").Select(x => (int) x).ToArray();
       }
-      long num60 = num13 - length;
-      return num60;
+      return recordEnd - length;
     }
   }
 }
