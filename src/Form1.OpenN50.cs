@@ -534,67 +534,67 @@ namespace EvreTor
           for (int j = 0; j < this.Fixa; ++j)
           {
             int prog = file.ReadInt32();
-            int Prog_Frame = file.ReadInt32();
+            int slot = file.ReadInt32();
             // The scroll bar range follows the program index of the last record read, with 9 rows
             // added. For example, prog = 3 gives Maximum 12.
             if (prog > -1)
               this.vScrollBar3.Maximum = prog + 9;
-            this.MOV[prog, Prog_Frame].CadrDisp.X = file.ReadInt32();
-            this.MOV[prog, Prog_Frame].CadrDisp.Y = file.ReadInt32();
-            this.MOV[prog, Prog_Frame].CadrDisp.Width = file.ReadInt32();
-            this.MOV[prog, Prog_Frame].CadrDisp.Height = file.ReadInt32();
-            this.MOV[prog, Prog_Frame].CadrSource.X = file.ReadInt32();
-            this.MOV[prog, Prog_Frame].CadrSource.Y = file.ReadInt32();
-            this.MOV[prog, Prog_Frame].CadrSource.Width = file.ReadInt32();
-            this.MOV[prog, Prog_Frame].CadrSource.Height = file.ReadInt32();
-            this.MOV[prog, Prog_Frame].lenth = file.ReadInt32();
-            this.MOV[prog, Prog_Frame].lenth_real = file.ReadInt32();
-            this.MOV[prog, Prog_Frame].Offset_text.X = file.ReadInt32();
-            this.MOV[prog, Prog_Frame].Offset_text.Y = file.ReadInt32();
-            this.MOV[prog, Prog_Frame].stop = file.ReadInt32();
-            this.MOV[prog, Prog_Frame].strat = file.ReadInt32();
-            this.MOV[prog, Prog_Frame].B_Gam_A = file.ReadInt32();
-            this.MOV[prog, Prog_Frame].B_Gam_B = file.ReadInt32();
-            this.MOV[prog, Prog_Frame].B_Gam_C = file.ReadInt32();
-            this.MOV[prog, Prog_Frame].B_Gam_D = file.ReadInt32();
-            this.MOV[prog, Prog_Frame].B_Repeat_B = file.ReadInt32();
-            this.MOV[prog, Prog_Frame].B_CadrSelect = file.ReadInt32();
-            this.MOV[prog, Prog_Frame].B_SelectedIndex = file.ReadInt32();
-            this.MOV[prog, Prog_Frame].SlowSpeed = file.ReadInt32();
+            this.MOV[prog, slot].CadrDisp.X = file.ReadInt32();
+            this.MOV[prog, slot].CadrDisp.Y = file.ReadInt32();
+            this.MOV[prog, slot].CadrDisp.Width = file.ReadInt32();
+            this.MOV[prog, slot].CadrDisp.Height = file.ReadInt32();
+            this.MOV[prog, slot].CadrSource.X = file.ReadInt32();
+            this.MOV[prog, slot].CadrSource.Y = file.ReadInt32();
+            this.MOV[prog, slot].CadrSource.Width = file.ReadInt32();
+            this.MOV[prog, slot].CadrSource.Height = file.ReadInt32();
+            this.MOV[prog, slot].lenth = file.ReadInt32();
+            this.MOV[prog, slot].lenth_real = file.ReadInt32();
+            this.MOV[prog, slot].Offset_text.X = file.ReadInt32();
+            this.MOV[prog, slot].Offset_text.Y = file.ReadInt32();
+            this.MOV[prog, slot].stop = file.ReadInt32();
+            this.MOV[prog, slot].strat = file.ReadInt32();
+            this.MOV[prog, slot].B_Gam_A = file.ReadInt32();
+            this.MOV[prog, slot].B_Gam_B = file.ReadInt32();
+            this.MOV[prog, slot].B_Gam_C = file.ReadInt32();
+            this.MOV[prog, slot].B_Gam_D = file.ReadInt32();
+            this.MOV[prog, slot].B_Repeat_B = file.ReadInt32();
+            this.MOV[prog, slot].B_CadrSelect = file.ReadInt32();
+            this.MOV[prog, slot].B_SelectedIndex = file.ReadInt32();
+            this.MOV[prog, slot].SlowSpeed = file.ReadInt32();
             // T_Text is set only for a non-zero length. Mode and Name below are always replaced,
             // even by an empty string.
             int Text_Length = file.ReadInt32();
             if (Text_Length != 0)
             {
               textChars = file.ReadChars(Text_Length);
-              this.MOV[prog, Prog_Frame].T_Text = new string(textChars, 0, Text_Length);
+              this.MOV[prog, slot].T_Text = new string(textChars, 0, Text_Length);
             }
             int Mode_Length = file.ReadInt32();
             textChars = file.ReadChars(Mode_Length);
-            this.MOV[prog, Prog_Frame].Mode = new string(textChars, 0, Mode_Length);
+            this.MOV[prog, slot].Mode = new string(textChars, 0, Mode_Length);
             int Name_Length = file.ReadInt32();
             textChars = file.ReadChars(Name_Length);
-            this.MOV[prog, Prog_Frame].Name = new string(textChars, 0, Name_Length);
-            this.MOV[prog, Prog_Frame].Remoot = file.ReadInt32();
-            this.MOV[prog, Prog_Frame].strat_offset = file.ReadInt32();
+            this.MOV[prog, slot].Name = new string(textChars, 0, Name_Length);
+            this.MOV[prog, slot].Remoot = file.ReadInt32();
+            this.MOV[prog, slot].strat_offset = file.ReadInt32();
             // 126 ints (504 bytes) must be consumed to stay aligned. Res2 keeps only the last of
             // them.
             for (int n = 0; n < 126; ++n)
-              this.MOV[prog, Prog_Frame].Res2 = file.ReadInt32();
+              this.MOV[prog, slot].Res2 = file.ReadInt32();
             this.Prj.Dir_Work = Application.StartupPath + "\\Work";
             // The folder comes from the record's own program index, prog, not from the loop
             // counters. It matches the folders created above only when the program is marked
             // active.
             string progDir = this.Prj.Dir_Work + "\\Prog" + prog.ToString();
-            this.MOV[prog, Prog_Frame].BaseDir = progDir;
+            this.MOV[prog, slot].BaseDir = progDir;
             // Path.GetFileName keeps only the file name, so every media file is written inside
             // this Prog folder whatever path was stored. Existing files with the same name are
             // overwritten.
-            this.MOV[prog, Prog_Frame].dir = progDir + "\\" + Path.GetFileName(this.MOV[prog, Prog_Frame].Name) + ".qpf";
+            this.MOV[prog, slot].dir = progDir + "\\" + Path.GetFileName(this.MOV[prog, slot].Name) + ".qpf";
             // Each attached file is a byte count followed by its bytes, written straight to disk.
             int fileLength = file.ReadInt32();
             MOV_data = file.ReadBytes(fileLength);
-            System.IO.File.WriteAllBytes(this.MOV[prog, Prog_Frame].dir, MOV_data);
+            System.IO.File.WriteAllBytes(this.MOV[prog, slot].dir, MOV_data);
             // The five optional attachments below share one pattern. A name length greater than 0
             // is followed by the name and then by a byte count with its data. A length of 0 means
             // the attachment is absent and nothing else is read for it.
@@ -603,60 +603,60 @@ namespace EvreTor
             {
               char[] chars = file.ReadChars(mixNameLength);
               string fileName = Path.GetFileName(new string(chars, 0, mixNameLength));
-              this.MOV[prog, Prog_Frame].DIR_Mix = progDir + "\\" + fileName;
+              this.MOV[prog, slot].DIR_Mix = progDir + "\\" + fileName;
               int mixLength = file.ReadInt32();
               MOV_data = file.ReadBytes(mixLength);
-              System.IO.File.WriteAllBytes(this.MOV[prog, Prog_Frame].DIR_Mix, MOV_data);
+              System.IO.File.WriteAllBytes(this.MOV[prog, slot].DIR_Mix, MOV_data);
             }
             int textNameLength = file.ReadInt32();
             if (textNameLength > 0)
             {
               char[] chars = file.ReadChars(textNameLength);
               string fileName = Path.GetFileName(new string(chars, 0, textNameLength));
-              this.MOV[prog, Prog_Frame].DIR_text = progDir + "\\" + fileName;
+              this.MOV[prog, slot].DIR_text = progDir + "\\" + fileName;
               int textLength = file.ReadInt32();
               MOV_data = file.ReadBytes(textLength);
-              System.IO.File.WriteAllBytes(this.MOV[prog, Prog_Frame].DIR_text, MOV_data);
+              System.IO.File.WriteAllBytes(this.MOV[prog, slot].DIR_text, MOV_data);
             }
             int makeFilmNameLength = file.ReadInt32();
             if (makeFilmNameLength > 0)
             {
               char[] chars = file.ReadChars(makeFilmNameLength);
               string fileName = Path.GetFileName(new string(chars, 0, makeFilmNameLength));
-              this.MOV[prog, Prog_Frame].DIR_MakeFilm = progDir + "\\" + fileName;
+              this.MOV[prog, slot].DIR_MakeFilm = progDir + "\\" + fileName;
               int makeFilmLength = file.ReadInt32();
               MOV_data = file.ReadBytes(makeFilmLength);
-              System.IO.File.WriteAllBytes(this.MOV[prog, Prog_Frame].DIR_MakeFilm, MOV_data);
+              System.IO.File.WriteAllBytes(this.MOV[prog, slot].DIR_MakeFilm, MOV_data);
             }
             int reserv1NameLength = file.ReadInt32();
             if (reserv1NameLength > 0)
             {
               char[] chars = file.ReadChars(reserv1NameLength);
               string fileName = Path.GetFileName(new string(chars, 0, reserv1NameLength));
-              this.MOV[prog, Prog_Frame].DIR_reserv1 = progDir + "\\" + fileName;
+              this.MOV[prog, slot].DIR_reserv1 = progDir + "\\" + fileName;
               int reserv1Length = file.ReadInt32();
               MOV_data = file.ReadBytes(reserv1Length);
-              System.IO.File.WriteAllBytes(this.MOV[prog, Prog_Frame].DIR_reserv1, MOV_data);
+              System.IO.File.WriteAllBytes(this.MOV[prog, slot].DIR_reserv1, MOV_data);
             }
             int reserv2NameLength = file.ReadInt32();
             if (reserv2NameLength > 0)
             {
               char[] chars = file.ReadChars(reserv2NameLength);
               string fileName = Path.GetFileName(new string(chars, 0, reserv2NameLength));
-              this.MOV[prog, Prog_Frame].DIR_reserv2 = progDir + "\\" + fileName;
+              this.MOV[prog, slot].DIR_reserv2 = progDir + "\\" + fileName;
               int reserv2Length = file.ReadInt32();
               MOV_data = file.ReadBytes(reserv2Length);
-              System.IO.File.WriteAllBytes(this.MOV[prog, Prog_Frame].DIR_reserv2, MOV_data);
+              System.IO.File.WriteAllBytes(this.MOV[prog, slot].DIR_reserv2, MOV_data);
             }
             int reserv3NameLength = file.ReadInt32();
             if (reserv3NameLength > 0)
             {
               char[] chars = file.ReadChars(reserv3NameLength);
               string fileName = Path.GetFileName(new string(chars, 0, reserv3NameLength));
-              this.MOV[prog, Prog_Frame].DIR_reserv3 = progDir + "\\" + fileName;
+              this.MOV[prog, slot].DIR_reserv3 = progDir + "\\" + fileName;
               int reserv3Length = file.ReadInt32();
               MOV_data = file.ReadBytes(reserv3Length);
-              System.IO.File.WriteAllBytes(this.MOV[prog, Prog_Frame].DIR_reserv3, MOV_data);
+              System.IO.File.WriteAllBytes(this.MOV[prog, slot].DIR_reserv3, MOV_data);
             }
             // recordEnd only moves forward after a whole media record is read. The returned number
             // and the error text therefore measure from the last complete record, not from where a
