@@ -15,7 +15,7 @@ namespace EvreTor
             BinaryReader CFile = new BinaryReader(File.Open(dir, System.IO.FileMode.Open, System.IO.FileAccess.Read));
             try
             {
-                EndOfFile = CFile.BaseStream.Length + (Int64)ErrorOffset;              //   کلاف نهایی
+                EndOfFile = CFile.BaseStream.Length + ErrorOffset;              //   کلاف نهایی
                 int tedadeframe = CFile.ReadInt32();
                 Prj.FramMax = CFile.ReadInt32();
                 Prj.Width = CFile.ReadInt32();
@@ -75,7 +75,7 @@ namespace EvreTor
                 {
                     Calendar_data = CFile.ReadBytes(25344);
                     Data_year = CFile.ReadBytes(73200);
-                    Char[] Txt_X = new char[0x64];
+                    Char[] Txt_X = new char[100];
                     for (int i = 0; i < 64; i++)
                     {
                         int l_str = CFile.ReadInt32();
@@ -118,7 +118,7 @@ namespace EvreTor
                                 }
                             }
                             OLGO_device0[ki, kh].Loction = new Point(CFile.ReadInt32(), CFile.ReadInt32());
-                            Char[] Txt_X = new char[0x64];
+                            Char[] Txt_X = new char[100];
                             int l_str = CFile.ReadInt32();
                             if (l_str != 0)
                             {
@@ -158,7 +158,7 @@ namespace EvreTor
                                 }
                             }
                             OLGO_device1[ki, kh].Loction = new Point(CFile.ReadInt32(), CFile.ReadInt32());
-                            Char[] Txt_X = new char[0x64];
+                            Char[] Txt_X = new char[100];
                             int l_str = CFile.ReadInt32();
                             if (l_str != 0)
                             {
@@ -198,7 +198,7 @@ namespace EvreTor
                                 }
                             }
                             OLGO_device2[ki, kh].Loction = new Point(CFile.ReadInt32(), CFile.ReadInt32());
-                            Char[] Txt_X = new char[0x64];
+                            Char[] Txt_X = new char[100];
                             int l_str = CFile.ReadInt32();
                             if (l_str != 0)
                             {
@@ -239,7 +239,7 @@ namespace EvreTor
                                 }
                             }
                             OLGO_device3[ki, kh].Loction = new Point(CFile.ReadInt32(), CFile.ReadInt32());
-                            Char[] Txt_X = new char[0x64];
+                            Char[] Txt_X = new char[100];
                             int l_str = CFile.ReadInt32();
                             if (l_str != 0)
                             {
@@ -280,7 +280,7 @@ namespace EvreTor
                                 }
                             }
                             OLGO_device4[ki, kh].Loction = new Point(CFile.ReadInt32(), CFile.ReadInt32());
-                            Char[] Txt_X = new char[0x64];
+                            Char[] Txt_X = new char[100];
                             int l_str = CFile.ReadInt32();
                             if (l_str != 0)
                             {
@@ -321,7 +321,7 @@ namespace EvreTor
                                 }
                             }
                             OLGO_device5[ki, kh].Loction = new Point(CFile.ReadInt32(), CFile.ReadInt32());
-                            Char[] Txt_X = new char[0x64];
+                            Char[] Txt_X = new char[100];
                             int l_str = CFile.ReadInt32();
                             if (l_str != 0)
                             {
@@ -362,7 +362,7 @@ namespace EvreTor
                                 }
                             }
                             OLGO_device6[ki, kh].Loction = new Point(CFile.ReadInt32(), CFile.ReadInt32());
-                            Char[] Txt_X = new char[0x64];
+                            Char[] Txt_X = new char[100];
                             int l_str = CFile.ReadInt32();
                             if (l_str != 0)
                             {
@@ -403,7 +403,7 @@ namespace EvreTor
                                 }
                             }
                             OLGO_device7[ki, kh].Loction = new Point(CFile.ReadInt32(), CFile.ReadInt32());
-                            Char[] Txt_X = new char[0x64];
+                            Char[] Txt_X = new char[100];
                             int l_str = CFile.ReadInt32();
                             if (l_str != 0)
                             {
@@ -444,7 +444,7 @@ namespace EvreTor
                                 }
                             }
                             OLGO_device8[ki, kh].Loction = new Point(CFile.ReadInt32(), CFile.ReadInt32());
-                            Char[] Txt_X = new char[0x64];
+                            Char[] Txt_X = new char[100];
                             int l_str = CFile.ReadInt32();
                             if (l_str != 0)
                             {
@@ -485,7 +485,7 @@ namespace EvreTor
                                 }
                             }
                             OLGO_device9[ki, kh].Loction = new Point(CFile.ReadInt32(), CFile.ReadInt32());
-                            Char[] Txt_X = new char[0x64];
+                            Char[] Txt_X = new char[100];
                             int l_str = CFile.ReadInt32();
                             if (l_str != 0)
                             {
@@ -526,7 +526,7 @@ namespace EvreTor
                                 }
                             }
                             OLGO_device10[ki, kh].Loction = new Point(CFile.ReadInt32(), CFile.ReadInt32());
-                            Char[] Txt_X = new char[0x64];
+                            Char[] Txt_X = new char[100];
                             int l_str = CFile.ReadInt32();
                             if (l_str != 0)
                             {
@@ -567,7 +567,7 @@ namespace EvreTor
                                 }
                             }
                             OLGO_device11[ki, kh].Loction = new Point(CFile.ReadInt32(), CFile.ReadInt32());
-                            Char[] Txt_X = new char[0x64];
+                            Char[] Txt_X = new char[100];
                             int l_str = CFile.ReadInt32();
                             if (l_str != 0)
                             {
@@ -617,120 +617,120 @@ namespace EvreTor
                     }
                 }
 
-                Char[] Txt_Y = new char[0x64];
-                int Calendar_length;
+                Char[] Txt_Y = new char[100];
+                int data_length;
                 byte[] buffer;
                 for (int ii = 0; ii < Fixa; ii++)
                 {
                     for (int kk = 0; kk < Fixa; kk++)
                     {
-                        int ii1 = CFile.ReadInt32();
-                        int kk1 = CFile.ReadInt32();
-                        if (ii1 > -1) vScrollBar3.Maximum = ii1 + 9;
-                        MOV[ii1, kk1].CadrDisp.X = CFile.ReadInt32();
-                        MOV[ii1, kk1].CadrDisp.Y = CFile.ReadInt32();
-                        MOV[ii1, kk1].CadrDisp.Width = CFile.ReadInt32();
-                        MOV[ii1, kk1].CadrDisp.Height = CFile.ReadInt32();
-                        MOV[ii1, kk1].CadrSource.X = CFile.ReadInt32();
-                        MOV[ii1, kk1].CadrSource.Y = CFile.ReadInt32();
-                        MOV[ii1, kk1].CadrSource.Width = CFile.ReadInt32();
-                        MOV[ii1, kk1].CadrSource.Height = CFile.ReadInt32();
-                        MOV[ii1, kk1].lenth = CFile.ReadInt32();
-                        MOV[ii1, kk1].lenth_real = CFile.ReadInt32();
-                        MOV[ii1, kk1].Offset_text.X = CFile.ReadInt32();
-                        MOV[ii1, kk1].Offset_text.Y = CFile.ReadInt32();
-                        MOV[ii1, kk1].stop = CFile.ReadInt32();
-                        MOV[ii1, kk1].strat = CFile.ReadInt32();
-                        MOV[ii1, kk1].B_Gam_A = CFile.ReadInt32();
-                        MOV[ii1, kk1].B_Gam_B = CFile.ReadInt32();
-                        MOV[ii1, kk1].B_Gam_C = CFile.ReadInt32();
-                        MOV[ii1, kk1].B_Gam_D = CFile.ReadInt32();
-                        MOV[ii1, kk1].B_Repeat_B = CFile.ReadInt32();
-                        MOV[ii1, kk1].B_CadrSelect = CFile.ReadInt32();
-                        MOV[ii1, kk1].B_SelectedIndex = CFile.ReadInt32();
-                        MOV[ii1, kk1].SlowSpeed = CFile.ReadInt32();
-                        Calendar_length = CFile.ReadInt32();
-                        if (Calendar_length != 0)
+                        int prog = CFile.ReadInt32();
+                        int slot = CFile.ReadInt32();
+                        if (prog > -1) vScrollBar3.Maximum = prog + 9;
+                        MOV[prog, slot].CadrDisp.X = CFile.ReadInt32();
+                        MOV[prog, slot].CadrDisp.Y = CFile.ReadInt32();
+                        MOV[prog, slot].CadrDisp.Width = CFile.ReadInt32();
+                        MOV[prog, slot].CadrDisp.Height = CFile.ReadInt32();
+                        MOV[prog, slot].CadrSource.X = CFile.ReadInt32();
+                        MOV[prog, slot].CadrSource.Y = CFile.ReadInt32();
+                        MOV[prog, slot].CadrSource.Width = CFile.ReadInt32();
+                        MOV[prog, slot].CadrSource.Height = CFile.ReadInt32();
+                        MOV[prog, slot].lenth = CFile.ReadInt32();
+                        MOV[prog, slot].lenth_real = CFile.ReadInt32();
+                        MOV[prog, slot].Offset_text.X = CFile.ReadInt32();
+                        MOV[prog, slot].Offset_text.Y = CFile.ReadInt32();
+                        MOV[prog, slot].stop = CFile.ReadInt32();
+                        MOV[prog, slot].strat = CFile.ReadInt32();
+                        MOV[prog, slot].B_Gam_A = CFile.ReadInt32();
+                        MOV[prog, slot].B_Gam_B = CFile.ReadInt32();
+                        MOV[prog, slot].B_Gam_C = CFile.ReadInt32();
+                        MOV[prog, slot].B_Gam_D = CFile.ReadInt32();
+                        MOV[prog, slot].B_Repeat_B = CFile.ReadInt32();
+                        MOV[prog, slot].B_CadrSelect = CFile.ReadInt32();
+                        MOV[prog, slot].B_SelectedIndex = CFile.ReadInt32();
+                        MOV[prog, slot].SlowSpeed = CFile.ReadInt32();
+                        data_length = CFile.ReadInt32();
+                        if (data_length != 0)
                         {
-                            Txt_Y = CFile.ReadChars(Calendar_length);
-                            MOV[ii1, kk1].T_Text = new String(Txt_Y, 0, Calendar_length);
+                            Txt_Y = CFile.ReadChars(data_length);
+                            MOV[prog, slot].T_Text = new String(Txt_Y, 0, data_length);
                         }
-                        Calendar_length = CFile.ReadInt32();
-                        Txt_Y = CFile.ReadChars(Calendar_length);
-                        MOV[ii1, kk1].Mode = new String(Txt_Y, 0, Calendar_length);
-                        Calendar_length = CFile.ReadInt32();
-                        Txt_Y = CFile.ReadChars(Calendar_length);
-                        MOV[ii1, kk1].Name = new String(Txt_Y, 0, Calendar_length);
-                        MOV[ii1, kk1].Remoot = CFile.ReadInt32();
-                        MOV[ii1, kk1].strat_offset = CFile.ReadInt32();
+                        data_length = CFile.ReadInt32();
+                        Txt_Y = CFile.ReadChars(data_length);
+                        MOV[prog, slot].Mode = new String(Txt_Y, 0, data_length);
+                        data_length = CFile.ReadInt32();
+                        Txt_Y = CFile.ReadChars(data_length);
+                        MOV[prog, slot].Name = new String(Txt_Y, 0, data_length);
+                        MOV[prog, slot].Remoot = CFile.ReadInt32();
+                        MOV[prog, slot].strat_offset = CFile.ReadInt32();
                         for (int i = 0; i < 126; i++)
-                            MOV[ii1, kk1].Res2 = CFile.ReadInt32();
+                            MOV[prog, slot].Res2 = CFile.ReadInt32();
                         Prj.Dir_Work = Application.StartupPath + @"\Work";
-                        String Dir_Prg = Prj.Dir_Work + @"\Prog" + ii1;
-                        MOV[ii1, kk1].BaseDir = Dir_Prg;
-                        MOV[ii1, kk1].dir = Dir_Prg + @"\" + Path.GetFileName(MOV[ii1, kk1].Name) + ".qpf";
-                        Calendar_length = CFile.ReadInt32();
-                        buffer = CFile.ReadBytes(Calendar_length);
-                        File.WriteAllBytes(MOV[ii1, kk1].dir, buffer);
-                        Calendar_length = CFile.ReadInt32();
-                        if (Calendar_length > 0)
+                        String Dir_Prg = Prj.Dir_Work + @"\Prog" + prog;
+                        MOV[prog, slot].BaseDir = Dir_Prg;
+                        MOV[prog, slot].dir = Dir_Prg + @"\" + Path.GetFileName(MOV[prog, slot].Name) + ".qpf";
+                        data_length = CFile.ReadInt32();
+                        buffer = CFile.ReadBytes(data_length);
+                        File.WriteAllBytes(MOV[prog, slot].dir, buffer);
+                        data_length = CFile.ReadInt32();
+                        if (data_length > 0)
                         {
-                            Txt_Y = CFile.ReadChars(Calendar_length);
-                            String ttt = Path.GetFileName(new String(Txt_Y, 0, Calendar_length));
-                            MOV[ii1, kk1].DIR_Mix = Dir_Prg + @"\" + ttt;
-                            Calendar_length = CFile.ReadInt32();
-                            buffer = CFile.ReadBytes(Calendar_length);
-                            File.WriteAllBytes(MOV[ii1, kk1].DIR_Mix, buffer);
+                            Txt_Y = CFile.ReadChars(data_length);
+                            String fileName = Path.GetFileName(new String(Txt_Y, 0, data_length));
+                            MOV[prog, slot].DIR_Mix = Dir_Prg + @"\" + fileName;
+                            data_length = CFile.ReadInt32();
+                            buffer = CFile.ReadBytes(data_length);
+                            File.WriteAllBytes(MOV[prog, slot].DIR_Mix, buffer);
                         }
-                        Calendar_length = CFile.ReadInt32();
-                        if (Calendar_length > 0)
+                        data_length = CFile.ReadInt32();
+                        if (data_length > 0)
                         {
-                            Txt_Y = CFile.ReadChars(Calendar_length);
-                            String ttt = Path.GetFileName(new String(Txt_Y, 0, Calendar_length));
-                            MOV[ii1, kk1].DIR_text = Dir_Prg + @"\" + ttt;
-                            Calendar_length = CFile.ReadInt32();
-                            buffer = CFile.ReadBytes(Calendar_length);
-                            File.WriteAllBytes(MOV[ii1, kk1].DIR_text, buffer);
+                            Txt_Y = CFile.ReadChars(data_length);
+                            String fileName = Path.GetFileName(new String(Txt_Y, 0, data_length));
+                            MOV[prog, slot].DIR_text = Dir_Prg + @"\" + fileName;
+                            data_length = CFile.ReadInt32();
+                            buffer = CFile.ReadBytes(data_length);
+                            File.WriteAllBytes(MOV[prog, slot].DIR_text, buffer);
                         }
-                        Calendar_length = CFile.ReadInt32();
-                        if (Calendar_length > 0)
+                        data_length = CFile.ReadInt32();
+                        if (data_length > 0)
                         {
-                            Txt_Y = CFile.ReadChars(Calendar_length);
-                            String ttt = Path.GetFileName(new String(Txt_Y, 0, Calendar_length));
-                            MOV[ii1, kk1].DIR_MakeFilm = Dir_Prg + @"\" + ttt;
-                            Calendar_length = CFile.ReadInt32();
-                            buffer = CFile.ReadBytes(Calendar_length);
-                            File.WriteAllBytes(MOV[ii1, kk1].DIR_MakeFilm, buffer);
+                            Txt_Y = CFile.ReadChars(data_length);
+                            String fileName = Path.GetFileName(new String(Txt_Y, 0, data_length));
+                            MOV[prog, slot].DIR_MakeFilm = Dir_Prg + @"\" + fileName;
+                            data_length = CFile.ReadInt32();
+                            buffer = CFile.ReadBytes(data_length);
+                            File.WriteAllBytes(MOV[prog, slot].DIR_MakeFilm, buffer);
                         }
-                        Calendar_length = CFile.ReadInt32();
-                        if (Calendar_length > 0)
+                        data_length = CFile.ReadInt32();
+                        if (data_length > 0)
                         {
-                            Txt_Y = CFile.ReadChars(Calendar_length);
-                            String ttt = Path.GetFileName(new String(Txt_Y, 0, Calendar_length));
-                            MOV[ii1, kk1].DIR_reserv1 = Dir_Prg + @"\" + ttt;
-                            Calendar_length = CFile.ReadInt32();
-                            buffer = CFile.ReadBytes(Calendar_length);
-                            File.WriteAllBytes(MOV[ii1, kk1].DIR_reserv1, buffer);
+                            Txt_Y = CFile.ReadChars(data_length);
+                            String fileName = Path.GetFileName(new String(Txt_Y, 0, data_length));
+                            MOV[prog, slot].DIR_reserv1 = Dir_Prg + @"\" + fileName;
+                            data_length = CFile.ReadInt32();
+                            buffer = CFile.ReadBytes(data_length);
+                            File.WriteAllBytes(MOV[prog, slot].DIR_reserv1, buffer);
                         }
-                        Calendar_length = CFile.ReadInt32();
-                        if (Calendar_length > 0)
+                        data_length = CFile.ReadInt32();
+                        if (data_length > 0)
                         {
-                            Txt_Y = CFile.ReadChars(Calendar_length);
-                            String ttt = Path.GetFileName(new String(Txt_Y, 0, Calendar_length));
-                            MOV[ii1, kk1].DIR_reserv2 = Dir_Prg + @"\" + ttt;
-                            Calendar_length = CFile.ReadInt32();
-                            buffer = CFile.ReadBytes(Calendar_length);
-                            File.WriteAllBytes(MOV[ii1, kk1].DIR_reserv2, buffer);
+                            Txt_Y = CFile.ReadChars(data_length);
+                            String fileName = Path.GetFileName(new String(Txt_Y, 0, data_length));
+                            MOV[prog, slot].DIR_reserv2 = Dir_Prg + @"\" + fileName;
+                            data_length = CFile.ReadInt32();
+                            buffer = CFile.ReadBytes(data_length);
+                            File.WriteAllBytes(MOV[prog, slot].DIR_reserv2, buffer);
                         }
-                        Calendar_length = CFile.ReadInt32();
-                        if (Calendar_length > 0)
+                        data_length = CFile.ReadInt32();
+                        if (data_length > 0)
                         {
-                            Txt_Y = CFile.ReadChars(Calendar_length);
-                            String ttt = Path.GetFileName(new String(Txt_Y, 0, Calendar_length));
-                            MOV[ii1, kk1].DIR_reserv3 = Dir_Prg + @"\" + ttt;
-                            Calendar_length = CFile.ReadInt32();
-                            buffer = CFile.ReadBytes(Calendar_length);
-                            File.WriteAllBytes(MOV[ii1, kk1].DIR_reserv3, buffer);
+                            Txt_Y = CFile.ReadChars(data_length);
+                            String fileName = Path.GetFileName(new String(Txt_Y, 0, data_length));
+                            MOV[prog, slot].DIR_reserv3 = Dir_Prg + @"\" + fileName;
+                            data_length = CFile.ReadInt32();
+                            buffer = CFile.ReadBytes(data_length);
+                            File.WriteAllBytes(MOV[prog, slot].DIR_reserv3, buffer);
                         }
                         strat = CFile.BaseStream.Position;
                         if (CFile.BaseStream.Position == EndOfFile) { ii = Fixa; break; }
@@ -752,7 +752,6 @@ namespace EvreTor
                 Update_Prog_FramMax();
                 Update_PictureBox2("BackImage");
                 UP_dateScreen_Show(listBox2.SelectedIndex);
-                var Calendar_length_1 = Prj.Screen_Show;
                 Play(0);
             }
             catch (Exception ex)
