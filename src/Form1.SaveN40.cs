@@ -31,25 +31,24 @@ namespace EvreTor
             // The constant 140 is always the first 4-byte int in the file. A reader has to consume
             // it before anything else.
             DAT.Write(140);
-            // Casting to int fixes each of these 15 values at 4 bytes, whatever type the field is
-            // declared as. With the leading 140, they fill bytes 0 to 63.
-            DAT.Write((int)(Prj.FramMax));
-            DAT.Write((int)(Prj.Width));
-            DAT.Write((int)(Prj.Height));
-            DAT.Write((int)(Prj.MoveIndex));
-            DAT.Write((int)(Prj.Speed));
-            DAT.Write((int)(Prj.IC));      //Индикаторы
-            DAT.Write((int)(Prj.All_RGB_Arrange));
-            DAT.Write((int)(Prj.MainBord));
-            DAT.Write((int)(Prj.Protocol));
-            DAT.Write((int)(Prj.Zoom));
-            DAT.Write((int)(Prj.zreserv));
-            DAT.Write((int)(Prj.Zoom_OLGO));
-            DAT.Write((int)(Prj.Time));
-            DAT.Write((int)(Prj.Screen_Show));
-            DAT.Write((int)(Prj.reserv.Y));
-            // These values are written without a cast, so each one's size depends on the field's
-            // declared type. Changing any of these types shifts every later offset in the file.
+            // These 15 values are 4-byte ints. With the leading 140, they fill bytes 0 to 63.
+            DAT.Write(Prj.FramMax);
+            DAT.Write(Prj.Width);
+            DAT.Write(Prj.Height);
+            DAT.Write(Prj.MoveIndex);
+            DAT.Write(Prj.Speed);
+            DAT.Write(Prj.IC);      //Индикаторы
+            DAT.Write(Prj.All_RGB_Arrange);
+            DAT.Write(Prj.MainBord);
+            DAT.Write(Prj.Protocol);
+            DAT.Write(Prj.Zoom);
+            DAT.Write(Prj.zreserv);
+            DAT.Write(Prj.Zoom_OLGO);
+            DAT.Write(Prj.Time);
+            DAT.Write(Prj.Screen_Show);
+            DAT.Write(Prj.reserv.Y);
+            // Each value's size depends on the field's declared type. Changing any of these types
+            // shifts every later offset in the file.
             DAT.Write(Prj.R_max);
             DAT.Write(Prj.G_max);
             DAT.Write(Prj.B_max);
@@ -71,7 +70,7 @@ namespace EvreTor
             // elements, and the reader assumes exactly 128.
             for (i = 0; i < 128; i++)
             {
-                DAT.Write((int)(Prj.Frame_Select[i]));
+                DAT.Write(Prj.Frame_Select[i]);
             }
 
 
@@ -737,8 +736,8 @@ namespace EvreTor
             }
 
 
-            char[] zgz = new char[100];
-            byte[] FwS = new byte[100];
+            char[] chars = new char[100];
+            byte[] bytes = new byte[100];
             // This section has no count and no terminator. Only named entries are written, each
             // tagged with its m, n indices, and the last one ends at the end of the file. A reader
             // must keep reading records until the stream runs out. For example, if only MOV[0,2]
@@ -785,11 +784,11 @@ namespace EvreTor
                         // тексты
                         if (MOV[m, n].T_Text != null)
                         {
-                            zgz = MOV[m, n].T_Text.ToCharArray();
+                            chars = MOV[m, n].T_Text.ToCharArray();
                             // The text is stored as a char count followed by the chars. A null
                             // T_Text writes only a 0.
-                            DAT.Write(zgz.Length);
-                            DAT.Write(zgz);
+                            DAT.Write(chars.Length);
+                            DAT.Write(chars);
                         }
                         else
                         {
@@ -798,16 +797,15 @@ namespace EvreTor
 
                         // Unlike T_Text, Mode has no null branch here, so every named entry must
                         // have a non-null Mode.
-                        zgz = MOV[m, n].Mode.ToCharArray();
-                        DAT.Write(zgz.Length);
-                        DAT.Write(zgz);
+                        chars = MOV[m, n].Mode.ToCharArray();
+                        DAT.Write(chars.Length);
+                        DAT.Write(chars);
 
-                        zgz = MOV[m, n].Name.ToCharArray();
-                        DAT.Write(zgz.Length);
-                        DAT.Write(zgz);
+                        chars = MOV[m, n].Name.ToCharArray();
+                        DAT.Write(chars.Length);
+                        DAT.Write(chars);
 
-                        // Remoot is cast to int so that it always takes 4 bytes.
-                        DAT.Write((int)(MOV[m, n].Remoot));
+                        DAT.Write(MOV[m, n].Remoot);
 
 
                         //------запишем резерв готовый для будующих параметров--------------
@@ -820,13 +818,13 @@ namespace EvreTor
                         }
                         // ПАДКАЕМ БАЙТИ В ФАЙЛЫ 
                         // ***** исходный файл или папка
-                        FwS = System.IO.File.ReadAllBytes(MOV[m, n].dir);
+                        bytes = System.IO.File.ReadAllBytes(MOV[m, n].dir);
                         // Only the contents of dir are stored, not the path itself. The length
                         // goes first because Write(byte[]) writes the raw bytes with no prefix.
                         // Every named entry needs a readable file at dir. For example, a 1000-byte
                         // source file adds 1004 bytes here.
-                        DAT.Write(FwS.Length);
-                        DAT.Write(FwS);
+                        DAT.Write(bytes.Length);
+                        DAT.Write(bytes);
 
 
 
@@ -837,12 +835,12 @@ namespace EvreTor
                             // followed by its contents (byte count, then bytes). A null path
                             // writes a single 0 and no content length, so the reader must treat a
                             // 0 path length as "no file" and read no byte count after it.
-                            zgz = MOV[m, n].DIR_Mix.ToCharArray();
-                            DAT.Write(zgz.Length);
-                            DAT.Write(zgz);
-                            FwS = System.IO.File.ReadAllBytes(MOV[m, n].DIR_Mix); ;
-                            DAT.Write(FwS.Length);
-                            DAT.Write(FwS);
+                            chars = MOV[m, n].DIR_Mix.ToCharArray();
+                            DAT.Write(chars.Length);
+                            DAT.Write(chars);
+                            bytes = System.IO.File.ReadAllBytes(MOV[m, n].DIR_Mix); ;
+                            DAT.Write(bytes.Length);
+                            DAT.Write(bytes);
                         }
                         else
                         {
@@ -854,12 +852,12 @@ namespace EvreTor
                         if (MOV[m, n].DIR_text != null)
                         {
                             // The text file uses the same optional layout as the mix file.
-                            zgz = MOV[m, n].DIR_text.ToCharArray();
-                            DAT.Write(zgz.Length);
-                            DAT.Write(zgz);
-                            FwS = System.IO.File.ReadAllBytes(MOV[m, n].DIR_text);
-                            DAT.Write(FwS.Length);
-                            DAT.Write(FwS);
+                            chars = MOV[m, n].DIR_text.ToCharArray();
+                            DAT.Write(chars.Length);
+                            DAT.Write(chars);
+                            bytes = System.IO.File.ReadAllBytes(MOV[m, n].DIR_text);
+                            DAT.Write(bytes.Length);
+                            DAT.Write(bytes);
                         }
                         else
                         {
@@ -869,12 +867,12 @@ namespace EvreTor
                         if (MOV[m, n].DIR_MakeFilm != null)
                         {
                             // The film file uses the same optional layout.
-                            zgz = MOV[m, n].DIR_MakeFilm.ToCharArray();
-                            DAT.Write(zgz.Length);
-                            DAT.Write(zgz);
-                            FwS = System.IO.File.ReadAllBytes(MOV[m, n].DIR_MakeFilm);
-                            DAT.Write(FwS.Length);
-                            DAT.Write(FwS);
+                            chars = MOV[m, n].DIR_MakeFilm.ToCharArray();
+                            DAT.Write(chars.Length);
+                            DAT.Write(chars);
+                            bytes = System.IO.File.ReadAllBytes(MOV[m, n].DIR_MakeFilm);
+                            DAT.Write(bytes.Length);
+                            DAT.Write(bytes);
 
                         }
                         else
@@ -885,12 +883,12 @@ namespace EvreTor
                         {
                             // Reserve paths 1, 2 and 3 follow the same optional layout, in that
                             // order.
-                            zgz = MOV[m, n].DIR_reserv1.ToCharArray();
-                            DAT.Write(zgz.Length);
-                            DAT.Write(zgz);
-                            FwS = System.IO.File.ReadAllBytes(MOV[m, n].DIR_reserv1);
-                            DAT.Write(FwS.Length);
-                            DAT.Write(FwS);
+                            chars = MOV[m, n].DIR_reserv1.ToCharArray();
+                            DAT.Write(chars.Length);
+                            DAT.Write(chars);
+                            bytes = System.IO.File.ReadAllBytes(MOV[m, n].DIR_reserv1);
+                            DAT.Write(bytes.Length);
+                            DAT.Write(bytes);
 
                         }
                         else
@@ -899,12 +897,12 @@ namespace EvreTor
                         }
                         if (MOV[m, n].DIR_reserv2 != null)
                         {
-                            zgz = MOV[m, n].DIR_reserv2.ToCharArray();
-                            DAT.Write(zgz.Length);
-                            DAT.Write(zgz);
-                            FwS = System.IO.File.ReadAllBytes(MOV[m, n].DIR_reserv2);
-                            DAT.Write(FwS.Length);
-                            DAT.Write(FwS);
+                            chars = MOV[m, n].DIR_reserv2.ToCharArray();
+                            DAT.Write(chars.Length);
+                            DAT.Write(chars);
+                            bytes = System.IO.File.ReadAllBytes(MOV[m, n].DIR_reserv2);
+                            DAT.Write(bytes.Length);
+                            DAT.Write(bytes);
 
 
                         }
@@ -914,12 +912,12 @@ namespace EvreTor
                         }
                         if (MOV[m, n].DIR_reserv3 != null)
                         {
-                            zgz = MOV[m, n].DIR_reserv3.ToCharArray();
-                            DAT.Write(zgz.Length);
-                            DAT.Write(zgz);
-                            FwS = System.IO.File.ReadAllBytes(MOV[m, n].DIR_reserv3);
-                            DAT.Write(FwS.Length);
-                            DAT.Write(FwS);
+                            chars = MOV[m, n].DIR_reserv3.ToCharArray();
+                            DAT.Write(chars.Length);
+                            DAT.Write(chars);
+                            bytes = System.IO.File.ReadAllBytes(MOV[m, n].DIR_reserv3);
+                            DAT.Write(bytes.Length);
+                            DAT.Write(bytes);
                         }
                         else
                         {
