@@ -837,7 +837,7 @@ namespace EvreTor
                             //reserv
                             for (int hh = 0; hh < 126; hh++)
                             {
-                                b.Write((int)0);
+                                b.Write(0);
                             }
 
                             // The media file at dir is read whole into memory and embedded after
