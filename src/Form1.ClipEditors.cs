@@ -118,8 +118,8 @@ namespace EvreTor
             exit.CadrDisp.Height = MOV[indx0, indx1].CadrDisp.Height;
             exit.numericX.Value = 0;
             exit.numericY.Value = 0;
-            exit.numericWidth.Value = (decimal)MOV[indx0, indx1].CadrDisp.Width;
-            exit.numericHeight.Value = (decimal)MOV[indx0, indx1].CadrDisp.Height;
+            exit.numericWidth.Value = MOV[indx0, indx1].CadrDisp.Width;
+            exit.numericHeight.Value = MOV[indx0, indx1].CadrDisp.Height;
             exit.CadrSelect = MOV[indx0, indx1].B_CadrSelect;
             exit.numericUpDown1.Value = MOV[indx0, indx1].lenth;
             exit.toolStripComboBox1.SelectedIndex = MOV[P_Indx, M_Indx].B_SelectedIndex;
@@ -497,8 +497,6 @@ namespace EvreTor
                             {
                                 Update_WifiFilm();
                             }
-
-                            int CL = 0;
                         }
                         else
                         {
