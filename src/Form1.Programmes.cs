@@ -15,44 +15,44 @@ namespace EvreTor
 		/// </summary>
 		private int MOV_EDIT()
 		{
-			int Start_memory_length = 0;
+			int result = 0;
 			try
 			{
 				timer1.Stop();
 				// These six modes share the film editor.
 				if (MOV[P_Indx, M_Indx].Mode == "Q" || MOV[P_Indx, M_Indx].Mode == "A" || MOV[P_Indx, M_Indx].Mode == "G" || MOV[P_Indx, M_Indx].Mode == "S" || MOV[P_Indx, M_Indx].Mode == "P" || MOV[P_Indx, M_Indx].Mode == "C")
 				{
-					Start_memory_length = EDIT_Film(P_Indx, M_Indx);
+					result = EDIT_Film(P_Indx, M_Indx);
 				}
 				if (MOV[P_Indx, M_Indx].Mode == "B")
 				{
-					Start_memory_length = EDIT_Border(P_Indx, M_Indx);
+					result = EDIT_Border(P_Indx, M_Indx);
 				}
 				if (MOV[P_Indx, M_Indx].Mode == "M")
 				{
-					Start_memory_length = EDIT_MIX();
+					result = EDIT_MIX();
 				}
 				if (MOV[P_Indx, M_Indx].Mode == "MF")
 				{
-					Start_memory_length = EDIT_MakeFilm();
+					result = EDIT_MakeFilm();
 				}
 				if (MOV[P_Indx, M_Indx].Mode == "T")
 				{
-					Start_memory_length = EDIT_TEXT();
+					result = EDIT_TEXT();
 				}
 				if (MOV[P_Indx, M_Indx].Mode == "GF")
 				{
-					Start_memory_length = EDIT_GapFilm();
+					result = EDIT_GapFilm();
 				}
 				if (MOV[P_Indx, M_Indx].Mode == "H")
 				{
-					Start_memory_length = EDIT_HandEffect();
+					result = EDIT_HandEffect();
 				}
 			}
 			catch
 			{
 			}
-			return Start_memory_length;
+			return result;
 		}
 		/// <summary>
 		/// Resets every clip slot of one program row. PROG_COPY and PROG_DEL leave some of these
