@@ -377,15 +377,11 @@ namespace EvreTor
             toolStripButton17.Image = EvreTor.Properties.Resources.Play_icon;
 
             string str_version = "EvreTor_N8.80" + Environment.NewLine;
-            string str1 = "Sample Lighting Co" + Environment.NewLine;
-            string str2 = "Copyright (C) 2025" + Environment.NewLine;
-            string str3 = "";
-            string str4 = "Whatever God wants." + Environment.NewLine + Environment.NewLine;
-            string str6 = "www.vendor.example" + Environment.NewLine;
-            string str7 = "";
-            string str8 = "";
-            string str9 = "http://www.vendor.example/files/app.html" + Environment.NewLine;
-            MessageBox.Show(str7 + str8 + str4 + str_version + str1 + str2 + str3 + str6);
+            string str_company = "Sample Lighting Co" + Environment.NewLine;
+            string str_copyright = "Copyright (C) 2025" + Environment.NewLine;
+            string str_motto = "Whatever God wants." + Environment.NewLine + Environment.NewLine;
+            string str_site = "www.vendor.example" + Environment.NewLine;
+            MessageBox.Show(str_motto + str_version + str_company + str_copyright + str_site);
         }
         //********************************************************************
      
