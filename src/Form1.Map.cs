@@ -56,17 +56,17 @@ namespace EvreTor
                             // this form's sequence array. Changes come back only through the OK
                             // path.
                             to.OLGO_device0[j, i].RGB_Sequence = new Rectangle[this.OLGO_device0[j, i].RGB_Sequence.Length];
-                            int num3 = 0;
+                            int point = 0;
                             // Each dialog rectangle packs one point: X and Y come from DAT, and
                             // Width carries that point's sequence value. Indexes are shared with
                             // DAT, so RGB_Sequence must hold at least DAT.Length entries. With
                             // fewer, an IndexOutOfRangeException escapes the IOException handler.
-                            while (num3 < this.OLGO_device0[j, i].DAT.Length)
+                            while (point < this.OLGO_device0[j, i].DAT.Length)
                             {
-                                to.OLGO_device0[j, i].RGB_Sequence[num3].X = this.OLGO_device0[j, i].DAT[num3].X;
-                                to.OLGO_device0[j, i].RGB_Sequence[num3].Y = this.OLGO_device0[j, i].DAT[num3].Y;
-                                to.OLGO_device0[j, i].RGB_Sequence[num3].Width = this.OLGO_device0[j, i].RGB_Sequence[num3];
-                                num3++;
+                                to.OLGO_device0[j, i].RGB_Sequence[point].X = this.OLGO_device0[j, i].DAT[point].X;
+                                to.OLGO_device0[j, i].RGB_Sequence[point].Y = this.OLGO_device0[j, i].DAT[point].Y;
+                                to.OLGO_device0[j, i].RGB_Sequence[point].Width = this.OLGO_device0[j, i].RGB_Sequence[point];
+                                point++;
                             }
                             // Lock is copied after the geometry. The dialog sees the cell complete
                             // with its lock state.
@@ -81,13 +81,13 @@ namespace EvreTor
                             to.OLGO_device1[j, i].Name = this.OLGO_device1[j, i].Name;
                             to.OLGO_device1[j, i].Wiring = this.OLGO_device1[j, i].Wiring;
                             to.OLGO_device1[j, i].RGB_Sequence = new Rectangle[this.OLGO_device1[j, i].RGB_Sequence.Length];
-                            int num2 = 0;
-                            while (num2 < this.OLGO_device1[j, i].DAT.Length)
+                            int point = 0;
+                            while (point < this.OLGO_device1[j, i].DAT.Length)
                             {
-                                to.OLGO_device1[j, i].RGB_Sequence[num2].X = this.OLGO_device1[j, i].DAT[num2].X;
-                                to.OLGO_device1[j, i].RGB_Sequence[num2].Y = this.OLGO_device1[j, i].DAT[num2].Y;
-                                to.OLGO_device1[j, i].RGB_Sequence[num2].Width = this.OLGO_device1[j, i].RGB_Sequence[num2];
-                                num2++;
+                                to.OLGO_device1[j, i].RGB_Sequence[point].X = this.OLGO_device1[j, i].DAT[point].X;
+                                to.OLGO_device1[j, i].RGB_Sequence[point].Y = this.OLGO_device1[j, i].DAT[point].Y;
+                                to.OLGO_device1[j, i].RGB_Sequence[point].Width = this.OLGO_device1[j, i].RGB_Sequence[point];
+                                point++;
                             }
                             to.OLGO_device1[j, i].Lock = this.OLGO_device1[j, i].Lock;
                         }
@@ -98,13 +98,13 @@ namespace EvreTor
                             to.OLGO_device2[j, i].Name = this.OLGO_device2[j, i].Name;
                             to.OLGO_device2[j, i].Wiring = this.OLGO_device2[j, i].Wiring;
                             to.OLGO_device2[j, i].RGB_Sequence = new Rectangle[this.OLGO_device2[j, i].RGB_Sequence.Length];
-                            int num4 = 0;
-                            while (num4 < this.OLGO_device2[j, i].DAT.Length)
+                            int point = 0;
+                            while (point < this.OLGO_device2[j, i].DAT.Length)
                             {
-                                to.OLGO_device2[j, i].RGB_Sequence[num4].X = this.OLGO_device2[j, i].DAT[num4].X;
-                                to.OLGO_device2[j, i].RGB_Sequence[num4].Y = this.OLGO_device2[j, i].DAT[num4].Y;
-                                to.OLGO_device2[j, i].RGB_Sequence[num4].Width = this.OLGO_device2[j, i].RGB_Sequence[num4];
-                                num4++;
+                                to.OLGO_device2[j, i].RGB_Sequence[point].X = this.OLGO_device2[j, i].DAT[point].X;
+                                to.OLGO_device2[j, i].RGB_Sequence[point].Y = this.OLGO_device2[j, i].DAT[point].Y;
+                                to.OLGO_device2[j, i].RGB_Sequence[point].Width = this.OLGO_device2[j, i].RGB_Sequence[point];
+                                point++;
                             }
                             to.OLGO_device2[j, i].Lock = this.OLGO_device2[j, i].Lock;
                         }
@@ -115,13 +115,13 @@ namespace EvreTor
                             to.OLGO_device3[j, i].Name = this.OLGO_device3[j, i].Name;
                             to.OLGO_device3[j, i].Wiring = this.OLGO_device3[j, i].Wiring;
                             to.OLGO_device3[j, i].RGB_Sequence = new Rectangle[this.OLGO_device3[j, i].RGB_Sequence.Length];
-                            int num5 = 0;
-                            while (num5 < this.OLGO_device3[j, i].DAT.Length)
+                            int point = 0;
+                            while (point < this.OLGO_device3[j, i].DAT.Length)
                             {
-                                to.OLGO_device3[j, i].RGB_Sequence[num5].X = this.OLGO_device3[j, i].DAT[num5].X;
-                                to.OLGO_device3[j, i].RGB_Sequence[num5].Y = this.OLGO_device3[j, i].DAT[num5].Y;
-                                to.OLGO_device3[j, i].RGB_Sequence[num5].Width = this.OLGO_device3[j, i].RGB_Sequence[num5];
-                                num5++;
+                                to.OLGO_device3[j, i].RGB_Sequence[point].X = this.OLGO_device3[j, i].DAT[point].X;
+                                to.OLGO_device3[j, i].RGB_Sequence[point].Y = this.OLGO_device3[j, i].DAT[point].Y;
+                                to.OLGO_device3[j, i].RGB_Sequence[point].Width = this.OLGO_device3[j, i].RGB_Sequence[point];
+                                point++;
                             }
                             to.OLGO_device3[j, i].Lock = this.OLGO_device3[j, i].Lock;
                         }
@@ -132,13 +132,13 @@ namespace EvreTor
                             to.OLGO_device4[j, i].Name = this.OLGO_device4[j, i].Name;
                             to.OLGO_device4[j, i].Wiring = this.OLGO_device4[j, i].Wiring;
                             to.OLGO_device4[j, i].RGB_Sequence = new Rectangle[this.OLGO_device4[j, i].RGB_Sequence.Length];
-                            int num6 = 0;
-                            while (num6 < this.OLGO_device4[j, i].DAT.Length)
+                            int point = 0;
+                            while (point < this.OLGO_device4[j, i].DAT.Length)
                             {
-                                to.OLGO_device4[j, i].RGB_Sequence[num6].X = this.OLGO_device4[j, i].DAT[num6].X;
-                                to.OLGO_device4[j, i].RGB_Sequence[num6].Y = this.OLGO_device4[j, i].DAT[num6].Y;
-                                to.OLGO_device4[j, i].RGB_Sequence[num6].Width = this.OLGO_device4[j, i].RGB_Sequence[num6];
-                                num6++;
+                                to.OLGO_device4[j, i].RGB_Sequence[point].X = this.OLGO_device4[j, i].DAT[point].X;
+                                to.OLGO_device4[j, i].RGB_Sequence[point].Y = this.OLGO_device4[j, i].DAT[point].Y;
+                                to.OLGO_device4[j, i].RGB_Sequence[point].Width = this.OLGO_device4[j, i].RGB_Sequence[point];
+                                point++;
                             }
                             to.OLGO_device4[j, i].Lock = this.OLGO_device4[j, i].Lock;
                         }
@@ -149,13 +149,13 @@ namespace EvreTor
                             to.OLGO_device5[j, i].Name = this.OLGO_device5[j, i].Name;
                             to.OLGO_device5[j, i].Wiring = this.OLGO_device5[j, i].Wiring;
                             to.OLGO_device5[j, i].RGB_Sequence = new Rectangle[this.OLGO_device5[j, i].RGB_Sequence.Length];
-                            int num7 = 0;
-                            while (num7 < this.OLGO_device5[j, i].DAT.Length)
+                            int point = 0;
+                            while (point < this.OLGO_device5[j, i].DAT.Length)
                             {
-                                to.OLGO_device5[j, i].RGB_Sequence[num7].X = this.OLGO_device5[j, i].DAT[num7].X;
-                                to.OLGO_device5[j, i].RGB_Sequence[num7].Y = this.OLGO_device5[j, i].DAT[num7].Y;
-                                to.OLGO_device5[j, i].RGB_Sequence[num7].Width = this.OLGO_device5[j, i].RGB_Sequence[num7];
-                                num7++;
+                                to.OLGO_device5[j, i].RGB_Sequence[point].X = this.OLGO_device5[j, i].DAT[point].X;
+                                to.OLGO_device5[j, i].RGB_Sequence[point].Y = this.OLGO_device5[j, i].DAT[point].Y;
+                                to.OLGO_device5[j, i].RGB_Sequence[point].Width = this.OLGO_device5[j, i].RGB_Sequence[point];
+                                point++;
                             }
                             to.OLGO_device5[j, i].Lock = this.OLGO_device5[j, i].Lock;
                         }
@@ -166,13 +166,13 @@ namespace EvreTor
                             to.OLGO_device6[j, i].Name = this.OLGO_device6[j, i].Name;
                             to.OLGO_device6[j, i].Wiring = this.OLGO_device6[j, i].Wiring;
                             to.OLGO_device6[j, i].RGB_Sequence = new Rectangle[this.OLGO_device6[j, i].RGB_Sequence.Length];
-                            int num9 = 0;
-                            while (num9 < this.OLGO_device6[j, i].DAT.Length)
+                            int point = 0;
+                            while (point < this.OLGO_device6[j, i].DAT.Length)
                             {
-                                to.OLGO_device6[j, i].RGB_Sequence[num9].X = this.OLGO_device6[j, i].DAT[num9].X;
-                                to.OLGO_device6[j, i].RGB_Sequence[num9].Y = this.OLGO_device6[j, i].DAT[num9].Y;
-                                to.OLGO_device6[j, i].RGB_Sequence[num9].Width = this.OLGO_device6[j, i].RGB_Sequence[num9];
-                                num9++;
+                                to.OLGO_device6[j, i].RGB_Sequence[point].X = this.OLGO_device6[j, i].DAT[point].X;
+                                to.OLGO_device6[j, i].RGB_Sequence[point].Y = this.OLGO_device6[j, i].DAT[point].Y;
+                                to.OLGO_device6[j, i].RGB_Sequence[point].Width = this.OLGO_device6[j, i].RGB_Sequence[point];
+                                point++;
                             }
                             to.OLGO_device6[j, i].Lock = this.OLGO_device6[j, i].Lock;
                         }
@@ -183,13 +183,13 @@ namespace EvreTor
                             to.OLGO_device7[j, i].Name = this.OLGO_device7[j, i].Name;
                             to.OLGO_device7[j, i].Wiring = this.OLGO_device7[j, i].Wiring;
                             to.OLGO_device7[j, i].RGB_Sequence = new Rectangle[this.OLGO_device7[j, i].RGB_Sequence.Length];
-                            int num = 0;
-                            while (num < this.OLGO_device7[j, i].DAT.Length)
+                            int point = 0;
+                            while (point < this.OLGO_device7[j, i].DAT.Length)
                             {
-                                to.OLGO_device7[j, i].RGB_Sequence[num].X = this.OLGO_device7[j, i].DAT[num].X;
-                                to.OLGO_device7[j, i].RGB_Sequence[num].Y = this.OLGO_device7[j, i].DAT[num].Y;
-                                to.OLGO_device7[j, i].RGB_Sequence[num].Width = this.OLGO_device7[j, i].RGB_Sequence[num];
-                                num++;
+                                to.OLGO_device7[j, i].RGB_Sequence[point].X = this.OLGO_device7[j, i].DAT[point].X;
+                                to.OLGO_device7[j, i].RGB_Sequence[point].Y = this.OLGO_device7[j, i].DAT[point].Y;
+                                to.OLGO_device7[j, i].RGB_Sequence[point].Width = this.OLGO_device7[j, i].RGB_Sequence[point];
+                                point++;
                             }
                             to.OLGO_device7[j, i].Lock = this.OLGO_device7[j, i].Lock;
                         }
@@ -200,13 +200,13 @@ namespace EvreTor
                             to.OLGO_device8[j, i].Name = this.OLGO_device8[j, i].Name;
                             to.OLGO_device8[j, i].Wiring = this.OLGO_device8[j, i].Wiring;
                             to.OLGO_device8[j, i].RGB_Sequence = new Rectangle[this.OLGO_device8[j, i].RGB_Sequence.Length];
-                            int num8 = 0;
-                            while (num8 < this.OLGO_device8[j, i].DAT.Length)
+                            int point = 0;
+                            while (point < this.OLGO_device8[j, i].DAT.Length)
                             {
-                                to.OLGO_device8[j, i].RGB_Sequence[num8].X = this.OLGO_device8[j, i].DAT[num8].X;
-                                to.OLGO_device8[j, i].RGB_Sequence[num8].Y = this.OLGO_device8[j, i].DAT[num8].Y;
-                                to.OLGO_device8[j, i].RGB_Sequence[num8].Width = this.OLGO_device8[j, i].RGB_Sequence[num8];
-                                num8++;
+                                to.OLGO_device8[j, i].RGB_Sequence[point].X = this.OLGO_device8[j, i].DAT[point].X;
+                                to.OLGO_device8[j, i].RGB_Sequence[point].Y = this.OLGO_device8[j, i].DAT[point].Y;
+                                to.OLGO_device8[j, i].RGB_Sequence[point].Width = this.OLGO_device8[j, i].RGB_Sequence[point];
+                                point++;
                             }
                             to.OLGO_device8[j, i].Lock = this.OLGO_device8[j, i].Lock;
                         }
@@ -217,13 +217,13 @@ namespace EvreTor
                             to.OLGO_device9[j, i].Name = this.OLGO_device9[j, i].Name;
                             to.OLGO_device9[j, i].Wiring = this.OLGO_device9[j, i].Wiring;
                             to.OLGO_device9[j, i].RGB_Sequence = new Rectangle[this.OLGO_device9[j, i].RGB_Sequence.Length];
-                            int num10 = 0;
-                            while (num10 < this.OLGO_device9[j, i].DAT.Length)
+                            int point = 0;
+                            while (point < this.OLGO_device9[j, i].DAT.Length)
                             {
-                                to.OLGO_device9[j, i].RGB_Sequence[num10].X = this.OLGO_device9[j, i].DAT[num10].X;
-                                to.OLGO_device9[j, i].RGB_Sequence[num10].Y = this.OLGO_device9[j, i].DAT[num10].Y;
-                                to.OLGO_device9[j, i].RGB_Sequence[num10].Width = this.OLGO_device9[j, i].RGB_Sequence[num10];
-                                num10++;
+                                to.OLGO_device9[j, i].RGB_Sequence[point].X = this.OLGO_device9[j, i].DAT[point].X;
+                                to.OLGO_device9[j, i].RGB_Sequence[point].Y = this.OLGO_device9[j, i].DAT[point].Y;
+                                to.OLGO_device9[j, i].RGB_Sequence[point].Width = this.OLGO_device9[j, i].RGB_Sequence[point];
+                                point++;
                             }
                             to.OLGO_device9[j, i].Lock = this.OLGO_device9[j, i].Lock;
                         }
@@ -234,13 +234,13 @@ namespace EvreTor
                             to.OLGO_device10[j, i].Name = this.OLGO_device10[j, i].Name;
                             to.OLGO_device10[j, i].Wiring = this.OLGO_device10[j, i].Wiring;
                             to.OLGO_device10[j, i].RGB_Sequence = new Rectangle[this.OLGO_device10[j, i].RGB_Sequence.Length];
-                            int num11 = 0;
-                            while (num11 < this.OLGO_device10[j, i].DAT.Length)
+                            int point = 0;
+                            while (point < this.OLGO_device10[j, i].DAT.Length)
                             {
-                                to.OLGO_device10[j, i].RGB_Sequence[num11].X = this.OLGO_device10[j, i].DAT[num11].X;
-                                to.OLGO_device10[j, i].RGB_Sequence[num11].Y = this.OLGO_device10[j, i].DAT[num11].Y;
-                                to.OLGO_device10[j, i].RGB_Sequence[num11].Width = this.OLGO_device10[j, i].RGB_Sequence[num11];
-                                num11++;
+                                to.OLGO_device10[j, i].RGB_Sequence[point].X = this.OLGO_device10[j, i].DAT[point].X;
+                                to.OLGO_device10[j, i].RGB_Sequence[point].Y = this.OLGO_device10[j, i].DAT[point].Y;
+                                to.OLGO_device10[j, i].RGB_Sequence[point].Width = this.OLGO_device10[j, i].RGB_Sequence[point];
+                                point++;
                             }
                             to.OLGO_device10[j, i].Lock = this.OLGO_device10[j, i].Lock;
                         }
@@ -251,13 +251,13 @@ namespace EvreTor
                             to.OLGO_device11[j, i].Name = this.OLGO_device11[j, i].Name;
                             to.OLGO_device11[j, i].Wiring = this.OLGO_device11[j, i].Wiring;
                             to.OLGO_device11[j, i].RGB_Sequence = new Rectangle[this.OLGO_device11[j, i].RGB_Sequence.Length];
-                            int num12 = 0;
-                            while (num12 < this.OLGO_device11[j, i].DAT.Length)
+                            int point = 0;
+                            while (point < this.OLGO_device11[j, i].DAT.Length)
                             {
-                                to.OLGO_device11[j, i].RGB_Sequence[num12].X = this.OLGO_device11[j, i].DAT[num12].X;
-                                to.OLGO_device11[j, i].RGB_Sequence[num12].Y = this.OLGO_device11[j, i].DAT[num12].Y;
-                                to.OLGO_device11[j, i].RGB_Sequence[num12].Width = this.OLGO_device11[j, i].RGB_Sequence[num12];
-                                num12++;
+                                to.OLGO_device11[j, i].RGB_Sequence[point].X = this.OLGO_device11[j, i].DAT[point].X;
+                                to.OLGO_device11[j, i].RGB_Sequence[point].Y = this.OLGO_device11[j, i].DAT[point].Y;
+                                to.OLGO_device11[j, i].RGB_Sequence[point].Width = this.OLGO_device11[j, i].RGB_Sequence[point];
+                                point++;
                             }
                             to.OLGO_device11[j, i].Lock = this.OLGO_device11[j, i].Lock;
                         }
@@ -266,7 +266,7 @@ namespace EvreTor
                 // The eight colour limits go in slots 0 to 7 in the order R, G, B, RG, RB, GB,
                 // RGB, RGB2. The read-back after OK uses the same slots, so both sides must change
                 // together.
-                to.Prj.max = new int[0x20];
+                to.Prj.max = new int[32];
                 to.Prj.max[0] = Prj.R_max;
                 to.Prj.max[1] = Prj.G_max;
                 to.Prj.max[2] = Prj.B_max;
@@ -277,7 +277,7 @@ namespace EvreTor
                 to.Prj.max[7] = Prj.RGB2_max;
                 // Only columns 0 to 7 of each of the 12 block rows are filled. The remaining
                 // columns stay 0, and only columns 0 to 7 are read back.
-                to.max_device = new int[12, 0x20];
+                to.max_device = new int[12, 32];
                 for (int i = 0; i < 12; i++)
                 {
                     for (int j = 0; j < 8; j++)
@@ -290,12 +290,12 @@ namespace EvreTor
                 // data is unchanged, but the timer stays stopped.
                 if (to.ShowDialog() == DialogResult.OK)
                 {
-                    // Roles: num13 is the largest X, num14 the largest Y, num15 the smallest X,
-                    // and num16 the smallest Y. They are reset before each block.
-                    int num13 = 0;
-                    int num14 = 0;
-                    int num15 = 0;
-                    int num16 = 0;
+                    // The largest and smallest X and Y of a block's points. They are reset before
+                    // each block.
+                    int maxX = 0;
+                    int maxY = 0;
+                    int minX = 0;
+                    int minY = 0;
                     // Read back in the same slot order used when filling Prj.max above.
                     Prj.R_max = to.Prj.max[0];
                     Prj.G_max = to.Prj.max[1];
@@ -311,12 +311,12 @@ namespace EvreTor
                     // Both minimums start at 10000 and both maximums at 0. If a block has no
                     // points, its minimums stay at 10000. The canvas step below relies on that to
                     // spot an empty block.
-                    num13 = 0;
-                    num14 = 0;
-                    num15 = 0x2710;
-                    num16 = 0x2710;
+                    maxX = 0;
+                    maxY = 0;
+                    minX = 10000;
+                    minY = 10000;
                     // The copy-back walks columns 0 to 1055 of each grid.
-                    for (int i = 0; i < 0x420; i++)
+                    for (int i = 0; i < 1056; i++)
                     {
                         for (int j = 0; j < 8; j++)
                         {
@@ -333,25 +333,25 @@ namespace EvreTor
                                 // The new int array starts at all zeros. A point with no matching
                                 // rectangle in the dialog's sequence keeps the value 0.
                                 this.OLGO_device0[j, i].RGB_Sequence = new int[to.OLGO_device0[j, i].RGB_Sequence.Length];
-                                int num18 = 0;
-                                while (num18 < this.OLGO_device0[j, i].DAT.Length)
+                                int point = 0;
+                                while (point < this.OLGO_device0[j, i].DAT.Length)
                                 {
-                                    int num17 = 0;
+                                    int seq = 0;
                                     // Linear search by exact X and Y, and the first match wins.
                                     // The cost is quadratic per cell: 100 points can take up to
                                     // 10000 comparisons.
-                                    while (num17 < to.OLGO_device0[j, i].RGB_Sequence.Length)
+                                    while (seq < to.OLGO_device0[j, i].RGB_Sequence.Length)
                                     {
-                                        if ((to.OLGO_device0[j, i].RGB_Sequence[num17].X == this.OLGO_device0[j, i].DAT[num18].X) && (to.OLGO_device0[j, i].RGB_Sequence[num17].Y == this.OLGO_device0[j, i].DAT[num18].Y))
+                                        if ((to.OLGO_device0[j, i].RGB_Sequence[seq].X == this.OLGO_device0[j, i].DAT[point].X) && (to.OLGO_device0[j, i].RGB_Sequence[seq].Y == this.OLGO_device0[j, i].DAT[point].Y))
                                         {
                                             // Width is unpacked back into the plain sequence value
                                             // stored at the point's DAT index.
-                                            this.OLGO_device0[j, i].RGB_Sequence[num18] = to.OLGO_device0[j, i].RGB_Sequence[num17].Width;
+                                            this.OLGO_device0[j, i].RGB_Sequence[point] = to.OLGO_device0[j, i].RGB_Sequence[seq].Width;
                                             break;
                                         }
-                                        num17++;
+                                        seq++;
                                     }
-                                    num18++;
+                                    point++;
                                 }
                             }
                             this.OLGO_device0[j, i].Lock = to.OLGO_device0[j, i].Lock;
@@ -359,28 +359,28 @@ namespace EvreTor
                             // cell. The result is one rectangle per block.
                             if (this.OLGO_device0[j, i].DAT != null)
                             {
-                                int num19 = 0;
-                                while (num19 < this.OLGO_device0[j, i].DAT.Length)
+                                int point = 0;
+                                while (point < this.OLGO_device0[j, i].DAT.Length)
                                 {
                                     // Using <= rather than < gives the same maximum. An equal
                                     // value is simply stored again.
-                                    if (num13 <= this.OLGO_device0[j, i].DAT[num19].X)
+                                    if (maxX <= this.OLGO_device0[j, i].DAT[point].X)
                                     {
-                                        num13 = this.OLGO_device0[j, i].DAT[num19].X;
+                                        maxX = this.OLGO_device0[j, i].DAT[point].X;
                                     }
-                                    if (num14 <= this.OLGO_device0[j, i].DAT[num19].Y)
+                                    if (maxY <= this.OLGO_device0[j, i].DAT[point].Y)
                                     {
-                                        num14 = this.OLGO_device0[j, i].DAT[num19].Y;
+                                        maxY = this.OLGO_device0[j, i].DAT[point].Y;
                                     }
-                                    if (num15 > this.OLGO_device0[j, i].DAT[num19].X)
+                                    if (minX > this.OLGO_device0[j, i].DAT[point].X)
                                     {
-                                        num15 = this.OLGO_device0[j, i].DAT[num19].X;
+                                        minX = this.OLGO_device0[j, i].DAT[point].X;
                                     }
-                                    if (num16 > this.OLGO_device0[j, i].DAT[num19].Y)
+                                    if (minY > this.OLGO_device0[j, i].DAT[point].Y)
                                     {
-                                        num16 = this.OLGO_device0[j, i].DAT[num19].Y;
+                                        minY = this.OLGO_device0[j, i].DAT[point].Y;
                                     }
-                                    num19++;
+                                    point++;
                                 }
                             }
                         }
@@ -388,11 +388,11 @@ namespace EvreTor
                     // The +1 turns the largest coordinate into a count. For example, X values 3 to
                     // 7 give X = 3 and Width = 8; the width is measured from 0, not from the
                     // minimum.
-                    num13++;
-                    num14++;
+                    maxX++;
+                    maxY++;
                     // An empty block stores Rectangle(10000, 10000, 1, 1). Slot 0 must stay paired
                     // with OLGO_device0.
-                    this.Block_Loction_all[0] = new Rectangle(num15, num16, num13, num14);
+                    this.Block_Loction_all[0] = new Rectangle(minX, minY, maxX, maxY);
                     // Only columns 0 to 7 of row 0 come back from the dialog.
                     for (int j = 0; j < 8; j++)
                     {
@@ -400,11 +400,11 @@ namespace EvreTor
                     }
                     // Block 1 repeats the block 0 steps with OLGO_device1. The results go to slot
                     // 1 of Block_Loction_all and row 1 of max_device.
-                    num13 = 0;
-                    num14 = 0;
-                    num15 = 0x2710;
-                    num16 = 0x2710;
-                    for (int i = 0; i < 0x420; i++)
+                    maxX = 0;
+                    maxY = 0;
+                    minX = 10000;
+                    minY = 10000;
+                    for (int i = 0; i < 1056; i++)
                     {
                         for (int j = 0; j < 8; j++)
                         {
@@ -415,63 +415,63 @@ namespace EvreTor
                             if (to.OLGO_device1[j, i].DAT != null)
                             {
                                 this.OLGO_device1[j, i].RGB_Sequence = new int[to.OLGO_device1[j, i].RGB_Sequence.Length];
-                                int num21 = 0;
-                                while (num21 < this.OLGO_device1[j, i].DAT.Length)
+                                int point = 0;
+                                while (point < this.OLGO_device1[j, i].DAT.Length)
                                 {
-                                    int num20 = 0;
-                                    while (num20 < to.OLGO_device1[j, i].RGB_Sequence.Length)
+                                    int seq = 0;
+                                    while (seq < to.OLGO_device1[j, i].RGB_Sequence.Length)
                                     {
-                                        if ((to.OLGO_device1[j, i].RGB_Sequence[num20].X == this.OLGO_device1[j, i].DAT[num21].X) && (to.OLGO_device1[j, i].RGB_Sequence[num20].Y == this.OLGO_device1[j, i].DAT[num21].Y))
+                                        if ((to.OLGO_device1[j, i].RGB_Sequence[seq].X == this.OLGO_device1[j, i].DAT[point].X) && (to.OLGO_device1[j, i].RGB_Sequence[seq].Y == this.OLGO_device1[j, i].DAT[point].Y))
                                         {
-                                            this.OLGO_device1[j, i].RGB_Sequence[num21] = to.OLGO_device1[j, i].RGB_Sequence[num20].Width;
+                                            this.OLGO_device1[j, i].RGB_Sequence[point] = to.OLGO_device1[j, i].RGB_Sequence[seq].Width;
                                             break;
                                         }
-                                        num20++;
+                                        seq++;
                                     }
-                                    num21++;
+                                    point++;
                                 }
                             }
                             this.OLGO_device1[j, i].Lock = to.OLGO_device1[j, i].Lock;
                             if (this.OLGO_device1[j, i].DAT != null)
                             {
-                                int num22 = 0;
-                                while (num22 < this.OLGO_device1[j, i].DAT.Length)
+                                int point = 0;
+                                while (point < this.OLGO_device1[j, i].DAT.Length)
                                 {
-                                    if (num13 <= this.OLGO_device1[j, i].DAT[num22].X)
+                                    if (maxX <= this.OLGO_device1[j, i].DAT[point].X)
                                     {
-                                        num13 = this.OLGO_device1[j, i].DAT[num22].X;
+                                        maxX = this.OLGO_device1[j, i].DAT[point].X;
                                     }
-                                    if (num14 <= this.OLGO_device1[j, i].DAT[num22].Y)
+                                    if (maxY <= this.OLGO_device1[j, i].DAT[point].Y)
                                     {
-                                        num14 = this.OLGO_device1[j, i].DAT[num22].Y;
+                                        maxY = this.OLGO_device1[j, i].DAT[point].Y;
                                     }
-                                    if (num15 > this.OLGO_device1[j, i].DAT[num22].X)
+                                    if (minX > this.OLGO_device1[j, i].DAT[point].X)
                                     {
-                                        num15 = this.OLGO_device1[j, i].DAT[num22].X;
+                                        minX = this.OLGO_device1[j, i].DAT[point].X;
                                     }
-                                    if (num16 > this.OLGO_device1[j, i].DAT[num22].Y)
+                                    if (minY > this.OLGO_device1[j, i].DAT[point].Y)
                                     {
-                                        num16 = this.OLGO_device1[j, i].DAT[num22].Y;
+                                        minY = this.OLGO_device1[j, i].DAT[point].Y;
                                     }
-                                    num22++;
+                                    point++;
                                 }
                             }
                         }
                     }
-                    num13++;
-                    num14++;
-                    this.Block_Loction_all[1] = new Rectangle(num15, num16, num13, num14);
+                    maxX++;
+                    maxY++;
+                    this.Block_Loction_all[1] = new Rectangle(minX, minY, maxX, maxY);
                     for (int j = 0; j < 8; j++)
                     {
                         this.max_device[1, j] = to.max_device[1, j];
                     }
                     // Block 2 repeats the block 0 steps with OLGO_device2. The results go to slot
                     // 2 and row 2.
-                    num13 = 0;
-                    num14 = 0;
-                    num15 = 0x2710;
-                    num16 = 0x2710;
-                    for (int i = 0; i < 0x420; i++)
+                    maxX = 0;
+                    maxY = 0;
+                    minX = 10000;
+                    minY = 10000;
+                    for (int i = 0; i < 1056; i++)
                     {
                         for (int j = 0; j < 8; j++)
                         {
@@ -482,63 +482,63 @@ namespace EvreTor
                             if (to.OLGO_device2[j, i].DAT != null)
                             {
                                 this.OLGO_device2[j, i].RGB_Sequence = new int[to.OLGO_device2[j, i].RGB_Sequence.Length];
-                                int num24 = 0;
-                                while (num24 < this.OLGO_device2[j, i].DAT.Length)
+                                int point = 0;
+                                while (point < this.OLGO_device2[j, i].DAT.Length)
                                 {
-                                    int num23 = 0;
-                                    while (num23 < to.OLGO_device2[j, i].RGB_Sequence.Length)
+                                    int seq = 0;
+                                    while (seq < to.OLGO_device2[j, i].RGB_Sequence.Length)
                                     {
-                                        if ((to.OLGO_device2[j, i].RGB_Sequence[num23].X == this.OLGO_device2[j, i].DAT[num24].X) && (to.OLGO_device2[j, i].RGB_Sequence[num23].Y == this.OLGO_device2[j, i].DAT[num24].Y))
+                                        if ((to.OLGO_device2[j, i].RGB_Sequence[seq].X == this.OLGO_device2[j, i].DAT[point].X) && (to.OLGO_device2[j, i].RGB_Sequence[seq].Y == this.OLGO_device2[j, i].DAT[point].Y))
                                         {
-                                            this.OLGO_device2[j, i].RGB_Sequence[num24] = to.OLGO_device2[j, i].RGB_Sequence[num23].Width;
+                                            this.OLGO_device2[j, i].RGB_Sequence[point] = to.OLGO_device2[j, i].RGB_Sequence[seq].Width;
                                             break;
                                         }
-                                        num23++;
+                                        seq++;
                                     }
-                                    num24++;
+                                    point++;
                                 }
                             }
                             this.OLGO_device2[j, i].Lock = to.OLGO_device2[j, i].Lock;
                             if (this.OLGO_device2[j, i].DAT != null)
                             {
-                                int num25 = 0;
-                                while (num25 < this.OLGO_device2[j, i].DAT.Length)
+                                int point = 0;
+                                while (point < this.OLGO_device2[j, i].DAT.Length)
                                 {
-                                    if (num13 <= this.OLGO_device2[j, i].DAT[num25].X)
+                                    if (maxX <= this.OLGO_device2[j, i].DAT[point].X)
                                     {
-                                        num13 = this.OLGO_device2[j, i].DAT[num25].X;
+                                        maxX = this.OLGO_device2[j, i].DAT[point].X;
                                     }
-                                    if (num14 <= this.OLGO_device2[j, i].DAT[num25].Y)
+                                    if (maxY <= this.OLGO_device2[j, i].DAT[point].Y)
                                     {
-                                        num14 = this.OLGO_device2[j, i].DAT[num25].Y;
+                                        maxY = this.OLGO_device2[j, i].DAT[point].Y;
                                     }
-                                    if (num15 > this.OLGO_device2[j, i].DAT[num25].X)
+                                    if (minX > this.OLGO_device2[j, i].DAT[point].X)
                                     {
-                                        num15 = this.OLGO_device2[j, i].DAT[num25].X;
+                                        minX = this.OLGO_device2[j, i].DAT[point].X;
                                     }
-                                    if (num16 > this.OLGO_device2[j, i].DAT[num25].Y)
+                                    if (minY > this.OLGO_device2[j, i].DAT[point].Y)
                                     {
-                                        num16 = this.OLGO_device2[j, i].DAT[num25].Y;
+                                        minY = this.OLGO_device2[j, i].DAT[point].Y;
                                     }
-                                    num25++;
+                                    point++;
                                 }
                             }
                         }
                     }
-                    num13++;
-                    num14++;
-                    this.Block_Loction_all[2] = new Rectangle(num15, num16, num13, num14);
+                    maxX++;
+                    maxY++;
+                    this.Block_Loction_all[2] = new Rectangle(minX, minY, maxX, maxY);
                     for (int j = 0; j < 8; j++)
                     {
                         this.max_device[2, j] = to.max_device[2, j];
                     }
                     // Block 3 repeats the block 0 steps with OLGO_device3. The results go to slot
                     // 3 and row 3.
-                    num13 = 0;
-                    num14 = 0;
-                    num15 = 0x2710;
-                    num16 = 0x2710;
-                    for (int i = 0; i < 0x420; i++)
+                    maxX = 0;
+                    maxY = 0;
+                    minX = 10000;
+                    minY = 10000;
+                    for (int i = 0; i < 1056; i++)
                     {
                         for (int j = 0; j < 8; j++)
                         {
@@ -549,63 +549,63 @@ namespace EvreTor
                             if (to.OLGO_device3[j, i].DAT != null)
                             {
                                 this.OLGO_device3[j, i].RGB_Sequence = new int[to.OLGO_device3[j, i].RGB_Sequence.Length];
-                                int num27 = 0;
-                                while (num27 < this.OLGO_device3[j, i].DAT.Length)
+                                int point = 0;
+                                while (point < this.OLGO_device3[j, i].DAT.Length)
                                 {
-                                    int num26 = 0;
-                                    while (num26 < to.OLGO_device3[j, i].RGB_Sequence.Length)
+                                    int seq = 0;
+                                    while (seq < to.OLGO_device3[j, i].RGB_Sequence.Length)
                                     {
-                                        if ((to.OLGO_device3[j, i].RGB_Sequence[num26].X == this.OLGO_device3[j, i].DAT[num27].X) && (to.OLGO_device3[j, i].RGB_Sequence[num26].Y == this.OLGO_device3[j, i].DAT[num27].Y))
+                                        if ((to.OLGO_device3[j, i].RGB_Sequence[seq].X == this.OLGO_device3[j, i].DAT[point].X) && (to.OLGO_device3[j, i].RGB_Sequence[seq].Y == this.OLGO_device3[j, i].DAT[point].Y))
                                         {
-                                            this.OLGO_device3[j, i].RGB_Sequence[num27] = to.OLGO_device3[j, i].RGB_Sequence[num26].Width;
+                                            this.OLGO_device3[j, i].RGB_Sequence[point] = to.OLGO_device3[j, i].RGB_Sequence[seq].Width;
                                             break;
                                         }
-                                        num26++;
+                                        seq++;
                                     }
-                                    num27++;
+                                    point++;
                                 }
                             }
                             this.OLGO_device3[j, i].Lock = to.OLGO_device3[j, i].Lock;
                             if (this.OLGO_device3[j, i].DAT != null)
                             {
-                                int num28 = 0;
-                                while (num28 < this.OLGO_device3[j, i].DAT.Length)
+                                int point = 0;
+                                while (point < this.OLGO_device3[j, i].DAT.Length)
                                 {
-                                    if (num13 <= this.OLGO_device3[j, i].DAT[num28].X)
+                                    if (maxX <= this.OLGO_device3[j, i].DAT[point].X)
                                     {
-                                        num13 = this.OLGO_device3[j, i].DAT[num28].X;
+                                        maxX = this.OLGO_device3[j, i].DAT[point].X;
                                     }
-                                    if (num14 <= this.OLGO_device3[j, i].DAT[num28].Y)
+                                    if (maxY <= this.OLGO_device3[j, i].DAT[point].Y)
                                     {
-                                        num14 = this.OLGO_device3[j, i].DAT[num28].Y;
+                                        maxY = this.OLGO_device3[j, i].DAT[point].Y;
                                     }
-                                    if (num15 > this.OLGO_device3[j, i].DAT[num28].X)
+                                    if (minX > this.OLGO_device3[j, i].DAT[point].X)
                                     {
-                                        num15 = this.OLGO_device3[j, i].DAT[num28].X;
+                                        minX = this.OLGO_device3[j, i].DAT[point].X;
                                     }
-                                    if (num16 > this.OLGO_device3[j, i].DAT[num28].Y)
+                                    if (minY > this.OLGO_device3[j, i].DAT[point].Y)
                                     {
-                                        num16 = this.OLGO_device3[j, i].DAT[num28].Y;
+                                        minY = this.OLGO_device3[j, i].DAT[point].Y;
                                     }
-                                    num28++;
+                                    point++;
                                 }
                             }
                         }
                     }
-                    num13++;
-                    num14++;
-                    this.Block_Loction_all[3] = new Rectangle(num15, num16, num13, num14);
+                    maxX++;
+                    maxY++;
+                    this.Block_Loction_all[3] = new Rectangle(minX, minY, maxX, maxY);
                     for (int j = 0; j < 8; j++)
                     {
                         this.max_device[3, j] = to.max_device[3, j];
                     }
                     // Block 4 repeats the block 0 steps with OLGO_device4. The results go to slot
                     // 4 and row 4.
-                    num13 = 0;
-                    num14 = 0;
-                    num15 = 0x2710;
-                    num16 = 0x2710;
-                    for (int i = 0; i < 0x420; i++)
+                    maxX = 0;
+                    maxY = 0;
+                    minX = 10000;
+                    minY = 10000;
+                    for (int i = 0; i < 1056; i++)
                     {
                         for (int j = 0; j < 8; j++)
                         {
@@ -616,63 +616,63 @@ namespace EvreTor
                             if (to.OLGO_device4[j, i].DAT != null)
                             {
                                 this.OLGO_device4[j, i].RGB_Sequence = new int[to.OLGO_device4[j, i].RGB_Sequence.Length];
-                                int num30 = 0;
-                                while (num30 < this.OLGO_device4[j, i].DAT.Length)
+                                int point = 0;
+                                while (point < this.OLGO_device4[j, i].DAT.Length)
                                 {
-                                    int num29 = 0;
-                                    while (num29 < to.OLGO_device4[j, i].RGB_Sequence.Length)
+                                    int seq = 0;
+                                    while (seq < to.OLGO_device4[j, i].RGB_Sequence.Length)
                                     {
-                                        if ((to.OLGO_device4[j, i].RGB_Sequence[num29].X == this.OLGO_device4[j, i].DAT[num30].X) && (to.OLGO_device4[j, i].RGB_Sequence[num29].Y == this.OLGO_device4[j, i].DAT[num30].Y))
+                                        if ((to.OLGO_device4[j, i].RGB_Sequence[seq].X == this.OLGO_device4[j, i].DAT[point].X) && (to.OLGO_device4[j, i].RGB_Sequence[seq].Y == this.OLGO_device4[j, i].DAT[point].Y))
                                         {
-                                            this.OLGO_device4[j, i].RGB_Sequence[num30] = to.OLGO_device4[j, i].RGB_Sequence[num29].Width;
+                                            this.OLGO_device4[j, i].RGB_Sequence[point] = to.OLGO_device4[j, i].RGB_Sequence[seq].Width;
                                             break;
                                         }
-                                        num29++;
+                                        seq++;
                                     }
-                                    num30++;
+                                    point++;
                                 }
                             }
                             this.OLGO_device4[j, i].Lock = to.OLGO_device4[j, i].Lock;
                             if (this.OLGO_device4[j, i].DAT != null)
                             {
-                                int num31 = 0;
-                                while (num31 < this.OLGO_device4[j, i].DAT.Length)
+                                int point = 0;
+                                while (point < this.OLGO_device4[j, i].DAT.Length)
                                 {
-                                    if (num13 <= this.OLGO_device4[j, i].DAT[num31].X)
+                                    if (maxX <= this.OLGO_device4[j, i].DAT[point].X)
                                     {
-                                        num13 = this.OLGO_device4[j, i].DAT[num31].X;
+                                        maxX = this.OLGO_device4[j, i].DAT[point].X;
                                     }
-                                    if (num14 <= this.OLGO_device4[j, i].DAT[num31].Y)
+                                    if (maxY <= this.OLGO_device4[j, i].DAT[point].Y)
                                     {
-                                        num14 = this.OLGO_device4[j, i].DAT[num31].Y;
+                                        maxY = this.OLGO_device4[j, i].DAT[point].Y;
                                     }
-                                    if (num15 > this.OLGO_device4[j, i].DAT[num31].X)
+                                    if (minX > this.OLGO_device4[j, i].DAT[point].X)
                                     {
-                                        num15 = this.OLGO_device4[j, i].DAT[num31].X;
+                                        minX = this.OLGO_device4[j, i].DAT[point].X;
                                     }
-                                    if (num16 > this.OLGO_device4[j, i].DAT[num31].Y)
+                                    if (minY > this.OLGO_device4[j, i].DAT[point].Y)
                                     {
-                                        num16 = this.OLGO_device4[j, i].DAT[num31].Y;
+                                        minY = this.OLGO_device4[j, i].DAT[point].Y;
                                     }
-                                    num31++;
+                                    point++;
                                 }
                             }
                         }
                     }
-                    num13++;
-                    num14++;
-                    this.Block_Loction_all[4] = new Rectangle(num15, num16, num13, num14);
+                    maxX++;
+                    maxY++;
+                    this.Block_Loction_all[4] = new Rectangle(minX, minY, maxX, maxY);
                     for (int j = 0; j < 8; j++)
                     {
                         this.max_device[4, j] = to.max_device[4, j];
                     }
                     // Block 5 repeats the block 0 steps with OLGO_device5. The results go to slot
                     // 5 and row 5.
-                    num13 = 0;
-                    num14 = 0;
-                    num15 = 0x2710;
-                    num16 = 0x2710;
-                    for (int i = 0; i < 0x420; i++)
+                    maxX = 0;
+                    maxY = 0;
+                    minX = 10000;
+                    minY = 10000;
+                    for (int i = 0; i < 1056; i++)
                     {
                         for (int j = 0; j < 8; j++)
                         {
@@ -683,63 +683,63 @@ namespace EvreTor
                             if (to.OLGO_device5[j, i].DAT != null)
                             {
                                 this.OLGO_device5[j, i].RGB_Sequence = new int[to.OLGO_device5[j, i].RGB_Sequence.Length];
-                                int num33 = 0;
-                                while (num33 < this.OLGO_device5[j, i].DAT.Length)
+                                int point = 0;
+                                while (point < this.OLGO_device5[j, i].DAT.Length)
                                 {
-                                    int num32 = 0;
-                                    while (num32 < to.OLGO_device5[j, i].RGB_Sequence.Length)
+                                    int seq = 0;
+                                    while (seq < to.OLGO_device5[j, i].RGB_Sequence.Length)
                                     {
-                                        if ((to.OLGO_device5[j, i].RGB_Sequence[num32].X == this.OLGO_device5[j, i].DAT[num33].X) && (to.OLGO_device5[j, i].RGB_Sequence[num32].Y == this.OLGO_device5[j, i].DAT[num33].Y))
+                                        if ((to.OLGO_device5[j, i].RGB_Sequence[seq].X == this.OLGO_device5[j, i].DAT[point].X) && (to.OLGO_device5[j, i].RGB_Sequence[seq].Y == this.OLGO_device5[j, i].DAT[point].Y))
                                         {
-                                            this.OLGO_device5[j, i].RGB_Sequence[num33] = to.OLGO_device5[j, i].RGB_Sequence[num32].Width;
+                                            this.OLGO_device5[j, i].RGB_Sequence[point] = to.OLGO_device5[j, i].RGB_Sequence[seq].Width;
                                             break;
                                         }
-                                        num32++;
+                                        seq++;
                                     }
-                                    num33++;
+                                    point++;
                                 }
                             }
                             this.OLGO_device5[j, i].Lock = to.OLGO_device5[j, i].Lock;
                             if (this.OLGO_device5[j, i].DAT != null)
                             {
-                                int num34 = 0;
-                                while (num34 < this.OLGO_device5[j, i].DAT.Length)
+                                int point = 0;
+                                while (point < this.OLGO_device5[j, i].DAT.Length)
                                 {
-                                    if (num13 <= this.OLGO_device5[j, i].DAT[num34].X)
+                                    if (maxX <= this.OLGO_device5[j, i].DAT[point].X)
                                     {
-                                        num13 = this.OLGO_device5[j, i].DAT[num34].X;
+                                        maxX = this.OLGO_device5[j, i].DAT[point].X;
                                     }
-                                    if (num14 <= this.OLGO_device5[j, i].DAT[num34].Y)
+                                    if (maxY <= this.OLGO_device5[j, i].DAT[point].Y)
                                     {
-                                        num14 = this.OLGO_device5[j, i].DAT[num34].Y;
+                                        maxY = this.OLGO_device5[j, i].DAT[point].Y;
                                     }
-                                    if (num15 > this.OLGO_device5[j, i].DAT[num34].X)
+                                    if (minX > this.OLGO_device5[j, i].DAT[point].X)
                                     {
-                                        num15 = this.OLGO_device5[j, i].DAT[num34].X;
+                                        minX = this.OLGO_device5[j, i].DAT[point].X;
                                     }
-                                    if (num16 > this.OLGO_device5[j, i].DAT[num34].Y)
+                                    if (minY > this.OLGO_device5[j, i].DAT[point].Y)
                                     {
-                                        num16 = this.OLGO_device5[j, i].DAT[num34].Y;
+                                        minY = this.OLGO_device5[j, i].DAT[point].Y;
                                     }
-                                    num34++;
+                                    point++;
                                 }
                             }
                         }
                     }
-                    num13++;
-                    num14++;
-                    this.Block_Loction_all[5] = new Rectangle(num15, num16, num13, num14);
+                    maxX++;
+                    maxY++;
+                    this.Block_Loction_all[5] = new Rectangle(minX, minY, maxX, maxY);
                     for (int j = 0; j < 8; j++)
                     {
                         this.max_device[5, j] = to.max_device[5, j];
                     }
                     // Block 6 repeats the block 0 steps with OLGO_device6. The results go to slot
                     // 6 and row 6.
-                    num13 = 0;
-                    num14 = 0;
-                    num15 = 0x2710;
-                    num16 = 0x2710;
-                    for (int i = 0; i < 0x420; i++)
+                    maxX = 0;
+                    maxY = 0;
+                    minX = 10000;
+                    minY = 10000;
+                    for (int i = 0; i < 1056; i++)
                     {
                         for (int j = 0; j < 8; j++)
                         {
@@ -750,63 +750,63 @@ namespace EvreTor
                             if (to.OLGO_device6[j, i].DAT != null)
                             {
                                 this.OLGO_device6[j, i].RGB_Sequence = new int[to.OLGO_device6[j, i].RGB_Sequence.Length];
-                                int num36 = 0;
-                                while (num36 < this.OLGO_device6[j, i].DAT.Length)
+                                int point = 0;
+                                while (point < this.OLGO_device6[j, i].DAT.Length)
                                 {
-                                    int num35 = 0;
-                                    while (num35 < to.OLGO_device6[j, i].RGB_Sequence.Length)
+                                    int seq = 0;
+                                    while (seq < to.OLGO_device6[j, i].RGB_Sequence.Length)
                                     {
-                                        if ((to.OLGO_device6[j, i].RGB_Sequence[num35].X == this.OLGO_device6[j, i].DAT[num36].X) && (to.OLGO_device6[j, i].RGB_Sequence[num35].Y == this.OLGO_device6[j, i].DAT[num36].Y))
+                                        if ((to.OLGO_device6[j, i].RGB_Sequence[seq].X == this.OLGO_device6[j, i].DAT[point].X) && (to.OLGO_device6[j, i].RGB_Sequence[seq].Y == this.OLGO_device6[j, i].DAT[point].Y))
                                         {
-                                            this.OLGO_device6[j, i].RGB_Sequence[num36] = to.OLGO_device6[j, i].RGB_Sequence[num35].Width;
+                                            this.OLGO_device6[j, i].RGB_Sequence[point] = to.OLGO_device6[j, i].RGB_Sequence[seq].Width;
                                             break;
                                         }
-                                        num35++;
+                                        seq++;
                                     }
-                                    num36++;
+                                    point++;
                                 }
                             }
                             this.OLGO_device6[j, i].Lock = to.OLGO_device6[j, i].Lock;
                             if (this.OLGO_device6[j, i].DAT != null)
                             {
-                                int num37 = 0;
-                                while (num37 < this.OLGO_device6[j, i].DAT.Length)
+                                int point = 0;
+                                while (point < this.OLGO_device6[j, i].DAT.Length)
                                 {
-                                    if (num13 <= this.OLGO_device6[j, i].DAT[num37].X)
+                                    if (maxX <= this.OLGO_device6[j, i].DAT[point].X)
                                     {
-                                        num13 = this.OLGO_device6[j, i].DAT[num37].X;
+                                        maxX = this.OLGO_device6[j, i].DAT[point].X;
                                     }
-                                    if (num14 <= this.OLGO_device6[j, i].DAT[num37].Y)
+                                    if (maxY <= this.OLGO_device6[j, i].DAT[point].Y)
                                     {
-                                        num14 = this.OLGO_device6[j, i].DAT[num37].Y;
+                                        maxY = this.OLGO_device6[j, i].DAT[point].Y;
                                     }
-                                    if (num15 > this.OLGO_device6[j, i].DAT[num37].X)
+                                    if (minX > this.OLGO_device6[j, i].DAT[point].X)
                                     {
-                                        num15 = this.OLGO_device6[j, i].DAT[num37].X;
+                                        minX = this.OLGO_device6[j, i].DAT[point].X;
                                     }
-                                    if (num16 > this.OLGO_device6[j, i].DAT[num37].Y)
+                                    if (minY > this.OLGO_device6[j, i].DAT[point].Y)
                                     {
-                                        num16 = this.OLGO_device6[j, i].DAT[num37].Y;
+                                        minY = this.OLGO_device6[j, i].DAT[point].Y;
                                     }
-                                    num37++;
+                                    point++;
                                 }
                             }
                         }
                     }
-                    num13++;
-                    num14++;
-                    this.Block_Loction_all[6] = new Rectangle(num15, num16, num13, num14);
+                    maxX++;
+                    maxY++;
+                    this.Block_Loction_all[6] = new Rectangle(minX, minY, maxX, maxY);
                     for (int j = 0; j < 8; j++)
                     {
                         this.max_device[6, j] = to.max_device[6, j];
                     }
                     // Block 7 repeats the block 0 steps with OLGO_device7. The results go to slot
                     // 7 and row 7.
-                    num13 = 0;
-                    num14 = 0;
-                    num15 = 0x2710;
-                    num16 = 0x2710;
-                    for (int i = 0; i < 0x420; i++)
+                    maxX = 0;
+                    maxY = 0;
+                    minX = 10000;
+                    minY = 10000;
+                    for (int i = 0; i < 1056; i++)
                     {
                         for (int j = 0; j < 8; j++)
                         {
@@ -817,63 +817,63 @@ namespace EvreTor
                             if (to.OLGO_device7[j, i].DAT != null)
                             {
                                 this.OLGO_device7[j, i].RGB_Sequence = new int[to.OLGO_device7[j, i].RGB_Sequence.Length];
-                                int num39 = 0;
-                                while (num39 < this.OLGO_device7[j, i].DAT.Length)
+                                int point = 0;
+                                while (point < this.OLGO_device7[j, i].DAT.Length)
                                 {
-                                    int num38 = 0;
-                                    while (num38 < to.OLGO_device7[j, i].RGB_Sequence.Length)
+                                    int seq = 0;
+                                    while (seq < to.OLGO_device7[j, i].RGB_Sequence.Length)
                                     {
-                                        if ((to.OLGO_device7[j, i].RGB_Sequence[num38].X == this.OLGO_device7[j, i].DAT[num39].X) && (to.OLGO_device7[j, i].RGB_Sequence[num38].Y == this.OLGO_device7[j, i].DAT[num39].Y))
+                                        if ((to.OLGO_device7[j, i].RGB_Sequence[seq].X == this.OLGO_device7[j, i].DAT[point].X) && (to.OLGO_device7[j, i].RGB_Sequence[seq].Y == this.OLGO_device7[j, i].DAT[point].Y))
                                         {
-                                            this.OLGO_device7[j, i].RGB_Sequence[num39] = to.OLGO_device7[j, i].RGB_Sequence[num38].Width;
+                                            this.OLGO_device7[j, i].RGB_Sequence[point] = to.OLGO_device7[j, i].RGB_Sequence[seq].Width;
                                             break;
                                         }
-                                        num38++;
+                                        seq++;
                                     }
-                                    num39++;
+                                    point++;
                                 }
                             }
                             this.OLGO_device7[j, i].Lock = to.OLGO_device7[j, i].Lock;
                             if (this.OLGO_device7[j, i].DAT != null)
                             {
-                                int num40 = 0;
-                                while (num40 < this.OLGO_device7[j, i].DAT.Length)
+                                int point = 0;
+                                while (point < this.OLGO_device7[j, i].DAT.Length)
                                 {
-                                    if (num13 <= this.OLGO_device7[j, i].DAT[num40].X)
+                                    if (maxX <= this.OLGO_device7[j, i].DAT[point].X)
                                     {
-                                        num13 = this.OLGO_device7[j, i].DAT[num40].X;
+                                        maxX = this.OLGO_device7[j, i].DAT[point].X;
                                     }
-                                    if (num14 <= this.OLGO_device7[j, i].DAT[num40].Y)
+                                    if (maxY <= this.OLGO_device7[j, i].DAT[point].Y)
                                     {
-                                        num14 = this.OLGO_device7[j, i].DAT[num40].Y;
+                                        maxY = this.OLGO_device7[j, i].DAT[point].Y;
                                     }
-                                    if (num15 > this.OLGO_device7[j, i].DAT[num40].X)
+                                    if (minX > this.OLGO_device7[j, i].DAT[point].X)
                                     {
-                                        num15 = this.OLGO_device7[j, i].DAT[num40].X;
+                                        minX = this.OLGO_device7[j, i].DAT[point].X;
                                     }
-                                    if (num16 > this.OLGO_device7[j, i].DAT[num40].Y)
+                                    if (minY > this.OLGO_device7[j, i].DAT[point].Y)
                                     {
-                                        num16 = this.OLGO_device7[j, i].DAT[num40].Y;
+                                        minY = this.OLGO_device7[j, i].DAT[point].Y;
                                     }
-                                    num40++;
+                                    point++;
                                 }
                             }
                         }
                     }
-                    num13++;
-                    num14++;
-                    this.Block_Loction_all[7] = new Rectangle(num15, num16, num13, num14);
+                    maxX++;
+                    maxY++;
+                    this.Block_Loction_all[7] = new Rectangle(minX, minY, maxX, maxY);
                     for (int j = 0; j < 8; j++)
                     {
                         this.max_device[7, j] = to.max_device[7, j];
                     }
                     // Block 8 repeats the block 0 steps with OLGO_device8. The results go to slot
                     // 8 and row 8.
-                    num13 = 0;
-                    num14 = 0;
-                    num15 = 0x2710;
-                    num16 = 0x2710;
-                    for (int i = 0; i < 0x420; i++)
+                    maxX = 0;
+                    maxY = 0;
+                    minX = 10000;
+                    minY = 10000;
+                    for (int i = 0; i < 1056; i++)
                     {
                         for (int j = 0; j < 8; j++)
                         {
@@ -884,63 +884,63 @@ namespace EvreTor
                             if (to.OLGO_device8[j, i].DAT != null)
                             {
                                 this.OLGO_device8[j, i].RGB_Sequence = new int[to.OLGO_device8[j, i].RGB_Sequence.Length];
-                                int num42 = 0;
-                                while (num42 < this.OLGO_device8[j, i].DAT.Length)
+                                int point = 0;
+                                while (point < this.OLGO_device8[j, i].DAT.Length)
                                 {
-                                    int num41 = 0;
-                                    while (num41 < to.OLGO_device8[j, i].RGB_Sequence.Length)
+                                    int seq = 0;
+                                    while (seq < to.OLGO_device8[j, i].RGB_Sequence.Length)
                                     {
-                                        if ((to.OLGO_device8[j, i].RGB_Sequence[num41].X == this.OLGO_device8[j, i].DAT[num42].X) && (to.OLGO_device8[j, i].RGB_Sequence[num41].Y == this.OLGO_device8[j, i].DAT[num42].Y))
+                                        if ((to.OLGO_device8[j, i].RGB_Sequence[seq].X == this.OLGO_device8[j, i].DAT[point].X) && (to.OLGO_device8[j, i].RGB_Sequence[seq].Y == this.OLGO_device8[j, i].DAT[point].Y))
                                         {
-                                            this.OLGO_device8[j, i].RGB_Sequence[num42] = to.OLGO_device8[j, i].RGB_Sequence[num41].Width;
+                                            this.OLGO_device8[j, i].RGB_Sequence[point] = to.OLGO_device8[j, i].RGB_Sequence[seq].Width;
                                             break;
                                         }
-                                        num41++;
+                                        seq++;
                                     }
-                                    num42++;
+                                    point++;
                                 }
                             }
                             this.OLGO_device8[j, i].Lock = to.OLGO_device8[j, i].Lock;
                             if (this.OLGO_device8[j, i].DAT != null)
                             {
-                                int num43 = 0;
-                                while (num43 < this.OLGO_device8[j, i].DAT.Length)
+                                int point = 0;
+                                while (point < this.OLGO_device8[j, i].DAT.Length)
                                 {
-                                    if (num13 <= this.OLGO_device8[j, i].DAT[num43].X)
+                                    if (maxX <= this.OLGO_device8[j, i].DAT[point].X)
                                     {
-                                        num13 = this.OLGO_device8[j, i].DAT[num43].X;
+                                        maxX = this.OLGO_device8[j, i].DAT[point].X;
                                     }
-                                    if (num14 <= this.OLGO_device8[j, i].DAT[num43].Y)
+                                    if (maxY <= this.OLGO_device8[j, i].DAT[point].Y)
                                     {
-                                        num14 = this.OLGO_device8[j, i].DAT[num43].Y;
+                                        maxY = this.OLGO_device8[j, i].DAT[point].Y;
                                     }
-                                    if (num15 > this.OLGO_device8[j, i].DAT[num43].X)
+                                    if (minX > this.OLGO_device8[j, i].DAT[point].X)
                                     {
-                                        num15 = this.OLGO_device8[j, i].DAT[num43].X;
+                                        minX = this.OLGO_device8[j, i].DAT[point].X;
                                     }
-                                    if (num16 > this.OLGO_device8[j, i].DAT[num43].Y)
+                                    if (minY > this.OLGO_device8[j, i].DAT[point].Y)
                                     {
-                                        num16 = this.OLGO_device8[j, i].DAT[num43].Y;
+                                        minY = this.OLGO_device8[j, i].DAT[point].Y;
                                     }
-                                    num43++;
+                                    point++;
                                 }
                             }
                         }
                     }
-                    num13++;
-                    num14++;
-                    this.Block_Loction_all[8] = new Rectangle(num15, num16, num13, num14);
+                    maxX++;
+                    maxY++;
+                    this.Block_Loction_all[8] = new Rectangle(minX, minY, maxX, maxY);
                     for (int j = 0; j < 8; j++)
                     {
                         this.max_device[8, j] = to.max_device[8, j];
                     }
                     // Block 9 repeats the block 0 steps with OLGO_device9. The results go to slot
                     // 9 and row 9.
-                    num13 = 0;
-                    num14 = 0;
-                    num15 = 0x2710;
-                    num16 = 0x2710;
-                    for (int i = 0; i < 0x420; i++)
+                    maxX = 0;
+                    maxY = 0;
+                    minX = 10000;
+                    minY = 10000;
+                    for (int i = 0; i < 1056; i++)
                     {
                         for (int j = 0; j < 8; j++)
                         {
@@ -951,63 +951,63 @@ namespace EvreTor
                             if (to.OLGO_device9[j, i].DAT != null)
                             {
                                 this.OLGO_device9[j, i].RGB_Sequence = new int[to.OLGO_device9[j, i].RGB_Sequence.Length];
-                                int num45 = 0;
-                                while (num45 < this.OLGO_device9[j, i].DAT.Length)
+                                int point = 0;
+                                while (point < this.OLGO_device9[j, i].DAT.Length)
                                 {
-                                    int num44 = 0;
-                                    while (num44 < to.OLGO_device9[j, i].RGB_Sequence.Length)
+                                    int seq = 0;
+                                    while (seq < to.OLGO_device9[j, i].RGB_Sequence.Length)
                                     {
-                                        if ((to.OLGO_device9[j, i].RGB_Sequence[num44].X == this.OLGO_device9[j, i].DAT[num45].X) && (to.OLGO_device9[j, i].RGB_Sequence[num44].Y == this.OLGO_device9[j, i].DAT[num45].Y))
+                                        if ((to.OLGO_device9[j, i].RGB_Sequence[seq].X == this.OLGO_device9[j, i].DAT[point].X) && (to.OLGO_device9[j, i].RGB_Sequence[seq].Y == this.OLGO_device9[j, i].DAT[point].Y))
                                         {
-                                            this.OLGO_device9[j, i].RGB_Sequence[num45] = to.OLGO_device9[j, i].RGB_Sequence[num44].Width;
+                                            this.OLGO_device9[j, i].RGB_Sequence[point] = to.OLGO_device9[j, i].RGB_Sequence[seq].Width;
                                             break;
                                         }
-                                        num44++;
+                                        seq++;
                                     }
-                                    num45++;
+                                    point++;
                                 }
                             }
                             this.OLGO_device9[j, i].Lock = to.OLGO_device9[j, i].Lock;
                             if (this.OLGO_device9[j, i].DAT != null)
                             {
-                                int num46 = 0;
-                                while (num46 < this.OLGO_device9[j, i].DAT.Length)
+                                int point = 0;
+                                while (point < this.OLGO_device9[j, i].DAT.Length)
                                 {
-                                    if (num13 <= this.OLGO_device9[j, i].DAT[num46].X)
+                                    if (maxX <= this.OLGO_device9[j, i].DAT[point].X)
                                     {
-                                        num13 = this.OLGO_device9[j, i].DAT[num46].X;
+                                        maxX = this.OLGO_device9[j, i].DAT[point].X;
                                     }
-                                    if (num14 <= this.OLGO_device9[j, i].DAT[num46].Y)
+                                    if (maxY <= this.OLGO_device9[j, i].DAT[point].Y)
                                     {
-                                        num14 = this.OLGO_device9[j, i].DAT[num46].Y;
+                                        maxY = this.OLGO_device9[j, i].DAT[point].Y;
                                     }
-                                    if (num15 > this.OLGO_device9[j, i].DAT[num46].X)
+                                    if (minX > this.OLGO_device9[j, i].DAT[point].X)
                                     {
-                                        num15 = this.OLGO_device9[j, i].DAT[num46].X;
+                                        minX = this.OLGO_device9[j, i].DAT[point].X;
                                     }
-                                    if (num16 > this.OLGO_device9[j, i].DAT[num46].Y)
+                                    if (minY > this.OLGO_device9[j, i].DAT[point].Y)
                                     {
-                                        num16 = this.OLGO_device9[j, i].DAT[num46].Y;
+                                        minY = this.OLGO_device9[j, i].DAT[point].Y;
                                     }
-                                    num46++;
+                                    point++;
                                 }
                             }
                         }
                     }
-                    num13++;
-                    num14++;
-                    this.Block_Loction_all[9] = new Rectangle(num15, num16, num13, num14);
+                    maxX++;
+                    maxY++;
+                    this.Block_Loction_all[9] = new Rectangle(minX, minY, maxX, maxY);
                     for (int j = 0; j < 8; j++)
                     {
                         this.max_device[9, j] = to.max_device[9, j];
                     }
                     // Block 10 repeats the block 0 steps with OLGO_device10. The results go to
                     // slot 10 and row 10.
-                    num13 = 0;
-                    num14 = 0;
-                    num15 = 0x2710;
-                    num16 = 0x2710;
-                    for (int i = 0; i < 0x420; i++)
+                    maxX = 0;
+                    maxY = 0;
+                    minX = 10000;
+                    minY = 10000;
+                    for (int i = 0; i < 1056; i++)
                     {
                         for (int j = 0; j < 8; j++)
                         {
@@ -1018,63 +1018,63 @@ namespace EvreTor
                             if (to.OLGO_device10[j, i].DAT != null)
                             {
                                 this.OLGO_device10[j, i].RGB_Sequence = new int[to.OLGO_device10[j, i].RGB_Sequence.Length];
-                                int num48 = 0;
-                                while (num48 < this.OLGO_device10[j, i].DAT.Length)
+                                int point = 0;
+                                while (point < this.OLGO_device10[j, i].DAT.Length)
                                 {
-                                    int num47 = 0;
-                                    while (num47 < to.OLGO_device10[j, i].RGB_Sequence.Length)
+                                    int seq = 0;
+                                    while (seq < to.OLGO_device10[j, i].RGB_Sequence.Length)
                                     {
-                                        if ((to.OLGO_device10[j, i].RGB_Sequence[num47].X == this.OLGO_device10[j, i].DAT[num48].X) && (to.OLGO_device10[j, i].RGB_Sequence[num47].Y == this.OLGO_device10[j, i].DAT[num48].Y))
+                                        if ((to.OLGO_device10[j, i].RGB_Sequence[seq].X == this.OLGO_device10[j, i].DAT[point].X) && (to.OLGO_device10[j, i].RGB_Sequence[seq].Y == this.OLGO_device10[j, i].DAT[point].Y))
                                         {
-                                            this.OLGO_device10[j, i].RGB_Sequence[num48] = to.OLGO_device10[j, i].RGB_Sequence[num47].Width;
+                                            this.OLGO_device10[j, i].RGB_Sequence[point] = to.OLGO_device10[j, i].RGB_Sequence[seq].Width;
                                             break;
                                         }
-                                        num47++;
+                                        seq++;
                                     }
-                                    num48++;
+                                    point++;
                                 }
                             }
                             this.OLGO_device10[j, i].Lock = to.OLGO_device10[j, i].Lock;
                             if (this.OLGO_device10[j, i].DAT != null)
                             {
-                                int num49 = 0;
-                                while (num49 < this.OLGO_device10[j, i].DAT.Length)
+                                int point = 0;
+                                while (point < this.OLGO_device10[j, i].DAT.Length)
                                 {
-                                    if (num13 <= this.OLGO_device10[j, i].DAT[num49].X)
+                                    if (maxX <= this.OLGO_device10[j, i].DAT[point].X)
                                     {
-                                        num13 = this.OLGO_device10[j, i].DAT[num49].X;
+                                        maxX = this.OLGO_device10[j, i].DAT[point].X;
                                     }
-                                    if (num14 <= this.OLGO_device10[j, i].DAT[num49].Y)
+                                    if (maxY <= this.OLGO_device10[j, i].DAT[point].Y)
                                     {
-                                        num14 = this.OLGO_device10[j, i].DAT[num49].Y;
+                                        maxY = this.OLGO_device10[j, i].DAT[point].Y;
                                     }
-                                    if (num15 > this.OLGO_device10[j, i].DAT[num49].X)
+                                    if (minX > this.OLGO_device10[j, i].DAT[point].X)
                                     {
-                                        num15 = this.OLGO_device10[j, i].DAT[num49].X;
+                                        minX = this.OLGO_device10[j, i].DAT[point].X;
                                     }
-                                    if (num16 > this.OLGO_device10[j, i].DAT[num49].Y)
+                                    if (minY > this.OLGO_device10[j, i].DAT[point].Y)
                                     {
-                                        num16 = this.OLGO_device10[j, i].DAT[num49].Y;
+                                        minY = this.OLGO_device10[j, i].DAT[point].Y;
                                     }
-                                    num49++;
+                                    point++;
                                 }
                             }
                         }
                     }
-                    num13++;
-                    num14++;
-                    this.Block_Loction_all[10] = new Rectangle(num15, num16, num13, num14);
+                    maxX++;
+                    maxY++;
+                    this.Block_Loction_all[10] = new Rectangle(minX, minY, maxX, maxY);
                     for (int j = 0; j < 8; j++)
                     {
                         this.max_device[10, j] = to.max_device[10, j];
                     }
                     // Block 11 repeats the block 0 steps with OLGO_device11. The results go to
                     // slot 11 and row 11.
-                    num13 = 0;
-                    num14 = 0;
-                    num15 = 0x2710;
-                    num16 = 0x2710;
-                    for (int i = 0; i < 0x420; i++)
+                    maxX = 0;
+                    maxY = 0;
+                    minX = 10000;
+                    minY = 10000;
+                    for (int i = 0; i < 1056; i++)
                     {
                         for (int j = 0; j < 8; j++)
                         {
@@ -1085,52 +1085,52 @@ namespace EvreTor
                             if (to.OLGO_device11[j, i].DAT != null)
                             {
                                 this.OLGO_device11[j, i].RGB_Sequence = new int[to.OLGO_device11[j, i].RGB_Sequence.Length];
-                                int num51 = 0;
-                                while (num51 < this.OLGO_device11[j, i].DAT.Length)
+                                int point = 0;
+                                while (point < this.OLGO_device11[j, i].DAT.Length)
                                 {
-                                    int num50 = 0;
-                                    while (num50 < to.OLGO_device11[j, i].RGB_Sequence.Length)
+                                    int seq = 0;
+                                    while (seq < to.OLGO_device11[j, i].RGB_Sequence.Length)
                                     {
-                                        if ((to.OLGO_device11[j, i].RGB_Sequence[num50].X == this.OLGO_device11[j, i].DAT[num51].X) && (to.OLGO_device11[j, i].RGB_Sequence[num50].Y == this.OLGO_device11[j, i].DAT[num51].Y))
+                                        if ((to.OLGO_device11[j, i].RGB_Sequence[seq].X == this.OLGO_device11[j, i].DAT[point].X) && (to.OLGO_device11[j, i].RGB_Sequence[seq].Y == this.OLGO_device11[j, i].DAT[point].Y))
                                         {
-                                            this.OLGO_device11[j, i].RGB_Sequence[num51] = to.OLGO_device11[j, i].RGB_Sequence[num50].Width;
+                                            this.OLGO_device11[j, i].RGB_Sequence[point] = to.OLGO_device11[j, i].RGB_Sequence[seq].Width;
                                             break;
                                         }
-                                        num50++;
+                                        seq++;
                                     }
-                                    num51++;
+                                    point++;
                                 }
                             }
                             this.OLGO_device11[j, i].Lock = to.OLGO_device11[j, i].Lock;
                             if (this.OLGO_device11[j, i].DAT != null)
                             {
-                                int num52 = 0;
-                                while (num52 < this.OLGO_device11[j, i].DAT.Length)
+                                int point = 0;
+                                while (point < this.OLGO_device11[j, i].DAT.Length)
                                 {
-                                    if (num13 <= this.OLGO_device11[j, i].DAT[num52].X)
+                                    if (maxX <= this.OLGO_device11[j, i].DAT[point].X)
                                     {
-                                        num13 = this.OLGO_device11[j, i].DAT[num52].X;
+                                        maxX = this.OLGO_device11[j, i].DAT[point].X;
                                     }
-                                    if (num14 <= this.OLGO_device11[j, i].DAT[num52].Y)
+                                    if (maxY <= this.OLGO_device11[j, i].DAT[point].Y)
                                     {
-                                        num14 = this.OLGO_device11[j, i].DAT[num52].Y;
+                                        maxY = this.OLGO_device11[j, i].DAT[point].Y;
                                     }
-                                    if (num15 > this.OLGO_device11[j, i].DAT[num52].X)
+                                    if (minX > this.OLGO_device11[j, i].DAT[point].X)
                                     {
-                                        num15 = this.OLGO_device11[j, i].DAT[num52].X;
+                                        minX = this.OLGO_device11[j, i].DAT[point].X;
                                     }
-                                    if (num16 > this.OLGO_device11[j, i].DAT[num52].Y)
+                                    if (minY > this.OLGO_device11[j, i].DAT[point].Y)
                                     {
-                                        num16 = this.OLGO_device11[j, i].DAT[num52].Y;
+                                        minY = this.OLGO_device11[j, i].DAT[point].Y;
                                     }
-                                    num52++;
+                                    point++;
                                 }
                             }
                         }
                     }
-                    num13++;
-                    num14++;
-                    this.Block_Loction_all[11] = new Rectangle(num15, num16, num13, num14);
+                    maxX++;
+                    maxY++;
+                    this.Block_Loction_all[11] = new Rectangle(minX, minY, maxX, maxY);
                     for (int j = 0; j < 8; j++)
                     {
                         this.max_device[11, j] = to.max_device[11, j];
@@ -1139,35 +1139,35 @@ namespace EvreTor
                     // 0. The loop below can only enlarge it, never shrink it below the screen
                     // bitmap.
                     Prj.Block_Loction_all = new Rectangle(0, 0, this.bmScreen.Width, this.bmScreen.Height);
-                    int num53 = 0;
-                    while (num53 < 12)
+                    int block = 0;
+                    while (block < 12)
                     {
                         // Far edges are X + Width and Y + Height. With X = 3 and Width = 8 the
                         // right edge is 11, so a 320-wide screen is not widened.
-                        int num54 = this.Block_Loction_all[num53].X + this.Block_Loction_all[num53].Width;
-                        int num55 = this.Block_Loction_all[num53].Y + this.Block_Loction_all[num53].Height;
+                        int right = this.Block_Loction_all[block].X + this.Block_Loction_all[block].Width;
+                        int bottom = this.Block_Loction_all[block].Y + this.Block_Loction_all[block].Height;
                         // A block whose X is still 10000 has no points and must not stretch the
                         // canvas. Without this check an empty block would push the width past
                         // 10000. The same rule applies to Y below.
-                        if (this.Block_Loction_all[num53].X != 0x2710)
+                        if (this.Block_Loction_all[block].X != 10000)
                         {
                             // Width grows only when a block reaches past it, and the current
                             // height is kept. For example, X = 300 and Width = 401 on a 320-wide
                             // canvas gives a width of 701.
-                            if (num54 > Prj.Block_Loction_all.Width)
+                            if (right > Prj.Block_Loction_all.Width)
                             {
-                                Prj.Block_Loction_all = new Rectangle(0, 0, num54, Prj.Block_Loction_all.Height);
+                                Prj.Block_Loction_all = new Rectangle(0, 0, right, Prj.Block_Loction_all.Height);
                             }
                         }
-                        if (this.Block_Loction_all[num53].Y != 0x2710)
+                        if (this.Block_Loction_all[block].Y != 10000)
                         {
                             // Height grows the same way, and the current width is kept.
-                            if (num55 > Prj.Block_Loction_all.Height)
+                            if (bottom > Prj.Block_Loction_all.Height)
                             {
-                                Prj.Block_Loction_all = new Rectangle(0, 0, Prj.Block_Loction_all.Width, num55);
+                                Prj.Block_Loction_all = new Rectangle(0, 0, Prj.Block_Loction_all.Width, bottom);
                             }
                         }
-                        num53++;
+                        block++;
                     }
                     // The list must be refilled before index 0 is selected. Setting SelectedIndex
                     // to 0 on an empty ListBox throws ArgumentOutOfRangeException, which the
