@@ -19,10 +19,10 @@ namespace EvreTor
 	{
 		private void savefilmToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			string[] array = new string[1000];
-			string text = Application.StartupPath + "\\DAT_A\\FILM\\";
-			string text2 = "";
-			int num = 0;
+			string[] films = new string[1000];
+			string filmDir = Application.StartupPath + "\\DAT_A\\FILM\\";
+			string newFile = "";
+			int number = 0;
 			// Saving to the library works only once the library already contains 0.qpf.
 			string fileName = Application.StartupPath + "\\DAT_A\\FILM\\" + "0" + ".qpf";
 			if (File.Exists(fileName))
@@ -36,19 +36,18 @@ namespace EvreTor
 					this.M_Indx_C = this.M_Indx;
 					if (this.P_Indx_C > -1 && this.M_Indx_C > -1)
 					{
-						FileInfo[] files = new DirectoryInfo(text).GetFiles("*.qpf");
-						array = new string[files.Length];
+						FileInfo[] files = new DirectoryInfo(filmDir).GetFiles("*.qpf");
+						films = new string[files.Length];
 						for (int i = 0; i < files.Length; i++)
 						{
 							try
 							{
-								string text3 = files[i].Name.Substring(0, files[i].Name.Length - 4);
 								// A name that is not a number throws, and the empty catch skips
 								// that file.
-								int num2 = int.Parse(files[i].Name.Substring(0, files[i].Name.Length - 4));
-								if (num2 >= 0 && num2 < 2000)
+								int fileNumber = int.Parse(files[i].Name.Substring(0, files[i].Name.Length - 4));
+								if (fileNumber >= 0 && fileNumber < 2000)
 								{
-									array[num2] = files[i].FullName;
+									films[fileNumber] = files[i].FullName;
 								}
 							}
 							catch
@@ -59,22 +58,22 @@ namespace EvreTor
 						// array by their numeric name, and the first empty slot below the file
 						// count wins; with no gap the number is the file count. Example: 0, 1, 3
 						// gives 2, while 0, 1, 2 gives 3.
-						num = files.Length;
+						number = files.Length;
 						int j = 0;
 						while (j < files.Length)
 						{
-							if (array[j] == null)
+							if (films[j] == null)
 							{
-								num = j;
+								number = j;
 								break;
 							}
 							j++;
 						}
-						text2 = Application.StartupPath + "\\DAT_A\\FILM\\" + num.ToString() + ".qpf";
-						DialogResult dialogResult = MessageBox.Show("آیا مطمئن هستید؟" + Environment.NewLine + "نام فیلم=" + num.ToString(), "ذخیره در فیلمهای آماده", MessageBoxButtons.YesNo);
+						newFile = Application.StartupPath + "\\DAT_A\\FILM\\" + number.ToString() + ".qpf";
+						DialogResult dialogResult = MessageBox.Show("آیا مطمئن هستید؟" + Environment.NewLine + "نام فیلم=" + number.ToString(), "ذخیره در فیلمهای آماده", MessageBoxButtons.YesNo);
 						if (dialogResult == DialogResult.Yes)
 						{
-							File.Copy(this.MOV[this.P_Indx_C, this.M_Indx_C].dir, text2);
+							File.Copy(this.MOV[this.P_Indx_C, this.M_Indx_C].dir, newFile);
 						}
 					}
 					else
@@ -93,7 +92,7 @@ namespace EvreTor
 			{
 				// This count must use the same test as the drawing loop below, or the sheet height
 				// will not match the number of thumbnails drawn.
-				int num = 0;
+				int count = 0;
 				int height = 0;
 				if (this.Prj.Prog_Active[0] > 0)
 				{
@@ -101,7 +100,7 @@ namespace EvreTor
 					{
 						if (!(this.MOV[0, i].dir == "") && !(this.MOV[0, i].dir == null))
 						{
-							num++;
+							count++;
 						}
 					}
 				}
@@ -110,14 +109,14 @@ namespace EvreTor
 				saveFileDialog.InitialDirectory = "::{20D04FE0-3AEA-1069-A2D8-08002B30309D}";
 				if (saveFileDialog.ShowDialog() == DialogResult.OK)
 				{
-					string fileName = saveFileDialog.FileName;
+					string folder = saveFileDialog.FileName;
 					// The image file name carries the number of thumbnails on the sheet.
-					string filename = saveFileDialog.FileName + "\\" + "LorbeLia_Android_Image" + num.ToString() + ".jpg";
+					string imageFile = saveFileDialog.FileName + "\\" + "LorbeLia_Android_Image" + count.ToString() + ".jpg";
 					// The sheet holds 4 thumbnails per row, each row 32 pixels high, and a partial
 					// row still gets a full row. Example: 9 clips give 2*32 + 32 = 96. With no
 					// clips in program 0 the sheet is one empty row.
-					height = num / 4 * 32;
-					if (num % 4 > 0 || num == 0)
+					height = count / 4 * 32;
+					if (count % 4 > 0 || count == 0)
 					{
 						height += 32;
 					}
@@ -125,7 +124,7 @@ namespace EvreTor
 					Graphics graphics = Graphics.FromImage(bitmap);
 					graphics.FillRectangle(Brushes.Black, new Rectangle(0, 0, bitmap.Width, bitmap.Height));
 					// The count is reset here so it can serve as the slot index while drawing.
-					num = 0;
+					count = 0;
 					if (this.Prj.Prog_Active[0] > 0)
 					{
 						for (int i = 0; i < this.Fixa; i++)
@@ -137,27 +136,27 @@ namespace EvreTor
 								// frame to read.
 								using (Image thumb = this.QPFilm_Read(this.MOV[0, i].dir, this.MOV[0, i].lenth_real / 2))
 								{
-									graphics.DrawImage(thumb, new Rectangle(num % 4 * 64 + 1, num / 4 * 32 + 1, 62, 30));
+									graphics.DrawImage(thumb, new Rectangle(count % 4 * 64 + 1, count / 4 * 32 + 1, 62, 30));
 								}
-								num++;
+								count++;
 							}
 						}
 					}
 					// The name chosen in the dialog is used as a folder, created if missing. The
 					// image and Calendar.qpc are both written inside it.
-					if (!Directory.Exists(fileName))
+					if (!Directory.Exists(folder))
 					{
-						Directory.CreateDirectory(fileName);
+						Directory.CreateDirectory(folder);
 					}
 					// Saved through a file stream, so that the backslash path also works under Mono.
-					using (FileStream fileStream = File.Create(filename))
+					using (FileStream fileStream = File.Create(imageFile))
 					{
 						bitmap.Save(fileStream, System.Drawing.Imaging.ImageFormat.Png);
 					}
 					graphics.Dispose();
 					bitmap.Dispose();
-					string filename2 = saveFileDialog.FileName + "\\Calendar.qpc";
-					BinaryWriter binaryWriter = new BinaryWriter(File.Open(filename2, FileMode.Create));
+					string calendarFile = saveFileDialog.FileName + "\\Calendar.qpc";
+					BinaryWriter binaryWriter = new BinaryWriter(File.Open(calendarFile, FileMode.Create));
 					binaryWriter.Write(this.Calendar_data);
 					binaryWriter.Close();
 					MessageBox.Show(" Pic + Calendar save ok");
@@ -174,27 +173,27 @@ namespace EvreTor
 		public bool NetworkGateway(string ip_check)
 		{
 			bool result = false;
-			string[] array = new string[1000];
-			int num = 0;
+			string[] gateways = new string[1000];
+			int count = 0;
 			foreach (NetworkInterface networkInterface in NetworkInterface.GetAllNetworkInterfaces())
 			{
 				if (networkInterface.OperationalStatus == OperationalStatus.Up)
 				{
 					foreach (GatewayIPAddressInformation gatewayIPAddressInformation in networkInterface.GetIPProperties().GatewayAddresses)
 					{
-						array[num] = gatewayIPAddressInformation.Address.ToString();
-						num++;
+						gateways[count] = gatewayIPAddressInformation.Address.ToString();
+						count++;
 					}
 				}
 			}
 			// Trims the list to the gateways actually found, so an empty list simply gives no
 			// match.
-			Array.Resize<string>(ref array, num);
-			if (array.Length > 0)
+			Array.Resize<string>(ref gateways, count);
+			if (gateways.Length > 0)
 			{
-				for (int i = 0; i < array.Length; i++)
+				for (int i = 0; i < gateways.Length; i++)
 				{
-					if (ip_check == array[i])
+					if (ip_check == gateways[i])
 					{
 						result = true;
 						break;
@@ -267,7 +266,7 @@ namespace EvreTor
 			graphics.DrawString("Select All", new Font("tahoma", 8f), Brushes.White, new PointF(116f, 40f));
 			graphics.DrawImage(EvreTor.Properties.Resources.p_send, new Rectangle(180, 0, 40, 40), new Rectangle(0, 0, 53, 53), GraphicsUnit.Pixel);
 			graphics.DrawString("Sand", new Font("tahoma", 8f), Brushes.White, new PointF(180f, 40f));
-			int num = 60;
+			int cell = 60;
 			for (int i = 0; i < 6; i++)
 			{
 				for (int j = 0; j < 4; j++)
@@ -278,14 +277,14 @@ namespace EvreTor
 					{
 						if (this.pg.film[i * 4 + j + this.pg.group * 24] == 1)
 						{
-							graphics.FillRectangle(Brushes.Red, new Rectangle(j * num - 2, i * num - 4 + num, 44, 56));
+							graphics.FillRectangle(Brushes.Red, new Rectangle(j * cell - 2, i * cell - 4 + cell, 44, 56));
 						}
 						else
 						{
-							graphics.FillRectangle(new SolidBrush(Color.FromArgb(0, 0, 64)), new Rectangle(j * num - 2, i * num - 4 + num, 44, 56));
+							graphics.FillRectangle(new SolidBrush(Color.FromArgb(0, 0, 64)), new Rectangle(j * cell - 2, i * cell - 4 + cell, 44, 56));
 						}
-						graphics.DrawImage(this.QPFilm_Read(this.MOV[0, j + i * 4 + this.pg.group * 24].dir, this.MOV[0, j + i * 4 + this.pg.group * 24].lenth_real / 2), new Rectangle(j * num, i * 60 + num, 40, 40));
-						graphics.DrawString((i * 4 + j + this.pg.group * 24 + 1).ToString(), new Font("tahoma", 8f), Brushes.White, new PointF((float)(j * num) + 15, (float)(i * num + num + 38)));
+						graphics.DrawImage(this.QPFilm_Read(this.MOV[0, j + i * 4 + this.pg.group * 24].dir, this.MOV[0, j + i * 4 + this.pg.group * 24].lenth_real / 2), new Rectangle(j * cell, i * 60 + cell, 40, 40));
+						graphics.DrawString((i * 4 + j + this.pg.group * 24 + 1).ToString(), new Font("tahoma", 8f), Brushes.White, new PointF((float)(j * cell) + 15, (float)(i * cell + cell + 38)));
 					}
 				}
 			}
@@ -432,16 +431,16 @@ namespace EvreTor
 					}
 					if (e.X / 60 == 3)
 					{
-						bool flag = false;
+						bool anySelected = false;
 						for (int i = 0; i < this.pg.max_film; i++)
 						{
 							if (this.pg.film[i] == 1)
 							{
-								flag = true;
+								anySelected = true;
 								break;
 							}
 						}
-						if (flag)
+						if (anySelected)
 						{
 							// The frame is QP_FG, then 100 digits ('1' selected, '0' not), then E.
 							// The digit count is always 100 whatever max_film is. Example: only
@@ -473,16 +472,16 @@ namespace EvreTor
 					// first clip row start at 0, and the page offset is added. Example: a click at
 					// (130, 190) on group 1 gives 3*4 + 2 - 4 + 24 = 34. A blank slot at or past
 					// max_film selects nothing.
-					int num = e.Y / 60 * 4 + e.X / 60 - 4 + this.pg.group * 24;
-					if (num >= 0 && num < this.pg.max_film)
+					int slot = e.Y / 60 * 4 + e.X / 60 - 4 + this.pg.group * 24;
+					if (slot >= 0 && slot < this.pg.max_film)
 					{
-						if (this.pg.film[num] == 1)
+						if (this.pg.film[slot] == 1)
 						{
-							this.pg.film[num] = 0;
+							this.pg.film[slot] = 0;
 						}
 						else
 						{
-							this.pg.film[num] = 1;
+							this.pg.film[slot] = 1;
 						}
 					}
 				}
@@ -533,27 +532,27 @@ namespace EvreTor
 						// toggle switch and 2 is a selected push switch. Push switches are
 						// deselected while the string is built, so each one is sent once per
 						// press.
-						string text2 = "QPSWI";
+						string text = "QPSWI";
 						for (int i = 0; i < 100; i++)
 						{
 							if (this.pg.swich[i] == 1)
 							{
 								if (this.pg.switch_push[i] == 0)
 								{
-									text2 += "1";
+									text += "1";
 								}
 								else
 								{
-									text2 += "2";
+									text += "2";
 									this.pg.swich[i] = 0;
 								}
 							}
 							else
 							{
-								text2 += "0";
+								text += "0";
 							}
 						}
-						this.pg_send_message(text2);
+						this.pg_send_message(text);
 					}
 				}
 				else
@@ -751,8 +750,8 @@ namespace EvreTor
 		{
 			this.timer1.Stop();
 			this.toolStripButton17.Image = EvreTor.Properties.Resources.Play_icon;
-			int num = 0;
-			int num2 = 0;
+			int width = 0;
+			int height = 0;
 			// Acts as a toggle. If the clip already fills the block, it takes its source size and
 			// moves to 0,0. Otherwise it takes the block extent and moves to the block origin.
 			// Both tests read the rectangle before either branch changes it.
@@ -760,9 +759,9 @@ namespace EvreTor
 			{
 				// Width and Height of Block_Loction_all are used as right and bottom edges.
 				// Example: X = 10 and Width = 110 give a width of 100.
-				num = this.Prj.Block_Loction_all.Width - this.Prj.Block_Loction_all.X;
-				num2 = this.Prj.Block_Loction_all.Height - this.Prj.Block_Loction_all.Y;
-				bool fitted = this.MOV[this.P_Indx, this.M_Indx].CadrDisp == new Rectangle(this.Prj.Block_Loction_all.X, this.Prj.Block_Loction_all.Y, num, num2);
+				width = this.Prj.Block_Loction_all.Width - this.Prj.Block_Loction_all.X;
+				height = this.Prj.Block_Loction_all.Height - this.Prj.Block_Loction_all.Y;
+				bool fitted = this.MOV[this.P_Indx, this.M_Indx].CadrDisp == new Rectangle(this.Prj.Block_Loction_all.X, this.Prj.Block_Loction_all.Y, width, height);
 				if (fitted)
 				{
 					this.MOV[this.P_Indx, this.M_Indx].CadrDisp.Width = this.MOV[this.P_Indx, this.M_Indx].CadrSource.Width;
@@ -770,8 +769,8 @@ namespace EvreTor
 				}
 				else
 				{
-					this.MOV[this.P_Indx, this.M_Indx].CadrDisp.Width = num;
-					this.MOV[this.P_Indx, this.M_Indx].CadrDisp.Height = num2;
+					this.MOV[this.P_Indx, this.M_Indx].CadrDisp.Width = width;
+					this.MOV[this.P_Indx, this.M_Indx].CadrDisp.Height = height;
 				}
 				if (fitted)
 				{
@@ -801,8 +800,8 @@ namespace EvreTor
 		{
 			this.timer1.Stop();
 			this.toolStripButton17.Image = EvreTor.Properties.Resources.Play_icon;
-			int m_Indx = 0;
-			int p_Indx = 0;
+			int M_Indx_T = 0;
+			int P_Indx_T = 0;
 			if (this.Prj.Dir_Work != null)
 			{
 				if (this.ScreenSampel.Length > 0)
@@ -815,8 +814,8 @@ namespace EvreTor
 					{
 						// The current indexes are kept so a cancelled capture can restore the
 						// selection.
-						m_Indx = this.M_Indx;
-						p_Indx = this.P_Indx;
+						M_Indx_T = this.M_Indx;
+						P_Indx_T = this.P_Indx;
 						this.M_Indx = 0;
 						this.M_Indx = 0;
 						// The first slot whose Mode is null is taken as free.
@@ -843,10 +842,10 @@ namespace EvreTor
 							// 14:05:09 gives 7140509, and the clip is named "7140509_capture".
 							this.Prj.MoveIndex = DateTime.Now.Day * 1000000 + DateTime.Now.Hour * 10000 + DateTime.Now.Minute * 100 + DateTime.Now.Second;
 							this.MOV[this.P_Indx, this.M_Indx].Name = this.Prj.MoveIndex.ToString() + "_" + Path.GetFileNameWithoutExtension("capture");
-							string text = this.Prj.Dir_Work + "\\Prog" + this.P_Indx.ToString();
-							this.MOV[this.P_Indx, this.M_Indx].BaseDir = text;
-							Directory.CreateDirectory(text);
-							this.MOV[this.P_Indx, this.M_Indx].dir = text + "\\" + this.MOV[this.P_Indx, this.M_Indx].Name + ".qpf";
+							string progDir = this.Prj.Dir_Work + "\\Prog" + this.P_Indx.ToString();
+							this.MOV[this.P_Indx, this.M_Indx].BaseDir = progDir;
+							Directory.CreateDirectory(progDir);
+							this.MOV[this.P_Indx, this.M_Indx].dir = progDir + "\\" + this.MOV[this.P_Indx, this.M_Indx].Name + ".qpf";
 							Form_capture form_capture = new Form_capture();
 							form_capture.dir_Out = this.MOV[this.P_Indx, this.M_Indx].dir;
 							form_capture.FormatSave = ImageFormat.Png;
@@ -915,8 +914,8 @@ namespace EvreTor
 								this.MOV[this.P_Indx, this.M_Indx].Mode = null;
 								this.MOV[this.P_Indx, this.M_Indx].BaseDir = null;
 								this.MOV[this.P_Indx, this.M_Indx].dir = null;
-								this.M_Indx = m_Indx;
-								this.P_Indx = p_Indx;
+								this.M_Indx = M_Indx_T;
+								this.P_Indx = P_Indx_T;
 								this.TopMost = false;
 							}
 							form_capture.Dispose();
