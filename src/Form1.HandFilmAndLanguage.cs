@@ -41,7 +41,7 @@ namespace EvreTor
                     // number of rows rounded up, times 32. For 9 clips that is 9 / 4 * 32 = 64,
                     // and the remainder 1 adds another row, giving 96 (three rows). No clips give
                     // one empty row.
-                    k_X =(int) k_fil/4*32;
+                    k_X = k_fil/4*32;
                     if ((k_fil % 4) > 0 || k_fil == 0){ k_X = k_X+32; }
                     Bitmap bm_s = new Bitmap(256, k_X);
                     Graphics Anvas = Graphics.FromImage(bm_s);
