@@ -427,10 +427,7 @@ namespace EvreTor
                         FMF.dir_ = Dir + "\\" + Prj.MoveIndex.ToString() + "_MakeFilm.qpf";
                         FMF.DIR_MakeFilm = Dir + "\\" + Prj.MoveIndex.ToString() + "_MakeFilm_mix.mix";
 
-                        int[] D = new int[10];
-                        int F = 0;
                         int C_reg = 0;
-                        string res = "OK";
 
                         Form_All FA = new Form_All();
                         FA.mode = 0;
@@ -602,8 +599,6 @@ namespace EvreTor
         {
             timer1.Stop();
             toolStripButton17.Image = EvreTor.Properties.Resources.Play_icon;
-            int C = 0;
-            int I = 0;
             if (Prj.Dir_Work != null)
             {
                 if (P_Indx < 0)
