@@ -633,11 +633,6 @@ namespace EvreTor
 
         private void Insert_QP_Film(string Dir_Insert)
         {
-            int C = 0;
-            int I = 0;
-            
-            C = M_Indx;
-            I = P_Indx;
             M_Indx = 0;
             for (M_Indx = 0; M_Indx < Fixa; M_Indx++)
             {
@@ -706,8 +701,6 @@ namespace EvreTor
         {
             timer1.Stop();
             toolStripButton17.Image = EvreTor.Properties.Resources.Play_icon;
-            int C = 0;
-            int I = 0;
             if (Prj.Dir_Work != null)
             {
                 if (P_Indx < 0)
@@ -718,9 +711,6 @@ namespace EvreTor
                 {
                     if (ScreenSampel.Length > 0)
                     {
-                        C = M_Indx;
-                        I = P_Indx;
-
                         M_Indx = 0;
                         for (M_Indx = 0; M_Indx < Fixa; M_Indx++)
                         {
