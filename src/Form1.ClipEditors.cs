@@ -212,7 +212,6 @@ namespace EvreTor
                     Form_Gap Exit = new Form_Gap();
                     Exit.Prj_Width = MOV[P_Indx, M_Indx].CadrSource.Width;
                     Exit.Prj_Height= MOV[P_Indx, M_Indx].CadrSource.Height;
-                    string dir = Prj.Dir_Work + "\\Prog" + P_Indx.ToString();
                     Exit.dir = MOV[P_Indx, M_Indx].dir;
                     if (Exit.ShowDialog() == DialogResult.OK)
                     {
@@ -555,7 +554,6 @@ namespace EvreTor
                         Exit.Prj.Height = (y2 - y1);
                         Exit.Zoom = Prj.Zoom + 10;
                         Exit.CadrDisp = new Rectangle(0, 0, Exit.Prj.Width, Exit.Prj.Height);
-                        string dir = Prj.Dir_Work + "\\Prog" + P_Indx.ToString();
                         Exit.dir_ = MOV[P_Indx, M_Indx].dir;
                         Exit.DIR_MakeFilm = MOV[P_Indx, M_Indx].DIR_MakeFilm;
                         UP_dateScreen_Show(MOV[P_Indx, M_Indx].Device_Code);
@@ -643,7 +641,6 @@ namespace EvreTor
                     // The mix preview timer ticks every 5 ms, independent of the project speed.
                     Exit.timer1.Interval = 5;
                     Exit.CadrDisp = new Rectangle(0, 0, Prj.Width, Prj.Height);
-                    string dir = Prj.Dir_Work + "\\Prog" + P_Indx.ToString();
                     Exit.dir = MOV[P_Indx, M_Indx].dir;
                     Exit.DIR_Mix = MOV[P_Indx, M_Indx].DIR_Mix;
                     UP_dateScreen_Show(MOV[P_Indx, M_Indx].Device_Code);
