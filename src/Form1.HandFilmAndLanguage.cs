@@ -286,7 +286,6 @@ namespace EvreTor
         {
             timer1.Stop();
             toolStripButton17.Image = EvreTor.Properties.Resources.Play_icon;
-            int Mx = 0, Px = 0;
             if ((Prj.Dir_Work) != null)
             {
                 // A negative program index falls back to program 0 before the active check.
@@ -296,8 +295,6 @@ namespace EvreTor
                     // A layout must exist before an effect can be drawn over it.
                     if (ScreenSampel.Length > 0)
                     {
-                        Mx = M_Indx;
-                        Px = P_Indx;
                         string Dir_FilmMake = Application.StartupPath + "\\Work\\FMFH\\";
 
                         // Empties the working folder for hand-made effects, both files and
