@@ -169,7 +169,6 @@ namespace EvreTor
 		{
 			Prj.Prog_FramMax[past] = Prj.Prog_FramMax[copy];
 			string Base = Prj.Dir_Work + "\\Prog" + past.ToString();
-			string BaseCopy = Prj.Dir_Work + "\\Prog" + copy.ToString();
 			string Dir_Copy_prog = "";
 			for (int y = 0; y < Fixa; y++)
 			{
