@@ -491,8 +491,6 @@ namespace EvreTor
         {
             timer1.Stop();
             toolStripButton17.Image = EvreTor.Properties.Resources.Play_icon;
-            int C = 0;
-            int I = 0;
             if (Prj.Dir_Work != null)
             {
                 if (P_Indx < 0)
@@ -503,8 +501,6 @@ namespace EvreTor
                 {
                     if (ScreenSampel.Length > 0)
                     {
-                        C = M_Indx;
-                        I = P_Indx;
 
                         M_Indx = 0;
                         for (M_Indx = 0; M_Indx < Fixa; M_Indx++)
@@ -793,7 +789,6 @@ namespace EvreTor
         {
             timer1.Stop();
             toolStripButton17.Image = EvreTor.Properties.Resources.Play_icon;
-            int A = -1;
             int B = -1;
             // This pass only tests whether any film exists. Setting i to Fixa together with the
             // break ends both loops at the first hit.
@@ -803,7 +798,6 @@ namespace EvreTor
                 {
                     if (MOV[i, j].Mode != null)
                     {
-                        A = i;
                         B = j;
                         i = Fixa;
                         break;
