@@ -284,7 +284,7 @@ namespace EvreTor
 							graphics.FillRectangle(new SolidBrush(Color.FromArgb(0, 0, 64)), new Rectangle(j * cell - 2, i * cell - 4 + cell, 44, 56));
 						}
 						graphics.DrawImage(this.QPFilm_Read(this.MOV[0, j + i * 4 + this.pg.group * 24].dir, this.MOV[0, j + i * 4 + this.pg.group * 24].lenth_real / 2), new Rectangle(j * cell, i * 60 + cell, 40, 40));
-						graphics.DrawString((i * 4 + j + this.pg.group * 24 + 1).ToString(), new Font("tahoma", 8f), Brushes.White, new PointF((float)(j * cell) + 15, (float)(i * cell + cell + 38)));
+						graphics.DrawString((i * 4 + j + this.pg.group * 24 + 1).ToString(), new Font("tahoma", 8f), Brushes.White, new PointF(j * cell + 15, i * cell + cell + 38));
 					}
 				}
 			}
@@ -336,7 +336,7 @@ namespace EvreTor
 							graphics.DrawImage(EvreTor.Properties.Resources.p_swich_off, new Rectangle(j * 60, i * 60 + 60, 40, 40), new Rectangle(0, 0, 53, 53), GraphicsUnit.Pixel);
 						}
 					}
-					graphics.DrawString(this.pg.swich_name[i * 4 + j], new Font("tahoma", 8f), Brushes.White, new PointF((float)(j * 60) + 2f, (float)(i * 60 + 60 + 24)));
+					graphics.DrawString(this.pg.swich_name[i * 4 + j], new Font("tahoma", 8f), Brushes.White, new PointF(j * 60 + 2f, i * 60 + 60 + 24));
 				}
 			}
 			this.pictureBox3.Image = bitmap;
