@@ -41,7 +41,7 @@ namespace EvreTor
                     // number of rows rounded up, times 32. For 9 clips that is 9 / 4 * 32 = 64,
                     // and the remainder 1 adds another row, giving 96 (three rows). No clips give
                     // one empty row.
-                    k_X =(int) k_fil/4*32;
+                    k_X = k_fil/4*32;
                     if ((k_fil % 4) > 0 || k_fil == 0){ k_X = k_X+32; }
                     Bitmap bm_s = new Bitmap(256, k_X);
                     Graphics Anvas = Graphics.FromImage(bm_s);
@@ -286,7 +286,6 @@ namespace EvreTor
         {
             timer1.Stop();
             toolStripButton17.Image = EvreTor.Properties.Resources.Play_icon;
-            int Mx = 0, Px = 0;
             if ((Prj.Dir_Work) != null)
             {
                 // A negative program index falls back to program 0 before the active check.
@@ -296,8 +295,6 @@ namespace EvreTor
                     // A layout must exist before an effect can be drawn over it.
                     if (ScreenSampel.Length > 0)
                     {
-                        Mx = M_Indx;
-                        Px = P_Indx;
                         string Dir_FilmMake = Application.StartupPath + "\\Work\\FMFH\\";
 
                         // Empties the working folder for hand-made effects, both files and

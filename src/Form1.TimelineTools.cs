@@ -427,10 +427,7 @@ namespace EvreTor
                         FMF.dir_ = Dir + "\\" + Prj.MoveIndex.ToString() + "_MakeFilm.qpf";
                         FMF.DIR_MakeFilm = Dir + "\\" + Prj.MoveIndex.ToString() + "_MakeFilm_mix.mix";
 
-                        int[] D = new int[10];
-                        int F = 0;
                         int C_reg = 0;
-                        string res = "OK";
 
                         Form_All FA = new Form_All();
                         FA.mode = 0;
@@ -494,8 +491,6 @@ namespace EvreTor
         {
             timer1.Stop();
             toolStripButton17.Image = EvreTor.Properties.Resources.Play_icon;
-            int C = 0;
-            int I = 0;
             if (Prj.Dir_Work != null)
             {
                 if (P_Indx < 0)
@@ -506,8 +501,6 @@ namespace EvreTor
                 {
                     if (ScreenSampel.Length > 0)
                     {
-                        C = M_Indx;
-                        I = P_Indx;
 
                         M_Indx = 0;
                         for (M_Indx = 0; M_Indx < Fixa; M_Indx++)
@@ -602,8 +595,6 @@ namespace EvreTor
         {
             timer1.Stop();
             toolStripButton17.Image = EvreTor.Properties.Resources.Play_icon;
-            int C = 0;
-            int I = 0;
             if (Prj.Dir_Work != null)
             {
                 if (P_Indx < 0)
@@ -638,11 +629,6 @@ namespace EvreTor
 
         private void Insert_QP_Film(string Dir_Insert)
         {
-            int C = 0;
-            int I = 0;
-            
-            C = M_Indx;
-            I = P_Indx;
             M_Indx = 0;
             for (M_Indx = 0; M_Indx < Fixa; M_Indx++)
             {
@@ -711,8 +697,6 @@ namespace EvreTor
         {
             timer1.Stop();
             toolStripButton17.Image = EvreTor.Properties.Resources.Play_icon;
-            int C = 0;
-            int I = 0;
             if (Prj.Dir_Work != null)
             {
                 if (P_Indx < 0)
@@ -723,9 +707,6 @@ namespace EvreTor
                 {
                     if (ScreenSampel.Length > 0)
                     {
-                        C = M_Indx;
-                        I = P_Indx;
-
                         M_Indx = 0;
                         for (M_Indx = 0; M_Indx < Fixa; M_Indx++)
                         {
@@ -808,7 +789,6 @@ namespace EvreTor
         {
             timer1.Stop();
             toolStripButton17.Image = EvreTor.Properties.Resources.Play_icon;
-            int A = -1;
             int B = -1;
             // This pass only tests whether any film exists. Setting i to Fixa together with the
             // break ends both loops at the first hit.
@@ -818,7 +798,6 @@ namespace EvreTor
                 {
                     if (MOV[i, j].Mode != null)
                     {
-                        A = i;
                         B = j;
                         i = Fixa;
                         break;

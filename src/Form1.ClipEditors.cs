@@ -118,8 +118,8 @@ namespace EvreTor
             exit.CadrDisp.Height = MOV[indx0, indx1].CadrDisp.Height;
             exit.numericX.Value = 0;
             exit.numericY.Value = 0;
-            exit.numericWidth.Value = (decimal)MOV[indx0, indx1].CadrDisp.Width;
-            exit.numericHeight.Value = (decimal)MOV[indx0, indx1].CadrDisp.Height;
+            exit.numericWidth.Value = MOV[indx0, indx1].CadrDisp.Width;
+            exit.numericHeight.Value = MOV[indx0, indx1].CadrDisp.Height;
             exit.CadrSelect = MOV[indx0, indx1].B_CadrSelect;
             exit.numericUpDown1.Value = MOV[indx0, indx1].lenth;
             exit.toolStripComboBox1.SelectedIndex = MOV[P_Indx, M_Indx].B_SelectedIndex;
@@ -212,7 +212,6 @@ namespace EvreTor
                     Form_Gap Exit = new Form_Gap();
                     Exit.Prj_Width = MOV[P_Indx, M_Indx].CadrSource.Width;
                     Exit.Prj_Height= MOV[P_Indx, M_Indx].CadrSource.Height;
-                    string dir = Prj.Dir_Work + "\\Prog" + P_Indx.ToString();
                     Exit.dir = MOV[P_Indx, M_Indx].dir;
                     if (Exit.ShowDialog() == DialogResult.OK)
                     {
@@ -497,8 +496,6 @@ namespace EvreTor
                             {
                                 Update_WifiFilm();
                             }
-
-                            int CL = 0;
                         }
                         else
                         {
@@ -557,7 +554,6 @@ namespace EvreTor
                         Exit.Prj.Height = (y2 - y1);
                         Exit.Zoom = Prj.Zoom + 10;
                         Exit.CadrDisp = new Rectangle(0, 0, Exit.Prj.Width, Exit.Prj.Height);
-                        string dir = Prj.Dir_Work + "\\Prog" + P_Indx.ToString();
                         Exit.dir_ = MOV[P_Indx, M_Indx].dir;
                         Exit.DIR_MakeFilm = MOV[P_Indx, M_Indx].DIR_MakeFilm;
                         UP_dateScreen_Show(MOV[P_Indx, M_Indx].Device_Code);
@@ -645,7 +641,6 @@ namespace EvreTor
                     // The mix preview timer ticks every 5 ms, independent of the project speed.
                     Exit.timer1.Interval = 5;
                     Exit.CadrDisp = new Rectangle(0, 0, Prj.Width, Prj.Height);
-                    string dir = Prj.Dir_Work + "\\Prog" + P_Indx.ToString();
                     Exit.dir = MOV[P_Indx, M_Indx].dir;
                     Exit.DIR_Mix = MOV[P_Indx, M_Indx].DIR_Mix;
                     UP_dateScreen_Show(MOV[P_Indx, M_Indx].Device_Code);
