@@ -1,4 +1,3 @@
-using AxWMPLib;
 using System;
 using System.Drawing;
 using System.IO;

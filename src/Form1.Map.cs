@@ -1,13 +1,11 @@
 namespace EvreTor
 {
     using AxShockwaveFlashObjects;
-    using AxWMPLib;
     using System;
     using System.Drawing;
     using System.IO;
     using System.Threading;
     using System.Windows.Forms;
-    using WMPLib;
 
     public partial class Form1 : Form
     {

@@ -8,7 +8,6 @@ using System.IO;
 using Microsoft.Win32;
 using System.IO.Compression;
 using System.Net.Sockets;
-using AxWMPLib;
 using System.Security.Permissions;
 
 namespace EvreTor

@@ -9,7 +9,6 @@ using System.Windows.Forms;
 using System.Timers;
 using System.Threading;
 using System.Drawing;
-using IWshRuntimeLibrary;
 using System.Net.NetworkInformation;
 
 namespace EvreTor

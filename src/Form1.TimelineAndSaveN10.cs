@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.IO;
 using System.Threading;
 
-using AxWMPLib;
 using System.Net.Sockets;
 using System.Net.NetworkInformation;
 

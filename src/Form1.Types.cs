@@ -1,7 +1,6 @@
 using System.Security.Cryptography;
 using System.Threading;
 using System.Windows.Forms;
-using WMPLib;
 using System.Drawing;
 using Timer = System.Windows.Forms.Timer;
 using System.Globalization;

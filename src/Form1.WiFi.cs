@@ -11,7 +11,6 @@ using System.Net.Sockets;
 using System.Resources;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using WMPLib;
 
 namespace EvreTor
 {
